@@ -1,0 +1,62 @@
+using TalneLin.Content.Equipment.ImpulseFrostShield;
+using RoR2;
+using R2API.Networking;
+using R2API.Networking.Interfaces;
+using UnityEngine;
+using UnityEngine.Networking;
+
+namespace TalneLin.Networking
+{
+    public class IFSTargetConfirmRequestNetworkMessage : INetMessage, ISerializableObject
+    {
+        public NetworkIdentity targeterInstance;
+        public bool isValid;
+        public void Deserialize(NetworkReader reader)
+        {
+            isValid = reader.ReadBoolean();
+            targeterInstance = reader.ReadNetworkIdentity();
+        }
+
+        public void OnReceived()
+        {
+            if (!NetworkServer.active && targeterInstance != null && targeterInstance.GetComponent<ImpulseFrostTargeter>())
+            {
+                targeterInstance.GetComponent<ImpulseFrostTargeter>().targetIsValid = isValid;
+            }
+        }
+
+        public void Serialize(NetworkWriter writer)
+        {
+            writer.Write(isValid);
+            writer.Write(targeterInstance);
+        }
+    }
+
+    public class IFSACtivateEquipmentNetworkMessage : INetMessage, ISerializableObject
+    {
+        public NetworkIdentity targeterInstance;
+        public bool isValid;
+        public void Deserialize(NetworkReader reader)
+        {
+            isValid = reader.ReadBoolean();
+            targeterInstance = reader.ReadNetworkIdentity();
+        }
+
+        public void OnReceived()
+        {
+            if (NetworkServer.active && targeterInstance != null && targeterInstance.GetComponent<ImpulseFrostTargeter>())
+            {
+                ImpulseFrostTargeter IFT = targeterInstance.GetComponent<ImpulseFrostTargeter>();
+                IFT.targetIsValid = isValid;
+                IFT.forceTargetIsValid = isValid;
+                targeterInstance.GetComponent<EquipmentSlot>().ExecuteIfReady();
+            }
+        }
+
+        public void Serialize(NetworkWriter writer)
+        {
+            writer.Write(isValid);
+            writer.Write(targeterInstance);
+        }
+    }
+}

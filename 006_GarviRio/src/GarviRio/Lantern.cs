@@ -1,0 +1,144 @@
+using DralaTo;
+using GarviRioContent.Core.NoobBase;
+using RoR2;
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace GarviRio
+{
+    /// <summary>
+    /// Legendary item, currently disabled. On hit it may chain the victim to a nearby enemy, and
+    /// hits on a chained victim pass half their damage and the knockback on to the chained bodies.
+    /// </summary>
+    class Lantern : SpikestripItemBase<Lantern>
+    {
+        public override string ItemName => "Lantern Of the Damned";
+
+        public override string ItemToken => "LANTERN";
+
+        public override string ItemPickup => "Attacks have a small chance to chain enemies together";
+
+        public override string ItemDescription => "Attacks have a small chance to cause chains to lash out at a nearby enemy, linking them together. Linked enemies share status effects, knockback, and % of damage dealt";
+
+        public override string ItemLore => null;
+
+        public override bool IsEnabled => false;
+
+        public override ItemTier Tier => ItemTier.Tier3;
+
+        public override Sprite ItemIconSprite => null;
+
+        public override Type ItemBehaviour => typeof(LanternBehavior);
+
+        public override bool ServerOnlyBehaviour => true;
+
+        public override void AssignItemModels()
+        {
+            GameObject Loicense = NoobAssets.LoadAsset<GameObject>("BlueStar.prefab");
+
+            this.ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(Loicense, true);
+
+        }
+        public class LanternBehavior : CharacterBody.ItemBehavior
+        {
+            /// <summary>
+            /// Bodies chained by this holder. They are only ever added, never removed, and can
+            /// repeat, so one body may be listed several times.
+            /// </summary>
+            public List<CharacterBody> Buddies = new List<CharacterBody>();
+        }
+        public override void PopulateItemDisplayRules(R2API.ItemDisplayRuleDict itemDisplayRuleDict)
+        {
+
+        }
+        /// <summary>
+        /// Debuff that marks a body as chained. It is added through AddBuff with no timer, so
+        /// nothing in this file ever removes it.
+        /// </summary>
+        public BuffDef lanternIsWoolie;
+        public override void Init()
+        {
+            base.Init();
+            lanternIsWoolie = ScriptableObject.CreateInstance<BuffDef>();
+            lanternIsWoolie.buffColor = SpikestripContentBase.ColorRGB(2, 2, 2, 1);
+            lanternIsWoolie.iconSprite = null;
+            lanternIsWoolie.isDebuff = true;
+            SpikestripContentBase.buffDefContent.Add(lanternIsWoolie);
+            On.RoR2.GlobalEventManager.OnHitEnemy += GlobalEventManager_OnHitEnemy;
+        }
+
+        /// <summary>
+        /// Runs after the normal on-hit processing, so the chain reacts to a hit that has already
+        /// resolved.
+        /// </summary>
+        private void GlobalEventManager_OnHitEnemy(On.RoR2.GlobalEventManager.orig_OnHitEnemy orig, GlobalEventManager self, DamageInfo damageInfo, UnityEngine.GameObject victim)
+        {
+            orig(self, damageInfo, victim);
+
+            CharacterBody body = damageInfo.attacker ? damageInfo.attacker.GetComponent<CharacterBody>() : null;
+            LanternBehavior BlueStar = damageInfo.attacker ? damageInfo.attacker.GetComponent<LanternBehavior>() : null;
+            // victim2 is taken without a null check, and it is dereferenced once the roll succeeds
+            // or the buff check is reached.
+            CharacterBody victim2 = victim.GetComponent<CharacterBody>();
+
+            if (!body || !BlueStar)
+            {
+                return;
+            }
+
+            // 10 percent chance per hit, luck-adjusted through the attacker's master.
+            if (Util.CheckRoll(10, body.master))
+            {
+
+                victim2.AddBuff(lanternIsWoolie);
+
+                // Looks for non-player-team targets within 20 units of the victim with line of
+                // sight. The struck victim itself may be among them.
+                BullseyeSearch bullseyeSearch = new BullseyeSearch
+                {
+                    teamMaskFilter = TeamMask.AllExcept(TeamIndex.Player),
+                    filterByLoS = true,
+                    maxDistanceFilter = 20,
+                    searchOrigin = victim2.corePosition,
+                };
+
+                List<HurtBox> results = (List<HurtBox>)bullseyeSearch.GetResults();
+                if (results.Count > 0)
+                {
+                    // Random.Range with ints excludes the upper bound, so the last result is never
+                    // picked and a single result always yields index 0.
+                    int rand = UnityEngine.Random.Range(0, results.Count - 1);
+                    CharacterBody newBoy = results[rand].healthComponent.body;
+
+                    if (newBoy)
+                    {
+
+                        newBoy.AddBuff(lanternIsWoolie);
+                        BlueStar.Buddies.Add(newBoy);
+
+
+                    }
+                }
+            }
+
+            // Any hit on a chained victim forwards damage to every listed buddy. For example, a
+            // 100-damage hit deals 50 to each buddy and also applies the original hit's force to
+            // each.
+            if (victim2.HasBuff(lanternIsWoolie))
+            {
+                float percentDam = damageInfo.damage * 0.5f;
+                // The new DamageInfo carries only the damage amount, with no attacker, position or
+                // proc data.
+                DamageInfo info2 = new DamageInfo();
+                info2.damage = percentDam;
+
+                foreach (CharacterBody buddy in BlueStar.Buddies)
+                {
+                    buddy.healthComponent.TakeDamage(info2);
+                    buddy.healthComponent.TakeDamageForce(damageInfo, false, true);
+                }
+            }
+        }
+    }
+}
