@@ -1,0 +1,33 @@
+// Stand-in for R2API's smaller registries: achievements, elite ramps, orbs, deployables and damage over time.
+using System;
+using System.Collections.Generic;
+using RoR2;
+using RoR2.Achievements;
+using UnityEngine;
+
+namespace R2API
+{
+    public static class UnlockableAPI
+    {
+        public static readonly List<AchievementDef> achievements = new List<AchievementDef>();
+        public static void AddAchievement(AchievementDef achievementDef) => achievements.Add(achievementDef);
+    }
+
+    public static class EliteRamp
+    {
+        public static readonly Dictionary<EliteDef, Texture2D> ramps = new Dictionary<EliteDef, Texture2D>();
+        public static void AddRamp(EliteDef eliteDef, Texture2D ramp) => ramps[eliteDef] = ramp;
+    }
+
+    public static class OrbAPI
+    {
+        public static readonly List<Type> orbTypes = new List<Type>();
+        public static bool AddOrb(Type orbType) { if (orbTypes.Contains(orbType)) return false; orbTypes.Add(orbType); return true; }
+    }
+
+    /// <summary>Members come with the content that calls them.</summary>
+    public static partial class DeployableAPI { }
+
+    /// <summary>Members come with the content that calls them.</summary>
+    public static partial class DotAPI { }
+}

@@ -1,0 +1,343 @@
+// Stand-in for the game's run, rules, stages and director: a Run with its rule book and artifacts, the stage's
+// ClassicStageInfo with its card selections, the scene director, console commands and language tokens.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using RoR2.ExpansionManagement;
+using RoR2.Navigation;
+using UnityEngine;
+using UnityEngine.Networking;
+
+namespace RoR2
+{
+    public class RuleChoiceDef { public string globalName = ""; public int globalIndex; }
+
+    public class RuleBook
+    {
+        public readonly HashSet<RuleChoiceDef> activeChoices = new HashSet<RuleChoiceDef>();
+        public bool IsChoiceActive(RuleChoiceDef choiceDef) => choiceDef != null && activeChoices.Contains(choiceDef);
+    }
+
+    public class Run : NetworkBehaviour
+    {
+        public static Run instance { get; set; }
+        public static event Action<Run> onRunStartGlobal;
+        public static event Action<Run> onRunDestroyGlobal;
+        public static event Action<Run, RunReport> onClientGameOverGlobal;
+        public static event Action<Run, RunReport> onServerGameOver;
+        public RuleBook ruleBook { get; } = new RuleBook();
+        public int stageClearCount;
+        public float difficultyCoefficient = 1f;
+        public float compensatedDifficultyCoefficient => difficultyCoefficient;
+        public Xoroshiro128Plus runRNG = new Xoroshiro128Plus(1);
+        public Xoroshiro128Plus treasureRng = new Xoroshiro128Plus(2);
+        public int livingPlayerCount => PlayerCharacterMasterController.instances.Count(p => p.master && p.master.hasBody);
+        public int participatingPlayerCount => PlayerCharacterMasterController.instances.Count;
+        public bool IsExpansionEnabled(ExpansionDef expansionDef) => expansionDef && ruleBook.IsChoiceActive(expansionDef.enabledChoice);
+        public void Awake() { instance = this; }
+        public void Start() { onRunStartGlobal?.Invoke(this); }
+        public void OnDestroy() { if (instance == this) instance = null; onRunDestroyGlobal?.Invoke(this); }
+        public void EndGame(GameEndingDef ending)
+        {
+            var report = new RunReport { gameEnding = ending };
+            onServerGameOver?.Invoke(this, report);
+            onClientGameOverGlobal?.Invoke(this, report);
+        }
+    }
+
+    public class RunReport { public GameEndingDef gameEnding; }
+
+    public class InfiniteTowerRun : Run
+    {
+        public static event Action<InfiniteTowerWaveController> onAllEnemiesDefeatedServer;
+        public int waveIndex;
+        public void DefeatWave(InfiniteTowerWaveController wave) => onAllEnemiesDefeatedServer?.Invoke(wave);
+    }
+    public class InfiniteTowerWaveController : NetworkBehaviour { }
+
+    public class Xoroshiro128Plus
+    {
+        System.Random rng;
+        public Xoroshiro128Plus(ulong seed) { rng = new System.Random((int)seed); }
+        public float nextNormalizedFloat => (float)rng.NextDouble();
+        public ulong nextUlong => (ulong)rng.NextInt64();
+        public bool nextBool => rng.Next(2) == 1;
+        public float RangeFloat(float min, float max) => min + (float)rng.NextDouble() * (max - min);
+        public int RangeInt(int min, int max) => max <= min ? min : rng.Next(min, max);
+        public T NextElementUniform<T>(T[] array) => array[rng.Next(array.Length)];
+        public T NextElementUniform<T>(List<T> list) => list[rng.Next(list.Count)];
+    }
+
+    public class RunArtifactManager : NetworkBehaviour
+    {
+        public delegate void ArtifactStateChangeDelegate([JetBrains.Annotations.NotNull] RunArtifactManager runArtifactManager, [JetBrains.Annotations.NotNull] ArtifactDef artifactDef);
+        public static event ArtifactStateChangeDelegate onArtifactEnabledGlobal;
+        public static event ArtifactStateChangeDelegate onArtifactDisabledGlobal;
+        public static RunArtifactManager instance { get; set; }
+        readonly HashSet<ArtifactDef> enabledArtifacts = new HashSet<ArtifactDef>();
+        public void Awake() { instance = this; }
+        public void OnDestroy() { if (instance == this) instance = null; }
+        public bool IsArtifactEnabled(ArtifactDef artifactDef) => artifactDef && enabledArtifacts.Contains(artifactDef);
+        public bool IsArtifactEnabled(ArtifactIndex index) => IsArtifactEnabled(ArtifactCatalog.GetArtifactDef(index));
+        /// <summary>Switches an artifact for this run and tells the global listeners.</summary>
+        public void SetArtifactEnabledServer(ArtifactDef artifactDef, bool newEnabled)
+        {
+            if (newEnabled ? !enabledArtifacts.Add(artifactDef) : !enabledArtifacts.Remove(artifactDef)) return;
+            (newEnabled ? onArtifactEnabledGlobal : onArtifactDisabledGlobal)?.Invoke(this, artifactDef);
+        }
+    }
+
+    public class PreGameController : NetworkBehaviour
+    {
+        public static PreGameController instance { get; set; }
+        public static event Action<PreGameController, RuleBook> onPreGameControllerSetRuleBookGlobal;
+        public RuleBook readOnlyRuleBook { get; private set; } = new RuleBook();
+        public void SetRuleBook(RuleBook ruleBook) { readOnlyRuleBook = ruleBook; onPreGameControllerSetRuleBookGlobal?.Invoke(this, ruleBook); }
+    }
+
+    public class SpawnCard : ScriptableObject
+    {
+        public GameObject prefab;
+        public bool sendOverNetwork;
+        public HullClassification hullSize;
+        public MapNodeGroup.GraphType nodeGraphType;
+        public NodeFlags requiredFlags, forbiddenFlags;
+        public int directorCreditCost;
+        public bool occupyPosition;
+        public EliteRules eliteRules;
+        public enum EliteRules { Default, ArtifactOnly, Lunar }
+    }
+    public enum HullClassification { Human, Golem, BeetleQueen, Count }
+    [Flags] public enum NodeFlags : byte { None = 0, NoCeiling = 1, TeleporterOK = 2, NoCharacterSpawn = 4, NoChestSpawn = 8, NoShrineSpawn = 16 }
+
+    public class InteractableSpawnCard : SpawnCard
+    {
+        public bool slightlyRandomizeOrientation, orientToFloor, skipSpawnWhenSacrificeArtifactEnabled;
+        public int maxSpawnsPerStage = -1;
+        public float weightScalarWhenSacrificeArtifactEnabled = 1f;
+    }
+    public class CharacterSpawnCard : SpawnCard
+    {
+        public bool noElites, forbiddenAsBoss;
+        public ItemCountPair[] itemsToGrant = new ItemCountPair[0];
+        public EquipmentDef[] equipmentToGrant = new EquipmentDef[0];
+    }
+    [Serializable] public struct ItemCountPair { public ItemDef itemDef; public int count; }
+
+    public enum MonsterSpawnDistance { Standard, Close, Far }
+
+    [Serializable]
+    public class DirectorCard
+    {
+        public SpawnCard spawnCard;
+        public int selectionWeight = 1;
+        public MonsterSpawnDistance spawnDistance;
+        public bool preventOverhead;
+        public int minimumStageCompletions;
+        public string requiredUnlockable = "", forbiddenUnlockable = "";
+        public UnlockableDef requiredUnlockableDef, forbiddenUnlockableDef;
+        public bool IsAvailable() => spawnCard && (Run.instance ? Run.instance.stageClearCount >= minimumStageCompletions : true);
+    }
+
+    public class DirectorCardCategorySelection : ScriptableObject
+    {
+        [Serializable]
+        public struct Category
+        {
+            public string name;
+            public DirectorCard[] cards;
+            public float selectionWeight;
+        }
+        public Category[] categories = new Category[0];
+        public int AddCategory(string name, float selectionWeight)
+        {
+            var c = new Category { name = name, cards = new DirectorCard[0], selectionWeight = selectionWeight };
+            HG.ArrayUtils.ArrayAppend(ref categories, ref c);
+            return categories.Length - 1;
+        }
+        public int AddCard(int categoryIndex, DirectorCard card)
+        {
+            HG.ArrayUtils.ArrayAppend(ref categories[categoryIndex].cards, ref card);
+            return categories[categoryIndex].cards.Length - 1;
+        }
+        public void Clear() => categories = new Category[0];
+        /// <summary>Every card of every category, as the director would draw from.</summary>
+        public IEnumerable<DirectorCard> AllCards => categories.SelectMany(c => c.cards ?? new DirectorCard[0]);
+    }
+
+    public class DccsPool : ScriptableObject
+    {
+        [Serializable] public class PoolEntry { public DirectorCardCategorySelection dccs; public float weight = 1f; }
+        [Serializable] public class ConditionalPoolEntry : PoolEntry { public ExpansionDef[] requiredExpansions = new ExpansionDef[0]; }
+        [Serializable]
+        public class Category
+        {
+            public string name;
+            public float categoryWeight = 1f;
+            public PoolEntry[] alwaysIncluded = new PoolEntry[0];
+            public ConditionalPoolEntry[] includedIfConditionsMet = new ConditionalPoolEntry[0];
+            public PoolEntry[] includedIfNoConditionsMet = new PoolEntry[0];
+        }
+        public Category[] poolCategories = new Category[0];
+    }
+
+    public class ClassicStageInfo : MonoBehaviour
+    {
+        public static ClassicStageInfo instance { get; private set; }
+        public DccsPool interactableDccsPool;
+        public DccsPool monsterDccsPool;
+        public DirectorCardCategorySelection interactableCategories;
+        public DirectorCardCategorySelection monsterCategories;
+        public int sceneDirectorInteractibleCredits = 200;
+        public int sceneDirectorMonsterCredits = 20;
+        public DirectorCardCategorySelection modifiableMonsterCategories { get; private set; }
+        public void Awake() { instance = this; }
+        /// <summary>Picks the stage's card selections: its own, or the first entry of each pool.</summary>
+        public void RebuildCards()
+        {
+            if (!interactableCategories && interactableDccsPool) interactableCategories = FirstOf(interactableDccsPool);
+            modifiableMonsterCategories = monsterCategories ? monsterCategories : monsterDccsPool ? FirstOf(monsterDccsPool) : null;
+        }
+        static DirectorCardCategorySelection FirstOf(DccsPool pool) =>
+            pool.poolCategories.SelectMany(c => c.alwaysIncluded.Concat(c.includedIfConditionsMet).Concat(c.includedIfNoConditionsMet)).FirstOrDefault()?.dccs;
+        public void Start() => RebuildCards();
+    }
+
+    public class SceneDirector : MonoBehaviour
+    {
+        public static event Action<SceneDirector> onPrePopulateSceneServer;
+        public static event Action<SceneDirector> onPostPopulateSceneServer;
+        public static event Action<SceneDirector, DirectorCardCategorySelection> onGenerateInteractableCardSelection;
+        public int interactableCredit;
+        public int monsterCredit;
+        /// <summary>Populates the stage: the listeners run before and after, as in the game.</summary>
+        public void PopulateScene()
+        {
+            onPrePopulateSceneServer?.Invoke(this);
+            onPostPopulateSceneServer?.Invoke(this);
+        }
+        public void Start() { if (NetworkServer.active) PopulateScene(); }
+    }
+
+    public struct PickupIndex : IEquatable<PickupIndex>
+    {
+        public readonly int value;
+        public PickupIndex(int value) { this.value = value; }
+        public static readonly PickupIndex none = new PickupIndex(-1);
+        public bool isValid => value >= 0;
+        public bool Equals(PickupIndex other) => value == other.value;
+        public override bool Equals(object o) => o is PickupIndex p && Equals(p);
+        public override int GetHashCode() => value;
+        public static bool operator ==(PickupIndex a, PickupIndex b) => a.value == b.value;
+        public static bool operator !=(PickupIndex a, PickupIndex b) => a.value != b.value;
+    }
+
+    public class CharacterMasterNotificationQueue : MonoBehaviour
+    {
+        public static readonly List<(CharacterMaster master, PickupIndex pickup)> shown = new List<(CharacterMaster, PickupIndex)>();
+        public static void PushPickupNotification(CharacterMaster characterMaster, PickupIndex pickupIndex) => shown.Add((characterMaster, pickupIndex));
+    }
+
+    [Flags] public enum ConVarFlags { None = 0, ExecuteOnServer = 1, SenderMustBeServer = 2, Cheat = 4, Engine = 8, Archive = 16 }
+
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+    public class ConCommandAttribute : Attribute
+    {
+        public string commandName;
+        public ConVarFlags flags;
+        public string helpText = "";
+    }
+
+    public struct ConCommandArgs
+    {
+        public List<string> userArgs;
+        public NetworkUser sender;
+        public string commandName;
+        public int Count => userArgs?.Count ?? 0;
+        public string this[int i] => userArgs[i];
+    }
+
+    /// <summary>The game's console: commands come from [ConCommand] methods of the assemblies handed to it.</summary>
+    public class Console : MonoBehaviour
+    {
+        public static Console instance { get; private set; }
+        public readonly Dictionary<string, Action<ConCommandArgs>> concommandCatalog = new Dictionary<string, Action<ConCommandArgs>>();
+        public void Awake() { instance = this; }
+        public void RegisterCommands(Assembly assembly)
+        {
+            foreach (var type in SystemInitializerAttribute.SafeTypes(assembly))
+                foreach (var m in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    foreach (var attr in m.GetCustomAttributes<ConCommandAttribute>())
+                        concommandCatalog[attr.commandName.ToLowerInvariant()] = (Action<ConCommandArgs>)Delegate.CreateDelegate(typeof(Action<ConCommandArgs>), m);
+        }
+        public bool SubmitCmd(NetworkUser sender, string cmd)
+        {
+            var parts = cmd.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0 || !concommandCatalog.TryGetValue(parts[0].ToLowerInvariant(), out var action)) return false;
+            action(new ConCommandArgs { sender = sender, commandName = parts[0], userArgs = parts.Skip(1).ToList() });
+            return true;
+        }
+    }
+
+    /// <summary>Language tokens: the game's own strings plus what mods add at run time.</summary>
+    public class Language
+    {
+        public static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+        public static Language currentLanguage { get; } = new Language();
+        public static string currentLanguageName => "en";
+        public static string GetString(string token) => token != null && strings.TryGetValue(token, out var s) ? s : token;
+        public static string GetString(string token, string language) => GetString(token);
+        public static string GetStringFormatted(string token, params object[] args) => string.Format(GetString(token), args);
+        public static bool IsTokenInvalid(string token) => token == null || !strings.ContainsKey(token);
+        public void SetStringByToken(string token, string value) => strings[token] = value;
+    }
+}
+
+namespace RoR2.Navigation
+{
+    public class MapNodeGroup : MonoBehaviour
+    {
+        public enum GraphType { Ground, Air, Rail }
+    }
+}
+
+namespace RoR2.ConVar
+{
+    /// <summary>A console variable: a named value the console can read and set.</summary>
+    public abstract class BaseConVar
+    {
+        public string name, helpText;
+        public ConVarFlags flags;
+        public abstract void SetString(string newValue);
+        public abstract string GetString();
+    }
+}
+
+namespace HG
+{
+    public static class ArrayUtils
+    {
+        public static void ArrayAppend<T>(ref T[] array, in T value)
+        {
+            Array.Resize(ref array, (array?.Length ?? 0) + 1);
+            array[array.Length - 1] = value;
+        }
+        public static void ArrayInsert<T>(ref T[] array, int position, in T value)
+        {
+            var list = array.ToList();
+            list.Insert(position, value);
+            array = list.ToArray();
+        }
+        public static void ArrayRemoveAtAndResize<T>(ref T[] array, int position, int count = 1)
+        {
+            var list = array.ToList();
+            list.RemoveRange(position, count);
+            array = list.ToArray();
+        }
+        public static T GetSafe<T>(T[] array, int index) => index >= 0 && index < array.Length ? array[index] : default;
+        public static bool IsInBounds<T>(T[] array, int index) => index >= 0 && index < array.Length;
+        public static void SetAll<T>(T[] array, in T value) { for (int i = 0; i < array.Length; i++) array[i] = value; }
+        public static T[] Clone<T>(T[] src) => (T[])src.Clone();
+    }
+}
