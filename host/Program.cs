@@ -94,8 +94,11 @@ namespace Host
             var manager = new GameObject("BepInEx_Manager");
             foreach (var type in order)
             {
-                UnityEngine.Debug.Log("Loading plugin " + type.GetCustomAttribute<BepInPlugin>().GUID);
-                Plugins.Add((BaseUnityPlugin)manager.AddComponent(type));
+                var guid = type.GetCustomAttribute<BepInPlugin>().GUID;
+                UnityEngine.Debug.Log("Loading plugin " + guid);
+                var plugin = (BaseUnityPlugin)manager.AddComponent(type);
+                BepInEx.Bootstrap.Chainloader.PluginInfos[guid] = plugin.Info;
+                Plugins.Add(plugin);
             }
         }
 

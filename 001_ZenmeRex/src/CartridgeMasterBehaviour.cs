@@ -16,10 +16,9 @@ using MonoMod.RuntimeDetour;
 using System.Security.Permissions;
 using RoR2.Networking;
 using TalneLin.Content.Monsters;
-using DralaTo.ContentTypes;
 using UnityEngine.Networking;
 using EntityStates.VoidJailer;
-using TalneLin.Content.Interactables;
+using TalneLin.Content.Interactibles;
 using HarmonyLib;
 using GarviRio;
 

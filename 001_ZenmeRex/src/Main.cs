@@ -1,13 +1,11 @@
 using BepInEx;
 using BepInEx.Configuration;
 using EntityStates;
-using EntityStates.DralaTo.ElderLemurian.Weapon;
 using DralaTo;
-using DralaTo.Content.HealOnSkillUse;
+using static DralaTo.Content.HealOnSkillUse;
 using Mono.Cecil.Cil;
 using MonoMod.Cil;
 using RoR2;
-using RoR2.DralaTo.ItemLunarReplacer;
 using System;
 using System.Collections.Generic;
 using System.IO;

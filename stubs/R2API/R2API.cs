@@ -60,15 +60,14 @@ namespace R2API
     {
         static GameObject holder;
         /// <summary>Copies a prefab under an inactive holder, so the copy stays a prefab (no Awake).</summary>
-        public static GameObject InstantiateClone(GameObject g, string nameToSet, bool registerNetwork = true)
+        public static GameObject InstantiateClone(this GameObject g, string nameToSet, bool registerNetwork = true, bool networkPrefab = true)
         {
             if (!holder) { holder = new GameObject("PrefabAPIHolder"); holder.SetActive(false); }
             var clone = UnityEngine.Object.Instantiate(g, holder.transform);
             clone.name = nameToSet;
-            if (registerNetwork) RegisterNetworkPrefab(clone);
+            if (registerNetwork && networkPrefab) RegisterNetworkPrefab(clone);
             return clone;
         }
-        public static GameObject InstantiateClone(GameObject g, string nameToSet, bool registerNetwork, bool networkPrefab) => InstantiateClone(g, nameToSet, registerNetwork);
         public static void RegisterNetworkPrefab(GameObject prefab)
         {
             if (!prefab.GetComponent<NetworkIdentity>()) prefab.AddComponent<NetworkIdentity>();

@@ -13,6 +13,7 @@ namespace RoR2
     {
         public static event Action onLoad;
         public static bool loadFinished { get; private set; }
+        public static Xoroshiro128Plus rng = new Xoroshiro128Plus(0);
 
         /// <summary>The game's content loading, run once the plugins have woken up.</summary>
         public static void LoadGameContent(AssetCatalog gameAssets)

@@ -9,7 +9,7 @@ using UnityEngine.Networking;
 
 namespace RoR2
 {
-    public class CharacterBody : NetworkBehaviour
+    public partial class CharacterBody : NetworkBehaviour
     {
         public static event Action<CharacterBody> onBodyStartGlobal;
         public static event Action<CharacterBody> onBodyDestroyGlobal;
@@ -54,11 +54,16 @@ namespace RoR2
         int[] buffs = new int[0];
         public int[] activeBuffsList => buffs;
 
-        public void Awake() { if (!coreTransform) coreTransform = transform; }
+        public void Awake()
+        {
+            if (!coreTransform) coreTransform = transform;
+            buffs = (int[])buffs.Clone();
+        }
         public void Start()
         {
             instancesList.Add(this);
             RecalculateStats();
+            EnsureHurtBox();
             onBodyStartGlobal?.Invoke(this);
         }
         public void OnDestroy() { instancesList.Remove(this); onBodyDestroyGlobal?.Invoke(this); }
@@ -94,8 +99,11 @@ namespace RoR2
         /// <summary>Recomputes the stats from base values, level and the registered stat changes.</summary>
         public void RecalculateStats()
         {
+            statsDirty = false;
+            float oldMaxHealth = maxHealth, oldMaxShield = maxShield;
             float levelBonus = level - 1;
             var stat = R2API.RecalculateStatsAPI.Collect(this);
+            AddGameStatEffects(stat);
             maxHealth = (baseMaxHealth + stat.baseHealthAdd + (levelMaxHealth + stat.levelHealthAdd) * levelBonus) * (1 + stat.healthMultAdd);
             maxShield = (baseMaxShield + stat.baseShieldAdd + levelMaxShield * levelBonus) * (1 + stat.shieldMultAdd);
             regen = (baseRegen + stat.baseRegenAdd + levelRegen * levelBonus) * (1 + stat.regenMultAdd);
@@ -108,6 +116,13 @@ namespace RoR2
             cooldownScale = Mathf.Max(0f, (1 + stat.cooldownMultAdd)) ;
             cooldownReduction = stat.cooldownReductionAdd;
             bleedChance = 0f;
+            ApplyGameHealthEffects();
+            // Overloading elites carry half their health as shield.
+            float blueShift = HasBuff(RoR2Content.Buffs.AffixBlue) ? maxHealth * 0.5f : 0f;
+            maxHealth -= blueShift;
+            maxShield += blueShift;
+            var hc = healthComponent;
+            if (hc) hc.OnMaxValuesChanged(oldMaxHealth, oldMaxShield);
         }
 
         public void UpdateAllTemporaryVisualEffects() { }
@@ -120,31 +135,34 @@ namespace RoR2
         }
     }
 
-    public class Inventory : NetworkBehaviour
+    public partial class Inventory : NetworkBehaviour
     {
-        int[] items = new int[0];
+        /// <summary>Item counts by ItemIndex.</summary>
+        public int[] itemStacks = new int[ItemCatalog.itemCount];
         public event Action onInventoryChanged;
         public static event Action<Inventory> onInventoryChangedGlobal;
         public EquipmentIndex currentEquipmentIndex { get; set; } = EquipmentIndex.None;
 
-        public int GetItemCount(ItemIndex index) => index >= 0 && (int)index < items.Length ? items[(int)index] : 0;
+        public int GetItemCount(ItemIndex index) => index >= 0 && (int)index < itemStacks.Length ? itemStacks[(int)index] : 0;
         public int GetItemCount(ItemDef def) => def ? GetItemCount(def.itemIndex) : 0;
         public void GiveItem(ItemIndex index, int count = 1)
         {
             if (index < 0 || count <= 0) return;
-            if ((int)index >= items.Length) Array.Resize(ref items, Math.Max(ItemCatalog.itemCount, (int)index + 1));
-            items[(int)index] += count;
+            if ((int)index >= itemStacks.Length) Array.Resize(ref itemStacks, Math.Max(ItemCatalog.itemCount, (int)index + 1));
+            if (itemStacks[(int)index] == 0) itemAcquisitionOrder.Add(index);
+            itemStacks[(int)index] += count;
             HandleInventoryChanged();
         }
         public void GiveItem(ItemDef def, int count = 1) { if (def) GiveItem(def.itemIndex, count); }
         public void RemoveItem(ItemIndex index, int count = 1)
         {
             if (GetItemCount(index) <= 0 || count <= 0) return;
-            items[(int)index] = Math.Max(0, items[(int)index] - count);
+            itemStacks[(int)index] = Math.Max(0, itemStacks[(int)index] - count);
+            if (itemStacks[(int)index] == 0) itemAcquisitionOrder.Remove(index);
             HandleInventoryChanged();
         }
         public void RemoveItem(ItemDef def, int count = 1) { if (def) RemoveItem(def.itemIndex, count); }
-        public void ResetItem(ItemIndex index) { if (GetItemCount(index) > 0) { items[(int)index] = 0; HandleInventoryChanged(); } }
+        public void ResetItem(ItemIndex index) { if (GetItemCount(index) > 0) { itemStacks[(int)index] = 0; itemAcquisitionOrder.Remove(index); HandleInventoryChanged(); } }
 
         /// <summary>Tells the inventory's listeners, and the body of the master that owns it.</summary>
         public void HandleInventoryChanged()
@@ -152,12 +170,13 @@ namespace RoR2
             onInventoryChanged?.Invoke();
             onInventoryChangedGlobal?.Invoke(this);
             var master = GetComponent<CharacterMaster>();
-            var body = master ? master.GetBody() : GetComponent<CharacterBody>();
+            if (master) { master.OnInventoryChanged(); return; }
+            var body = GetComponent<CharacterBody>();
             if (body) body.OnInventoryChanged();
         }
     }
 
-    public class CharacterMaster : NetworkBehaviour
+    public partial class CharacterMaster : NetworkBehaviour
     {
         public static readonly List<CharacterMaster> readOnlyInstancesList = new List<CharacterMaster>();
         public GameObject bodyPrefab;
@@ -189,38 +208,12 @@ namespace RoR2
     {
         public NetworkUser networkUser { get; set; }
         public CharacterMaster master => GetComponent<CharacterMaster>();
+        public bool isConnected => networkUser;
         public static readonly List<PlayerCharacterMasterController> instances = new List<PlayerCharacterMasterController>();
     }
 
     public enum TeamIndex : sbyte { None = -1, Neutral, Player, Monster, Lunar, Void, Count }
 
-    public class TeamComponent : MonoBehaviour
-    {
-        public TeamIndex teamIndex { get; set; } = TeamIndex.Neutral;
-        public CharacterBody body => GetComponent<CharacterBody>();
-    }
-
-    public class HealthComponent : NetworkBehaviour
-    {
-        public float health;
-        public float shield;
-        public CharacterBody body => GetComponent<CharacterBody>();
-        public bool alive => health > 0;
-        public float fullHealth => body ? body.maxHealth : health;
-        public float fullShield => body ? body.maxShield : 0;
-        public float fullCombinedHealth => fullHealth + fullShield;
-        public float combinedHealth => health + shield;
-        public float combinedHealthFraction => fullCombinedHealth > 0 ? combinedHealth / fullCombinedHealth : 0;
-        public void Start() { if (health <= 0 && body) { body.RecalculateStats(); health = body.maxHealth; shield = body.maxShield; } }
-        public float Heal(float amount, ProcChainMask procChainMask, bool nonRegen = true)
-        {
-            float before = health;
-            health = Mathf.Min(health + Mathf.Max(0, amount), fullHealth);
-            return health - before;
-        }
-    }
-
-    public struct ProcChainMask { public uint mask; }
 
     public class ModelLocator : MonoBehaviour
     {
@@ -240,7 +233,7 @@ namespace RoR2
         public Transform FindChild(int index) => index >= 0 && index < transformPairs.Length ? transformPairs[index].transform : null;
     }
 
-    public class CharacterModel : MonoBehaviour
+    public partial class CharacterModel : MonoBehaviour
     {
         public const int maxOverlays = 6;
         public CharacterBody body;
@@ -283,7 +276,28 @@ namespace RoR2
         }
     }
 
-    public class ItemDisplayRuleSet : ScriptableObject { }
+    /// <summary>Display rules keyed by an item, equipment or elite definition.</summary>
+    public class ItemDisplayRuleSet : ScriptableObject
+    {
+        [Serializable]
+        public struct KeyAssetRuleGroup
+        {
+            public UnityEngine.Object keyAsset;
+            public DisplayRuleGroup displayRuleGroup;
+        }
+        public KeyAssetRuleGroup[] keyAssetRuleGroups = new KeyAssetRuleGroup[0];
+        public DisplayRuleGroup FindDisplayRuleGroup(UnityEngine.Object keyAsset) => keyAssetRuleGroups.FirstOrDefault(g => g.keyAsset == keyAsset).displayRuleGroup;
+        public void GenerateRuntimeValues() { }
+    }
+
+    [Serializable]
+    public struct DisplayRuleGroup
+    {
+        public ItemDisplayRule[] rules;
+        public static readonly DisplayRuleGroup empty = new DisplayRuleGroup { rules = new ItemDisplayRule[0] };
+        public bool isEmpty => rules == null || rules.Length == 0;
+        public void AddDisplayRule(ItemDisplayRule rule) { var r = rules ?? new ItemDisplayRule[0]; HG.ArrayUtils.ArrayAppend(ref r, rule); rules = r; }
+    }
 
     public class TemporaryVisualEffect : MonoBehaviour
     {
@@ -300,7 +314,8 @@ namespace RoR2
     {
         public GameObject followerPrefab;
         public GameObject followerInstance;
-        public Transform targetObject;
+        public GameObject targetObject;
+        public float distanceDampTime = 0.1f, distanceMaxSpeed = 100f;
     }
 
     /// <summary>Game component on the stock run behaviour that pays out on deaths.</summary>
@@ -313,7 +328,7 @@ namespace RoR2
         public string soundName;
     }
 
-    public class EffectData
+    public partial class EffectData
     {
         public Vector3 origin;
         public Quaternion rotation = Quaternion.identity;
@@ -325,13 +340,12 @@ namespace RoR2
         public EffectData Clone() => (EffectData)MemberwiseClone();
     }
 
-    public class GenericSkill : MonoBehaviour
+    /// <summary>A skill slot of a body; the rest of it is in Skills.cs.</summary>
+    public partial class GenericSkill : MonoBehaviour
     {
         public SkillFamily _skillFamily;
         public SkillFamily skillFamily => _skillFamily;
         public string skillName;
-        public SkillDef skillDef { get; set; }
-        public CharacterBody characterBody => GetComponent<CharacterBody>();
     }
 
     public enum DamageColorIndex : byte { Default, Poison, Hopoo, Bleed, Item, Fragile, WeakPoint, Heal, CritHeal, Sniper, DeathMark, Void, SuperBleed, Count }
@@ -343,7 +357,7 @@ namespace RoR2
             (int)colorIndex < (int)DamageColorIndex.Count ? colors[(int)colorIndex] : Color.white;
     }
 
-    public static class Util
+    public static partial class Util
     {
         public static GameObject FindNetworkObject(NetworkInstanceId networkInstanceId) => NetworkServer.FindLocalObject(networkInstanceId);
         public static bool CheckRoll(float percentChance, float luck = 0f, CharacterMaster effectOriginMaster = null) =>
@@ -359,7 +373,7 @@ namespace RoR2
 
 namespace RoR2.Skills
 {
-    public class SkillDef : ScriptableObject
+    public partial class SkillDef : ScriptableObject
     {
         public string skillName, skillNameToken, skillDescriptionToken;
         public string[] keywordTokens = new string[0];
@@ -390,9 +404,7 @@ namespace RoR2.Skills
 
 namespace EntityStates
 {
-    public enum InterruptPriority { Any, Skill, PrioritySkill, Pain, Frozen, Vehicle, Death }
-
-    public class EntityState { }
+    public enum InterruptPriority { Any, Skill, PrioritySkill, Pain, Stun, Frozen, Vehicle, Death }
 
     [Serializable]
     public struct SerializableEntityStateType
@@ -400,10 +412,16 @@ namespace EntityStates
         public string _typeName;
         public SerializableEntityStateType(Type stateType) { _typeName = stateType?.AssemblyQualifiedName ?? ""; }
         public SerializableEntityStateType(string typeName) { _typeName = typeName; }
+        /// <summary>The state type named; found in any loaded assembly when the plain lookup fails.</summary>
         public Type stateType
         {
-            get => string.IsNullOrEmpty(_typeName) ? null : Type.GetType(_typeName);
+            get => string.IsNullOrEmpty(_typeName) ? null : Type.GetType(_typeName) ?? FindLoaded(_typeName);
             set => _typeName = value?.AssemblyQualifiedName ?? "";
+        }
+        static Type FindLoaded(string name)
+        {
+            var plain = name.Split(',')[0].Trim();
+            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(plain, false)).FirstOrDefault(t => t != null);
         }
         public string typeName => _typeName;
     }

@@ -25,13 +25,14 @@ namespace RoR2
     public enum UnlockableIndex { None = -1 }
     public enum ItemTier { Tier1, Tier2, Tier3, Lunar, Boss, NoTier, VoidTier1, VoidTier2, VoidTier3, VoidBoss, AssignedAtRuntime }
     public enum ItemTag { Any, Damage, Healing, Utility, OnKillEffect, EquipmentRelated, SprintRelated, AIBlacklist, Scrap, WorldUnique, BrotherBlacklist, CannotSteal, CannotCopy, CannotDuplicate, HoldoutZoneRelated, InteractableRelated, ObliterationRelated, OnStageBeginEffect, LowHealth, Count }
-    public enum ColorCatalogIndex { None, Tier1Item, Tier2Item, Tier3Item, LunarItem, Equipment, BossItem, VoidItem }
+    public enum ColorCatalogIndex { None, Tier1Item, Tier2Item, Tier3Item, LunarItem, Equipment, BossItem, VoidItem, Tier1ItemDark, Tier2ItemDark, Tier3ItemDark, LunarItemDark, BossItemDark, VoidItemDark }
     public enum SceneType { Invalid = -1, Menu, Stage, Cutscene, Intermission, TimedIntermission, UntimedStage }
 
     public class ItemTierDef : ScriptableObject
     {
         public ItemTier tier;
         public ColorCatalogIndex colorIndex;
+        public ColorCatalogIndex darkColorIndex;
         public bool isDroppable = true;
         public bool canScrap = true;
         public bool canRestack = true;

@@ -30,6 +30,7 @@ namespace RoR2
         public int stageClearCount;
         public float difficultyCoefficient = 1f;
         public float compensatedDifficultyCoefficient => difficultyCoefficient;
+        public float teamlessDamageCoefficient => difficultyCoefficient;
         public Xoroshiro128Plus runRNG = new Xoroshiro128Plus(1);
         public Xoroshiro128Plus treasureRng = new Xoroshiro128Plus(2);
         public int livingPlayerCount => PlayerCharacterMasterController.instances.Count(p => p.master && p.master.hasBody);
@@ -96,7 +97,7 @@ namespace RoR2
         public void SetRuleBook(RuleBook ruleBook) { readOnlyRuleBook = ruleBook; onPreGameControllerSetRuleBookGlobal?.Invoke(this, ruleBook); }
     }
 
-    public class SpawnCard : ScriptableObject
+    public partial class SpawnCard : ScriptableObject
     {
         public GameObject prefab;
         public bool sendOverNetwork;
@@ -109,7 +110,6 @@ namespace RoR2
         public enum EliteRules { Default, ArtifactOnly, Lunar }
     }
     public enum HullClassification { Human, Golem, BeetleQueen, Count }
-    [Flags] public enum NodeFlags : byte { None = 0, NoCeiling = 1, TeleporterOK = 2, NoCharacterSpawn = 4, NoChestSpawn = 8, NoShrineSpawn = 16 }
 
     public class InteractableSpawnCard : SpawnCard
     {
@@ -125,14 +125,12 @@ namespace RoR2
     }
     [Serializable] public struct ItemCountPair { public ItemDef itemDef; public int count; }
 
-    public enum MonsterSpawnDistance { Standard, Close, Far }
-
     [Serializable]
     public class DirectorCard
     {
         public SpawnCard spawnCard;
         public int selectionWeight = 1;
-        public MonsterSpawnDistance spawnDistance;
+        public DirectorCore.MonsterSpawnDistance spawnDistance;
         public bool preventOverhead;
         public int minimumStageCompletions;
         public string requiredUnlockable = "", forbiddenUnlockable = "";
@@ -192,16 +190,18 @@ namespace RoR2
         public int sceneDirectorInteractibleCredits = 200;
         public int sceneDirectorMonsterCredits = 20;
         public DirectorCardCategorySelection modifiableMonsterCategories { get; private set; }
+        public bool cardsRebuilt { get; private set; }
         public void Awake() { instance = this; }
         /// <summary>Picks the stage's card selections: its own, or the first entry of each pool.</summary>
         public void RebuildCards()
         {
             if (!interactableCategories && interactableDccsPool) interactableCategories = FirstOf(interactableDccsPool);
             modifiableMonsterCategories = monsterCategories ? monsterCategories : monsterDccsPool ? FirstOf(monsterDccsPool) : null;
+            cardsRebuilt = true;
         }
         static DirectorCardCategorySelection FirstOf(DccsPool pool) =>
             pool.poolCategories.SelectMany(c => c.alwaysIncluded.Concat(c.includedIfConditionsMet).Concat(c.includedIfNoConditionsMet)).FirstOrDefault()?.dccs;
-        public void Start() => RebuildCards();
+        public void Start() { if (!cardsRebuilt) RebuildCards(); }
     }
 
     public class SceneDirector : MonoBehaviour
@@ -211,16 +211,48 @@ namespace RoR2
         public static event Action<SceneDirector, DirectorCardCategorySelection> onGenerateInteractableCardSelection;
         public int interactableCredit;
         public int monsterCredit;
-        /// <summary>Populates the stage: the listeners run before and after, as in the game.</summary>
+        public Xoroshiro128Plus rng = new Xoroshiro128Plus(7);
+        public readonly List<GameObject> spawnedInteractables = new List<GameObject>();
+        /// <summary>Populates the stage: after the listeners that run first, the interactable credit is spent on
+        /// the stage's interactable cards (drawn by category and card weight among the affordable ones, each card
+        /// at most its spawn card's limit), placed at random by the director core; then the listeners that run after.</summary>
         public void PopulateScene()
         {
+            var stageInfo = ClassicStageInfo.instance;
+            if (stageInfo && !stageInfo.cardsRebuilt) stageInfo.RebuildCards();
             onPrePopulateSceneServer?.Invoke(this);
+            var dccs = stageInfo ? stageInfo.interactableCategories : null;
+            if (dccs)
+            {
+                onGenerateInteractableCardSelection?.Invoke(this, dccs);
+                var counts = new Dictionary<SpawnCard, int>();
+                while (interactableCredit > 0)
+                {
+                    var choices = dccs.categories.SelectMany(c => (c.cards ?? new DirectorCard[0]).Select(card => (card, weight: c.selectionWeight * card.selectionWeight)))
+                        .Where(p => p.weight > 0 && p.card.IsAvailable() && p.card.spawnCard.directorCreditCost <= interactableCredit)
+                        .Where(p => !(p.card.spawnCard is InteractableSpawnCard isc) || isc.maxSpawnsPerStage < 0 || (counts.TryGetValue(isc, out var n) ? n : 0) < isc.maxSpawnsPerStage)
+                        .ToList();
+                    if (choices.Count == 0) break;
+                    float roll = rng.nextNormalizedFloat * choices.Sum(p => p.weight);
+                    var chosen = choices[choices.Count - 1].card;
+                    foreach (var p in choices) { if (roll < p.weight) { chosen = p.card; break; } roll -= p.weight; }
+                    interactableCredit -= Math.Max(1, chosen.spawnCard.directorCreditCost);
+                    counts[chosen.spawnCard] = (counts.TryGetValue(chosen.spawnCard, out var c0) ? c0 : 0) + 1;
+                    var spawned = DirectorCore.instance.TrySpawnObject(new DirectorSpawnRequest(chosen.spawnCard, new DirectorPlacementRule { placementMode = DirectorPlacementRule.PlacementMode.Random, position = transform.position }, rng));
+                    if (spawned) spawnedInteractables.Add(spawned);
+                }
+            }
             onPostPopulateSceneServer?.Invoke(this);
         }
-        public void Start() { if (NetworkServer.active) PopulateScene(); }
+        public void Start()
+        {
+            var stageInfo = ClassicStageInfo.instance;
+            if (stageInfo) { interactableCredit = stageInfo.sceneDirectorInteractibleCredits; monsterCredit = stageInfo.sceneDirectorMonsterCredits; }
+            if (NetworkServer.active) PopulateScene();
+        }
     }
 
-    public struct PickupIndex : IEquatable<PickupIndex>
+    public partial struct PickupIndex : IEquatable<PickupIndex>
     {
         public readonly int value;
         public PickupIndex(int value) { this.value = value; }
@@ -237,6 +269,11 @@ namespace RoR2
     {
         public static readonly List<(CharacterMaster master, PickupIndex pickup)> shown = new List<(CharacterMaster, PickupIndex)>();
         public static void PushPickupNotification(CharacterMaster characterMaster, PickupIndex pickupIndex) => shown.Add((characterMaster, pickupIndex));
+        public enum TransformationType { Default, ContagiousVoid, CloverVoid, LunarSun, RegeneratingScrapRegen, SaleStarRegen }
+        public static readonly List<(CharacterMaster master, ItemIndex oldIndex, ItemIndex newIndex, TransformationType type)> transformations = new List<(CharacterMaster, ItemIndex, ItemIndex, TransformationType)>();
+        /// <summary>Tells the player that one item turned into another.</summary>
+        public static void PushItemTransformNotification(CharacterMaster characterMaster, ItemIndex oldIndex, ItemIndex newIndex, TransformationType transformationType) =>
+            transformations.Add((characterMaster, oldIndex, newIndex, transformationType));
     }
 
     [Flags] public enum ConVarFlags { None = 0, ExecuteOnServer = 1, SenderMustBeServer = 2, Cheat = 4, Engine = 8, Archive = 16 }
@@ -300,6 +337,7 @@ namespace RoR2.Navigation
     {
         public enum GraphType { Ground, Air, Rail }
     }
+    [Flags] public enum NodeFlags : byte { None = 0, NoCeiling = 1, TeleporterOK = 2, NoCharacterSpawn = 4, NoChestSpawn = 8, NoShrineSpawn = 16 }
 }
 
 namespace RoR2.ConVar

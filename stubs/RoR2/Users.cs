@@ -9,7 +9,7 @@ using UnityEngine.Networking;
 
 namespace RoR2
 {
-    public class NetworkUser : NetworkBehaviour
+    public partial class NetworkUser : NetworkBehaviour
     {
         public static event Action<NetworkUser> onLoadoutChangedGlobal;
         public static readonly List<NetworkUser> readOnlyInstancesList = new List<NetworkUser>();
@@ -86,11 +86,11 @@ namespace RoR2
         }
     }
 
-    public static class DLC1Content
+    public static partial class DLC1Content
     {
         public static class GameEndings { public static GameEndingDef VoidEnding; }
-        public static class Items { }
-        public static class Buffs { }
+        public static partial class Items { }
+        public static partial class Buffs { }
     }
 }
 
@@ -163,7 +163,7 @@ namespace RoR2.UI
 
     public class HGTextMeshProUGUI : TMPro.TextMeshProUGUI { }
 
-    public class UIElementAllocator<T> where T : Component
+    public partial class UIElementAllocator<T> where T : Component
     {
         public List<T> elements = new List<T>();
     }

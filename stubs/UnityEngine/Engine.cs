@@ -127,7 +127,8 @@ namespace UnityEngine
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     var value = f.GetValue(c);
-                    if (value is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
+                    if (value is Events.UnityEventBase unityEvent) f.SetValue(c, unityEvent.Copy());
+                    else if (value is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
                     else if (value is Array arr && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
                     {
                         var copy = (Array)arr.Clone();
@@ -141,8 +142,8 @@ namespace UnityEngine
                         foreach (var e in list) copy.Add(e is Object eo && map.TryGetValue(eo, out var me) ? me : e);
                         f.SetValue(c, copy);
                     }
-                    else if (value != null && f.FieldType.IsArray && !f.FieldType.GetElementType().IsPrimitive)
-                        f.SetValue(c, ((Array)value).Clone());
+                    else if (value is Array other)
+                        f.SetValue(c, other.Clone());
                     else if (value is IList plain && f.FieldType.IsGenericType && !(value is Array))
                         f.SetValue(c, Activator.CreateInstance(f.FieldType, plain));
                 }

@@ -311,6 +311,7 @@ namespace UnityEngine
         public static void InitState(int seed) => rng = new System.Random(seed);
         public static float value => (float)rng.NextDouble();
         public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
+        public static float RandomRange(float min, float max) => Range(min, max);
         public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
         public static Vector3 insideUnitSphere { get { Vector3 v; do v = new Vector3(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1); return v; } }
         public static Vector3 onUnitSphere => insideUnitSphere.normalized;

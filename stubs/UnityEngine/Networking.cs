@@ -55,6 +55,9 @@ namespace UnityEngine.Networking
             get { var d = new Dictionary<NetworkInstanceId, NetworkIdentity>(); foreach (var p in NetworkServer.objects) if (p.Value) d[p.Key] = p.Value.GetComponent<NetworkIdentity>(); return d; }
         }
         public static bool ready => true;
+        public static readonly List<GameObject> prefabs = new List<GameObject>();
+        public static void RegisterPrefab(GameObject prefab) { if (prefab && !prefabs.Contains(prefab)) prefabs.Add(prefab); }
+        public static void RegisterPrefab(GameObject prefab, NetworkHash128 newAssetId) => RegisterPrefab(prefab);
     }
 
     public class NetworkClient

@@ -85,7 +85,7 @@ namespace UnityEngine
         public static T[] FindObjectsOfType<T>() where T : Object => Engine.AllComponents().OfType<T>().ToArray();
     }
 
-    [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
+    [Flags] public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
 
     public class ScriptableObject : Object
     {
@@ -141,7 +141,11 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type componentType)
         {
-            if (componentType == typeof(Transform) || componentType == typeof(RectTransform)) return transform;
+            if (componentType == typeof(Transform) || componentType == typeof(RectTransform))
+            {
+                if (componentType == typeof(RectTransform) && !(transform is RectTransform)) UseRectTransform();
+                return transform;
+            }
             var c = (Component)Activator.CreateInstance(componentType, true);
             c.gameObjectRef = this;
             components.Add(c);
@@ -150,6 +154,18 @@ namespace UnityEngine
                     if (t != null && !GetComponent(t)) AddComponent(t);
             if (activeInHierarchy) Engine.Wake(c);
             return c;
+        }
+        /// <summary>A UI object: its Transform becomes a RectTransform in the same place of the hierarchy.</summary>
+        void UseRectTransform()
+        {
+            var old = transform;
+            var rt = new RectTransform { gameObjectRef = this, localPosition = old.localPosition, localRotation = old.localRotation, localScale = old.localScale };
+            rt.parentRef = old.parentRef;
+            if (old.parentRef != null) old.parentRef.children[old.parentRef.children.IndexOf(old)] = rt;
+            rt.children = old.children;
+            foreach (var child in rt.children) child.parentRef = rt;
+            components[components.IndexOf(old)] = rt;
+            transform = rt;
         }
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
         public Component GetComponent(Type type) => components.FirstOrDefault(c => c && type.IsInstanceOfType(c));
@@ -427,8 +443,16 @@ namespace UnityEngine
         public void Translate(Vector3 v) => position += v;
         public void Rotate(Vector3 euler) => localRotation = localRotation * Quaternion.Euler(euler);
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
+        public void Rotate(Vector3 axis, float angle) => localRotation = localRotation * Quaternion.AngleAxis(angle, axis);
+        public void Rotate(Vector3 axis, float angle, Space relativeTo)
+        {
+            if (relativeTo == Space.Self) Rotate(axis, angle);
+            else rotation = Quaternion.AngleAxis(angle, axis) * rotation;
+        }
         public void LookAt(Vector3 target) => rotation = Quaternion.LookRotation(target - position);
         public void LookAt(Transform target) => LookAt(target.position);
+        public void LookAt(Vector3 target, Vector3 worldUp) => rotation = Quaternion.LookRotation(target - position, worldUp);
+        public void LookAt(Transform target, Vector3 worldUp) => LookAt(target.position, worldUp);
     }
 
     public class RectTransform : Transform
@@ -463,7 +487,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public sealed class TextAreaAttribute : Attribute { public TextAreaAttribute() { } public TextAreaAttribute(int min, int max) { } }
     [AttributeUsage(AttributeTargets.Field)] public sealed class MultilineAttribute : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class ColorUsageAttribute : Attribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
-    [AttributeUsage(AttributeTargets.Field)] public sealed class FormerlySerializedAsAttribute : Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
     [AttributeUsage(AttributeTargets.Method)] public sealed class ContextMenu : Attribute { public ContextMenu(string itemName) { } }
     [AttributeUsage(AttributeTargets.Method)] public sealed class RuntimeInitializeOnLoadMethodAttribute : Attribute { }
 }

@@ -160,7 +160,7 @@ namespace UnityEngine
     public class MeshRenderer : Renderer { }
     public class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } public Transform rootBone { get; set; } public Transform[] bones { get; set; } = new Transform[0]; }
     public class SpriteRenderer : Renderer { public Sprite sprite { get; set; } public Color color { get; set; } = Color.white; }
-    public class ParticleSystemRenderer : Renderer { public Mesh mesh { get; set; } public Material trailMaterial { get; set; } }
+    public class ParticleSystemRenderer : Renderer { public Mesh mesh { get; set; } public Material trailMaterial { get; set; } public float minParticleSize { get; set; } public float maxParticleSize { get; set; } = 0.5f; }
     public class LineRenderer : Renderer
     {
         Vector3[] points = new Vector3[0];

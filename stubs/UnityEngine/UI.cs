@@ -8,7 +8,20 @@ namespace UnityEngine.Events
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-    public abstract class UnityEventBase { }
+    public abstract class UnityEventBase
+    {
+        /// <summary>A copy with the same listeners, for an instantiated copy of the component that holds the event.</summary>
+        internal UnityEventBase Copy()
+        {
+            var copy = (UnityEventBase)MemberwiseClone();
+            for (var t = GetType(); t != typeof(UnityEventBase); t = t.BaseType)
+            {
+                var calls = t.GetField("calls", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (calls != null) calls.SetValue(copy, Activator.CreateInstance(calls.FieldType, calls.GetValue(this)));
+            }
+            return copy;
+        }
+    }
     public class UnityEvent : UnityEventBase
     {
         readonly List<UnityAction> calls = new List<UnityAction>();
@@ -94,7 +107,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine
 {
-    public class Canvas : Behaviour { public int sortingOrder { get; set; } }
+    public class Canvas : Behaviour { public int sortingOrder { get; set; } public bool overrideSorting { get; set; } }
     public class CanvasGroup : Behaviour { public float alpha { get; set; } = 1; public bool interactable { get; set; } = true; public bool blocksRaycasts { get; set; } = true; }
     public class CanvasRenderer : Component { }
 }
@@ -134,6 +147,7 @@ namespace TMPro
         public FontStyles fontStyle { get; set; }
         public bool enableWordWrapping { get; set; }
         public void SetText(string value) => text = value;
+        public void SetText(System.Text.StringBuilder value) => text = value.ToString();
     }
     public class TextMeshProUGUI : TMP_Text { }
     public class TextMeshPro : TMP_Text { }

@@ -97,12 +97,12 @@ namespace DralaTo.Content
 
         public override void AssignItemModels()
         {
-            ItemPickupModel = Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelPickup.prefab").UpdateGameObjectShader();
+            ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelPickup.prefab"));
             Transform plat = ItemPickupModel.transform.Find("SatchelPickupGlass");
             // The glass part uses the shared glass material in place of the bundle's material.
             plat.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
 
-            ItemDisplayModel = Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelDisplay.prefab").UpdateGameObjectShader();
+            ItemDisplayModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelDisplay.prefab"));
             Transform plat2 = ItemDisplayModel.transform.Find("SatchelDisplay2Glass");
             plat2.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
 

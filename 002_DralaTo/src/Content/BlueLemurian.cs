@@ -52,7 +52,7 @@ namespace DralaTo.Content
         public override string ItemLore => null;
 
         public override ItemTier Tier => ItemTier.Tier2;
-        public override Sprite ItemIconSprite => Content.Base.GroovyAssetBundle.LoadAsset<Sprite>("texCometIcon.png");
+        public override Sprite ItemIconSprite => Base.GroovyAssetBundle.LoadAsset<Sprite>("texCometIcon.png");
         public override Type ItemBehaviour => typeof(BlueLemurianBehaviourServer);
         public override bool ServerOnlyBehaviour => true;
 
@@ -79,7 +79,7 @@ namespace DralaTo.Content
             // editing renderer.material in place would tint the shared original.
             matBlueLemurian = UnityEngine.Object.Instantiate(renderer.material);
             matBlueLemurian.color = ColorRGB(180f, 233f, 255f);
-            matBlueLemurian.SetTexture("_EmTex", Content.Base.GroovyAssetBundle.LoadAsset<Texture>("texBlueLemurianEmission.png"));
+            matBlueLemurian.SetTexture("_EmTex", Base.GroovyAssetBundle.LoadAsset<Texture>("texBlueLemurianEmission.png"));
 
             CharacterModel characterModel = modelLocator.modelTransform.GetComponent<CharacterModel>();
             // CharacterModel reapplies baseRendererInfos materials itself, so the new material
@@ -91,7 +91,7 @@ namespace DralaTo.Content
             characterBody.baseMoveSpeed = 12f;
             characterBody.baseRegen = 1.5f;
             characterBody.levelRegen = 0.3f;
-            characterBody.portraitIcon = Content.Base.GroovyAssetBundle.LoadAsset<Texture>("texBlueLemurianIcon");
+            characterBody.portraitIcon = Base.GroovyAssetBundle.LoadAsset<Texture>("texBlueLemurianIcon");
             characterBody.baseNameToken = "BLUELEMURIAN_BODY_NAME";
             LanguageAPI.Add(characterBody.baseNameToken, "Blue Lemurian");
 
@@ -249,7 +249,7 @@ namespace DralaTo.Content
 
         public override void AssignItemModels()
         {
-            ItemPickupModel = PrefabAPI.InstantiateClone(Content.Base.GroovyAssetBundle.LoadAsset<GameObject>("PickupComet.prefab"), "PickupComet", false);
+            ItemPickupModel = PrefabAPI.InstantiateClone(Base.GroovyAssetBundle.LoadAsset<GameObject>("PickupComet.prefab"), "PickupComet", false);
 
             MeshRenderer orbRenderer = ItemPickupModel.GetComponentInChildren<MeshRenderer>();
 

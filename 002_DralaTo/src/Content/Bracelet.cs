@@ -1,6 +1,4 @@
 using BepInEx.Configuration;
-using DralaTo.Composite.Items;
-using DralaTo.Misc;
 using R2API;
 using R2API.ContentManagement;
 using RoR2;
@@ -102,7 +100,7 @@ namespace DralaTo.Content
         {
             // The pickup model is loaded and shader-converted once. The same object is then used
             // for the held display.
-            ItemPickupModel = Base.GroovyAssetBundle.LoadAsset<GameObject>("Bracelet.prefab").UpdateGameObjectShader(true);
+            ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("Bracelet.prefab"), true);
             var mr = ItemPickupModel.GetComponentInChildren<MeshRenderer>();
 
             // The keyword is set on the renderer's material instance, not on the asset's shared
@@ -118,7 +116,7 @@ namespace DralaTo.Content
             var itemDisplay = ItemDisplayModel.AddComponent<ItemDisplay>();
             // Renderer infos are built after the material change above, so the display picks up
             // the edited material.
-            itemDisplay.rendererInfos = ItemDisplayModel.GenerateRendererInfos(false);
+            itemDisplay.rendererInfos = GenerateRendererInfos(ItemDisplayModel, false);
         }
 
         public override void PopulateItemDisplayRules(ItemDisplayRuleDict itemDisplayRuleDict)

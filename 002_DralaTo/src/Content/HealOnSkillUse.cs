@@ -9,7 +9,7 @@ using UnityEngine.Networking;
 
 namespace DralaTo.Content
 {
-    public class HealOnSkillUse : TorlavexItemBase<HealOnSkillUse>
+    public class HealOnSkillUse : SpikestripItemBase<HealOnSkillUse>
     {
         public override string ItemToken => "HEALONSKILLUSE";
 

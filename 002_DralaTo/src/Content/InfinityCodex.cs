@@ -3,9 +3,7 @@ using System;
 using System.Linq;
 using MonoMod.Cil;
 using UnityEngine;
-using DralaTo.Misc;
 using Rewired.ComponentControls.Effects;
-using DralaTo.Components;
 using RoR2.Projectile;
 using R2API;
 using EntityStates.Seeker;
@@ -174,8 +172,8 @@ namespace DralaTo.Content
             // otherwise, and the GetComponent call would fail.
             var distortionMaterial = artifactShellPrefab.transform.Find("ModelBase/ArtifactShellModel").GetComponent<MeshRenderer>().sharedMaterials[0];
 
-            ItemPickupModel = Base.GroovyAssetBundle.LoadAsset<GameObject>("InfinityCodex.prefab").
-                UpdateGameObjectShader(true);
+            ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("InfinityCodex.prefab"),
+                true);
 
             var itemMain = ItemPickupModel.transform.Find("Main");
             // Moves "Main" to be the first child of the pickup model.

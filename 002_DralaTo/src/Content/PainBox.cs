@@ -1,11 +1,10 @@
 using RoR2;
 using R2API;
 using UnityEngine;
-using DralaTo.Base;
+using static DralaTo.Base;
 using static RoR2.UI.HealthBar;
 using TMPro;
 using RoR2.UI;
-using static DralaTo.Base.SpikestripNetworkUtils;
 
 namespace DralaTo.Content
 {

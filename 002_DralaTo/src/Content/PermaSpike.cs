@@ -1,4 +1,3 @@
-using Elrizo;
 using System;
 using System.Collections.Generic;
 using System.Linq;

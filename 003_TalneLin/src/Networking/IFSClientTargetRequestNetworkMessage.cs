@@ -1,4 +1,4 @@
-using TalneLin.Content.Equipment.ImpulseFrostShield;
+using static TalneLin.Content.Equipment.ImpulseFrostShield;
 using RoR2;
 using R2API.Networking;
 using R2API.Networking.Interfaces;

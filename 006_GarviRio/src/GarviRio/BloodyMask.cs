@@ -1,6 +1,6 @@
 using EntityStates;
 using DralaTo;
-using GarviRioContent.Core.NoobBase;
+using static GarviRioContent.Core.NoobBase;
 using R2API;
 using RoR2;
 using System;

@@ -1,5 +1,5 @@
 using DralaTo;
-using GarviRioContent.Core.NoobBase;
+using static GarviRioContent.Core.NoobBase;
 using RoR2;
 using System;
 using System.Collections.Generic;

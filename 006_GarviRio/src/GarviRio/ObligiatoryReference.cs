@@ -189,7 +189,7 @@ Should I follow?
         {
             GameObject asset = NoobBase.NoobAssets.LoadAsset<GameObject>("construct.prefab");
 
-            ItemPickupModel = asset.UpdateGameObjectShader();
+            ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(asset);
             ItemPickupModel.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 
             ItemDisplayModel = SpikestripContentBase.EmptyPrefab("DisplayDrone");

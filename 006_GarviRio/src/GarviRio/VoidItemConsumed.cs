@@ -1,5 +1,5 @@
 using DralaTo;
-using GarviRioContent.Core.NoobBase;
+using static GarviRioContent.Core.NoobBase;
 using GarviRio;
 using R2API;
 using RoR2;

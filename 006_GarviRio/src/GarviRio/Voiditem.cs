@@ -1,7 +1,7 @@
 using BepInEx;
 using BepInEx.Bootstrap;
 using DralaTo;
-using GarviRioContent.Core.NoobBase;
+using static GarviRioContent.Core.NoobBase;
 using R2API;
 using RoR2;
 using System;

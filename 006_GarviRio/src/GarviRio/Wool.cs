@@ -1,7 +1,6 @@
 using BepInEx.Configuration;
 using DralaTo;
-using GarviRioContent.Core.NoobBase;
-using DralaTo.Shared;
+using static GarviRioContent.Core.NoobBase;
 using GarviRioContent.Utils.MaterialControllerComponents;
 using R2API;
 using R2API.Networking;
@@ -111,7 +110,7 @@ namespace GarviRio
         {
             // The same loaded asset is the source for both the pickup model and the display model.
             var loadedItemPickup = NoobAssets.LoadAsset<GameObject>("TalberiaNeedle.prefab");
-            ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(loadedItemPickup, assimpMode: true);
+            ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(loadedItemPickup, dither: true);
             // The display is a separate clone, so the renderer infos and physics bones added below
             // do not affect the pickup model.
             ItemDisplayModel = PrefabAPI.InstantiateClone(loadedItemPickup, "Wooldisplay", false);
@@ -119,7 +118,7 @@ namespace GarviRio
             // Renderer infos are generated before the shader update, from the clone as it stood at
             // that point.
             itemDisplay.rendererInfos = SpikestripContentBase.GenerateRendererInfos(ItemDisplayModel, true);
-            ItemDisplayModel = SpikestripContentBase.UpdateGameObjectShader(ItemDisplayModel, assimpMode: true);
+            ItemDisplayModel = SpikestripContentBase.UpdateGameObjectShader(ItemDisplayModel, dither: true);
 
             var BoneRigs = new List<string>
             {

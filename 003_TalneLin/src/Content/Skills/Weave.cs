@@ -1,4 +1,5 @@
 using EntityStates;
+using DralaTo;
 using KinematicCharacterController;
 using TalneLin.Core;
 using R2API;

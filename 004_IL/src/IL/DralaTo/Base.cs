@@ -57,7 +57,7 @@ namespace IL.DralaTo
       {
         HookEndpointManager.Modify<On.DralaTo.Base.hook_ProcessInitialContent>((MethodBase) typeof (global::DralaTo.Base).GetMethod("ProcessInitialContent", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, (Binder) null, new Type[2]
         {
-          typeof (SpikestripContentBase),
+          typeof (global::DralaTo.SpikestripContentBase),
           typeof (IEnumerable<Type>)
         }, (ParameterModifier[]) null), (Delegate) value);
       }
@@ -65,7 +65,7 @@ namespace IL.DralaTo
       {
         HookEndpointManager.Unmodify<On.DralaTo.Base.hook_ProcessInitialContent>((MethodBase) typeof (global::DralaTo.Base).GetMethod("ProcessInitialContent", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, (Binder) null, new Type[2]
         {
-          typeof (SpikestripContentBase),
+          typeof (global::DralaTo.SpikestripContentBase),
           typeof (IEnumerable<Type>)
         }, (ParameterModifier[]) null), (Delegate) value);
       }
@@ -81,14 +81,14 @@ namespace IL.DralaTo
       {
         HookEndpointManager.Modify<On.DralaTo.Base.hook_ProcessDependentContent>((MethodBase) typeof (global::DralaTo.Base).GetMethod("ProcessDependentContent", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, (Binder) null, new Type[1]
         {
-          typeof (SpikestripContentBase)
+          typeof (global::DralaTo.SpikestripContentBase)
         }, (ParameterModifier[]) null), (Delegate) value);
       }
       remove
       {
         HookEndpointManager.Unmodify<On.DralaTo.Base.hook_ProcessDependentContent>((MethodBase) typeof (global::DralaTo.Base).GetMethod("ProcessDependentContent", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, (Binder) null, new Type[1]
         {
-          typeof (SpikestripContentBase)
+          typeof (global::DralaTo.SpikestripContentBase)
         }, (ParameterModifier[]) null), (Delegate) value);
       }
     }

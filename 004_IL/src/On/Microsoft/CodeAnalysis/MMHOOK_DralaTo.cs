@@ -1,5 +1,6 @@
 #pragma warning disable CS0108
 #pragma warning disable CS1591
+#if COMPILER_ATTRIBUTE_HOOKS
 namespace On.Microsoft.CodeAnalysis
 {
   /// <summary>
@@ -99,6 +100,7 @@ namespace IL.System.Runtime.CompilerServices
     }
   }
 }
+#endif
 namespace On.DralaTo
 {
   /// <summary>

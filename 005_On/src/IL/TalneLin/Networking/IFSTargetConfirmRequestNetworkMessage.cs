@@ -3,7 +3,7 @@ using System.Reflection;
 using MonoMod.Cil;
 using MonoMod.RuntimeDetour.HookGen;
 using UnityEngine.Networking;
-using Hooks = On.TalneLin.Networking.IFSTargetConfirmRequestNetworkMessage;
+using Hooks = On.TalneLin.Networking.IFSACtivateEquipmentNetworkMessage;
 using Target = TalneLin.Networking.IFSTargetConfirmRequestNetworkMessage;
 
 namespace IL.TalneLin.Networking
