@@ -310,8 +310,8 @@ namespace DralaTo
         }
 
         /// <summary>
-        /// For a slot whose selected variant is this skill, the variant counts as locked only when
-        /// the original says so and the expansion is both enabled and owned. Ownership is checked
+        /// For a slot whose selected variant is this skill, the variant counts as locked when the
+        /// original says so or when the expansion is not both enabled and owned. Ownership is checked
         /// for the first local user, not for the profile that was passed in.
         /// </summary>
         private Boolean BodyLoadout_IsSkillVariantLocked(On.RoR2.Loadout.BodyLoadoutManager.BodyLoadout.orig_IsSkillVariantLocked orig, System.Object self, Int32 skillSlotIndex, UserProfile userProfile)
@@ -334,7 +334,7 @@ namespace DralaTo
                         : localUserEntitlementTracker.UserHasEntitlement(firstLocalUser, RequiredExpansionHolder.requiredEntitlement);
                     // orig is still called here, so other hooks and the normal unlock check keep
                     // running.
-                    return orig.Invoke(self, skillSlotIndex, userProfile) && rulebookCheck && entitlementCheck;
+                    return orig.Invoke(self, skillSlotIndex, userProfile) || !rulebookCheck || !entitlementCheck;
                 }
             }
 

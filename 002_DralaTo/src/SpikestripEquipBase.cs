@@ -104,7 +104,8 @@ namespace DralaTo
         {
             orig(self);
             var behaviour = self.GetComponent(EquipmentBehaviour);
-            bool holds = self.inventory && self.inventory.currentEquipmentIndex == EquipmentDef.equipmentIndex;
+            // Before the catalog numbers the def its index is None, which every empty slot holds too.
+            bool holds = self.inventory && EquipmentDef.equipmentIndex != EquipmentIndex.None && self.inventory.currentEquipmentIndex == EquipmentDef.equipmentIndex;
             if (holds && !behaviour)
             {
                 self.gameObject.AddComponent(EquipmentBehaviour);

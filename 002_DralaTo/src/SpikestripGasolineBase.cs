@@ -94,6 +94,8 @@ namespace DralaTo
                 maxDistanceFilter = radius,
                 maxAngleFilter = 180f,
                 filterByLoS = false,
+                // One call per body, even for a body with several bullseye hurt boxes.
+                filterByDistinctEntity = true,
                 sortMode = BullseyeSearch.SortMode.Distance,
                 teamMaskFilter = InvertTeamFilter ? TeamMask.none : TeamMask.GetEnemyTeams(team)
             };

@@ -191,7 +191,12 @@ namespace R2API.Networking
         }
         public static bool IsRegistered(Type type) => messageTypes.ContainsKey(Hash(type));
 
-        /// <summary>Serializes the message and delivers it in this process, which is both server and client.</summary>
+        static bool? remoteClient;
+
+        /// <summary>Serializes the message and delivers it in this process, which is both server and client (the host).
+        /// A test plays a remote client by clearing NetworkServer.active: what that client sends to the server is received
+        /// with NetworkServer.active set (the server's side), and what the server sends on to the clients is received with
+        /// it cleared (that client's side).</summary>
         public static void Send(this INetMessage message, NetworkDestination destination)
         {
             var writer = new NetworkWriter();
@@ -201,10 +206,21 @@ namespace R2API.Networking
             message.Serialize(writer);
             var bytes = writer.ToArray();
             sent.Add((message.GetType(), destination, bytes));
-            var reader = new NetworkReader(bytes);
-            var received = (INetMessage)Activator.CreateInstance(messageTypes[reader.ReadInt32()]);
-            received.Deserialize(reader);
-            received.OnReceived();
+            bool outermost = remoteClient == null, serverActive = NetworkServer.active;
+            if (outermost) remoteClient = !serverActive;
+            try
+            {
+                if (remoteClient.Value) NetworkServer.active = destination == NetworkDestination.Server;
+                var reader = new NetworkReader(bytes);
+                var received = (INetMessage)Activator.CreateInstance(messageTypes[reader.ReadInt32()]);
+                received.Deserialize(reader);
+                received.OnReceived();
+            }
+            finally
+            {
+                NetworkServer.active = serverActive;
+                if (outermost) remoteClient = null;
+            }
         }
         public static void Send(this INetMessage message, NetworkConnection target) => Send(message, NetworkDestination.Clients);
     }

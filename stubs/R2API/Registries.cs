@@ -10,7 +10,12 @@ namespace R2API
     public static class UnlockableAPI
     {
         public static readonly List<AchievementDef> achievements = new List<AchievementDef>();
-        public static void AddAchievement(AchievementDef achievementDef) => achievements.Add(achievementDef);
+        /// <summary>Keeps the achievement and hands it to the game's achievement manager.</summary>
+        public static void AddAchievement(AchievementDef achievementDef)
+        {
+            achievements.Add(achievementDef);
+            AchievementManager.AddAchievementDef(achievementDef);
+        }
     }
 
     public static class EliteRamp

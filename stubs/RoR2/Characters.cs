@@ -90,6 +90,7 @@ namespace RoR2
             if ((int)buffType >= buffs.Length) Array.Resize(ref buffs, Math.Max(BuffCatalog.buffCount, (int)buffType + 1));
             buffs[(int)buffType] = Math.Max(0, newCount);
             RecalculateStats();
+            UpdateAllTemporaryVisualEffects();
         }
         public void AddBuff(BuffIndex index) => SetBuffCount(index, GetBuffCount(index) + 1);
         public void AddBuff(BuffDef def) { if (def) AddBuff(def.buffIndex); }
@@ -125,6 +126,7 @@ namespace RoR2
             if (hc) hc.OnMaxValuesChanged(oldMaxHealth, oldMaxShield);
         }
 
+        /// <summary>Shows or ends the body's buff effects after its buffs change (the stock game's own effects are not modelled).</summary>
         public void UpdateAllTemporaryVisualEffects() { }
 
         /// <summary>Base for item behaviours that the mods add to bodies; enabled follows the item.</summary>
@@ -210,6 +212,8 @@ namespace RoR2
         public CharacterMaster master => GetComponent<CharacterMaster>();
         public bool isConnected => networkUser;
         public static readonly List<PlayerCharacterMasterController> instances = new List<PlayerCharacterMasterController>();
+        public void OnEnable() { if (!instances.Contains(this)) instances.Add(this); }
+        public void OnDisable() => instances.Remove(this);
     }
 
     public enum TeamIndex : sbyte { None = -1, Neutral, Player, Monster, Lunar, Void, Count }

@@ -30,14 +30,17 @@ namespace RoR2
         public Sprite iconSprite;
     }
 
-    /// <summary>Every pickup: one per item ("ItemIndex.name"), one per equipment ("EquipmentIndex.name")
-    /// and the lunar coin ("LunarCoin.Coin0"), numbered in that order once the catalogs are built.</summary>
+    /// <summary>Every pickup: one per item ("ItemIndex.name"), one per equipment ("EquipmentIndex.name"),
+    /// the lunar coin ("LunarCoin.Coin0") and those that mods add (modifyPickups), numbered in that order once
+    /// the catalogs are built.</summary>
     public static class PickupCatalog
     {
         public static PickupDef[] entries = new PickupDef[0];
         public static int pickupCount => entries.Length;
         public static IEnumerable<PickupIndex> allPickupIndices => entries.Select(e => e.pickupIndex);
         static readonly Dictionary<string, PickupIndex> byName = new Dictionary<string, PickupIndex>();
+        /// <summary>Lets mods add their own pickups to the list before it is numbered.</summary>
+        public static event Action<List<PickupDef>> modifyPickups;
 
         [SystemInitializer(typeof(ItemCatalog), typeof(EquipmentCatalog))]
         public static void Init()
@@ -62,6 +65,7 @@ namespace RoR2
                     baseColor = ColorCatalog.GetColor(equipment.colorIndex),
                 });
             list.Add(new PickupDef { internalName = "LunarCoin.Coin0", nameToken = "PICKUP_LUNAR_COIN", coinValue = 1, isLunar = true, baseColor = ColorCatalog.GetColor(ColorCatalogIndex.LunarItem) });
+            modifyPickups?.Invoke(list);
             SetEntries(list);
         }
 

@@ -37,6 +37,13 @@ namespace RoR2.Projectile
 
     public interface IProjectileImpactBehavior { void OnProjectileImpact(ProjectileImpactInfo impactInfo); }
 
+    /// <summary>Calls its event (set up on the prefab) at each impact of the projectile.</summary>
+    public class ProjectileImpactEventCaller : MonoBehaviour, IProjectileImpactBehavior
+    {
+        public UnityEvent impactEvent = new UnityEvent();
+        public void OnProjectileImpact(ProjectileImpactInfo impactInfo) => impactEvent?.Invoke();
+    }
+
     /// <summary>Fires projectiles: makes the prefab's copy and hands it its owner, team, damage and speed.</summary>
     public class ProjectileManager : MonoBehaviour
     {

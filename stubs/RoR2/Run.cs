@@ -37,8 +37,25 @@ namespace RoR2
         public int participatingPlayerCount => PlayerCharacterMasterController.instances.Count;
         public bool IsExpansionEnabled(ExpansionDef expansionDef) => expansionDef && ruleBook.IsChoiceActive(expansionDef.enabledChoice);
         public void Awake() { instance = this; }
-        public void Start() { onRunStartGlobal?.Invoke(this); }
-        public void OnDestroy() { if (instance == this) instance = null; onRunDestroyGlobal?.Invoke(this); }
+        /// <summary>The run behaviour objects of the expansions enabled in this run; they live as long as the run.</summary>
+        public readonly List<GameObject> expansionRunBehaviors = new List<GameObject>();
+        public void Start()
+        {
+            foreach (var expansion in ContentManagement.ContentManager.allLoadedContentPacks.SelectMany(p => p.Pack.expansionDefs).Distinct())
+            {
+                if (!IsExpansionEnabled(expansion) || !expansion.runBehaviorPrefab) continue;
+                var runBehavior = Instantiate(expansion.runBehaviorPrefab);
+                NetworkServer.Spawn(runBehavior);
+                expansionRunBehaviors.Add(runBehavior);
+            }
+            onRunStartGlobal?.Invoke(this);
+        }
+        public void OnDestroy()
+        {
+            if (instance == this) instance = null;
+            foreach (var runBehavior in expansionRunBehaviors) if (runBehavior) Destroy(runBehavior);
+            onRunDestroyGlobal?.Invoke(this);
+        }
         public void EndGame(GameEndingDef ending)
         {
             var report = new RunReport { gameEnding = ending };

@@ -273,6 +273,21 @@ namespace RoR2
             gameObject ? gameObject.GetComponents<EntityStateMachine>().FirstOrDefault(m => m.customName == customName) : null;
     }
 
+    /// <summary>When its body is killed, puts the death state on the death machine and idles the other machines named.</summary>
+    public class CharacterDeathBehavior : MonoBehaviour, IOnKilledServerReceiver
+    {
+        public EntityStateMachine deathStateMachine;
+        public SerializableEntityStateType deathState = new SerializableEntityStateType(typeof(Idle));
+        public EntityStateMachine[] idleStateMachine = new EntityStateMachine[0];
+
+        public void OnKilledServer(DamageReport damageReport) => OnDeath();
+        public void OnDeath()
+        {
+            if (deathStateMachine) deathStateMachine.SetNextState(EntityStateCatalog.InstantiateState(deathState));
+            foreach (var machine in idleStateMachine) if (machine) machine.SetNextState(new Idle());
+        }
+    }
+
     /// <summary>Sends its machines' states to the other peers; in the one-process host nothing needs sending.</summary>
     public class NetworkStateMachine : NetworkBehaviour
     {

@@ -86,9 +86,77 @@ namespace RoR2
         }
     }
 
+    /// <summary>The game's achievements: every registered definition, and each local user's tracker of them.</summary>
+    public static class AchievementManager
+    {
+        public static readonly List<Achievements.AchievementDef> achievementDefs = new List<Achievements.AchievementDef>();
+        static readonly Dictionary<LocalUser, UserAchievementManager> userManagers = new Dictionary<LocalUser, UserAchievementManager>();
+        public static void AddAchievementDef(Achievements.AchievementDef achievementDef) { if (!achievementDefs.Contains(achievementDef)) achievementDefs.Add(achievementDef); }
+        /// <summary>The user's tracker, made (and its achievements installed) on first use.</summary>
+        public static UserAchievementManager GetUserAchievementManager(LocalUser localUser)
+        {
+            if (localUser == null) return null;
+            if (!userManagers.TryGetValue(localUser, out var manager)) userManagers[localUser] = manager = new UserAchievementManager(localUser);
+            return manager;
+        }
+        /// <summary>Uninstalls the user's achievements (the user signs out).</summary>
+        public static void RemoveUserAchievementManager(LocalUser localUser)
+        {
+            if (localUser != null && userManagers.TryGetValue(localUser, out var manager)) { manager.Dispose(); userManagers.Remove(localUser); }
+        }
+    }
+
+    /// <summary>One local user's achievements: each one not yet earned is installed; one that names a body follows
+    /// whether the user's current body is that body (checked on Update); a granted one rewards the user's profile.</summary>
+    public class UserAchievementManager
+    {
+        public readonly LocalUser localUser;
+        public readonly List<Achievements.BaseAchievement> achievementsList = new List<Achievements.BaseAchievement>();
+        readonly HashSet<Achievements.BaseAchievement> bodyRequirementMet = new HashSet<Achievements.BaseAchievement>();
+
+        public UserAchievementManager(LocalUser localUser)
+        {
+            this.localUser = localUser;
+            foreach (var def in AchievementManager.achievementDefs)
+            {
+                if (def.type == null || localUser.userProfile.HasAchievement(def.identifier)) continue;
+                var achievement = (Achievements.BaseAchievement)Activator.CreateInstance(def.type);
+                achievement.localUser = localUser;
+                achievement.userProfile = localUser.userProfile;
+                achievement.achievementDef = def;
+                achievementsList.Add(achievement);
+                achievement.OnInstall();
+            }
+        }
+
+        public void Update()
+        {
+            var master = localUser.cachedMaster;
+            var body = master ? master.GetBody() : null;
+            foreach (var achievement in achievementsList.ToArray())
+            {
+                if (achievement.requiredBodyIndex == BodyIndex.None) continue;
+                bool met = body && body.bodyIndex == achievement.requiredBodyIndex && !achievement.granted;
+                if (met == bodyRequirementMet.Contains(achievement)) continue;
+                if (met) { bodyRequirementMet.Add(achievement); achievement.OnBodyRequirementMet(); }
+                else { bodyRequirementMet.Remove(achievement); achievement.OnBodyRequirementBroken(); }
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var achievement in achievementsList)
+            {
+                if (bodyRequirementMet.Remove(achievement)) achievement.OnBodyRequirementBroken();
+                achievement.OnUninstall();
+            }
+            achievementsList.Clear();
+        }
+    }
+
     public static partial class DLC1Content
     {
-        public static class GameEndings { public static GameEndingDef VoidEnding; }
+        public static class GameEndings { public static GameEndingDef VoidEnding = AssetCatalog.Find<GameEndingDef>("GameEndings/VoidEnding"); }
         public static partial class Items { }
         public static partial class Buffs { }
     }

@@ -127,7 +127,7 @@ namespace UnityEngine
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     var value = f.GetValue(c);
-                    if (value is Events.UnityEventBase unityEvent) f.SetValue(c, unityEvent.Copy());
+                    if (value is Events.UnityEventBase unityEvent) f.SetValue(c, unityEvent.Copy(map));
                     else if (value is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
                     else if (value is Array arr && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
                     {

@@ -10,10 +10,25 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
     public abstract class UnityEventBase
     {
-        /// <summary>A copy with the same listeners, for an instantiated copy of the component that holds the event.</summary>
-        internal UnityEventBase Copy()
+        /// <summary>The listeners saved with an asset: an object and the name of its method, called on Invoke.</summary>
+        List<(Object target, string method)> persistentCalls = new List<(Object, string)>();
+        public int GetPersistentEventCount() => persistentCalls.Count;
+        public Object GetPersistentTarget(int index) => persistentCalls[index].target;
+        public string GetPersistentMethodName(int index) => persistentCalls[index].method;
+        internal void AddPersistentCall(Object target, string method) => persistentCalls.Add((target, method));
+        internal void InvokePersistent(object arg = null)
+        {
+            foreach (var call in persistentCalls.ToArray()) if (call.target) Engine.CallMessage(call.target, call.method, arg);
+        }
+
+        /// <summary>
+        /// A copy with the same listeners, for an instantiated copy of the component that holds the event; saved
+        /// listeners aimed at the original's objects are aimed at their copies.
+        /// </summary>
+        internal UnityEventBase Copy(Dictionary<Object, Object> map = null)
         {
             var copy = (UnityEventBase)MemberwiseClone();
+            copy.persistentCalls = persistentCalls.ConvertAll(c => (map != null && c.target && map.TryGetValue(c.target, out var mapped) ? mapped : c.target, c.method));
             for (var t = GetType(); t != typeof(UnityEventBase); t = t.BaseType)
             {
                 var calls = t.GetField("calls", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
@@ -28,7 +43,7 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction call) => calls.Add(call);
         public void RemoveListener(UnityAction call) => calls.Remove(call);
         public void RemoveAllListeners() => calls.Clear();
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
+        public void Invoke() { InvokePersistent(); foreach (var c in calls.ToArray()) c(); }
     }
     public class UnityEvent<T0> : UnityEventBase
     {
@@ -36,7 +51,7 @@ namespace UnityEngine.Events
         public void AddListener(UnityAction<T0> call) => calls.Add(call);
         public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
         public void RemoveAllListeners() => calls.Clear();
-        public void Invoke(T0 arg) { foreach (var c in calls.ToArray()) c(arg); }
+        public void Invoke(T0 arg) { InvokePersistent(arg); foreach (var c in calls.ToArray()) c(arg); }
     }
 }
 

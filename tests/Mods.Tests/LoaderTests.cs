@@ -27,8 +27,8 @@ namespace Mods.Tests
             var dlc1 = LegacyResourcesAPI.Load<ExpansionDef>("ExpansionDefs/DLC1");
             Assert.Same(dlc1.requiredEntitlement, expansion.requiredEntitlement);
 
-            var prefab = Assert.Single(pack.networkedObjectPrefabs);
-            Assert.Same(expansion.runBehaviorPrefab, prefab);
+            var prefab = expansion.runBehaviorPrefab;
+            Assert.Contains(prefab, pack.networkedObjectPrefabs);
             Assert.Same(expansion, prefab.GetComponent<ExpansionRequirementComponent>().requiredExpansion);
             Assert.Null(prefab.GetComponent<GlobalDeathRewards>());
             Assert.NotNull(prefab.GetComponent<SpikestripVisuals>());

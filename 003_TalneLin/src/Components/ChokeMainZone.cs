@@ -265,6 +265,12 @@ namespace TalneLin.Components
                         // A hurtbox already in the output list is not added again.
                         break;
                     }
+                    // A target closer than the first entry goes in front.
+                    if (j == 0 && (transform.position - thisboy.transform.position).magnitude < (transform.position - returnedList[0].transform.position).magnitude)
+                    {
+                        returnedList.Insert(0, thisboy);
+                        break;
+                    }
                     // If this is the last value we have to check and we didn't find anything to insert before, just insert at end.
                     if (j == returnedList.Count - 1)
                     {
@@ -277,8 +283,8 @@ namespace TalneLin.Components
                         // Is it closer than the next value, or would the next value be the end of the list?
                         if ((transform.position - thisboy.transform.position).magnitude < (transform.position - returnedList[j + 1].transform.position).magnitude)
                         {
-                            // If so, insert
-                            returnedList.Insert(j, thisboy);
+                            // If so, insert after it
+                            returnedList.Insert(j + 1, thisboy);
                             break;
                         }
                     }

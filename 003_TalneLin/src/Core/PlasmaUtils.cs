@@ -35,7 +35,7 @@ namespace TalneLin.Core
             {
                 return hit.point;
             }
-            return result - Vector3.down * topOfCylinderHeight * 3f;
+            return result + Vector3.down * topOfCylinderHeight * 3f;
         }
 
         /// <summary>

@@ -47,14 +47,13 @@ namespace TalneLin.Misc
                 if(target && target.healthComponent && target.healthComponent.body)
                 {
                     int multiChokeBonus = 0;
-                    // Counts zone characters beyond crush range, and removes destroyed ones in
-                    // place, with i stepped back after each removal.
+                    // Counts zone characters within crush range of the target (the Crushing
+                    // keyword), and removes destroyed ones in place, with i stepped back after
+                    // each removal.
                     for (int i = 0; i < chokeMainZone.allCharacters.Count; i++)
                         if (chokeMainZone.allCharacters[i])
                         {
-                            // Compares squared distances from the world origin, not the distance
-                            // between the two characters.
-                            if ((chokeMainZone.allCharacters[i].gameObject.transform.position.sqrMagnitude - target.transform.position.sqrMagnitude) > chokeMainZone.crushRange * chokeMainZone.crushRange)
+                            if ((chokeMainZone.allCharacters[i].gameObject.transform.position - target.transform.position).sqrMagnitude < chokeMainZone.crushRange * chokeMainZone.crushRange)
                                 multiChokeBonus++;
                         }
                         else

@@ -145,7 +145,6 @@ namespace GarviRio
 
             if (!self.HasBuff(bloodycd))
             {
-                orig(self);
                 self.bleedChance += 5 * bloodyCount;
             }
         }

@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using DralaTo;
+using TalneLin.Core;
+using RoR2;
+using UnityEngine;
+
+namespace TalneLin.Content.Interactibles
+{
+    public class CloakedShrine : SpikestripInteractableBase<CloakedShrine>
+    {
+        public static SSInteractibleBaseSO scriptableObject;
+
+        /// <summary>The pickup the shrine drops (CreateCustomPickup, PickupToDrop.HiddenItem).</summary>
+        public static PickupDef hiddenPickup;
+
+        public override string InteractableName => "Cloaked Shrine";
+
+        public override bool UsesDirector => scriptableObject.UsesDirector;
+
+        public override void Init()
+        {
+            // The asset is looked up by InteractableName; without it the overrides below dereference null.
+            SyneRelPlugin.interactibleBaseScriptableObjects.TryGetValue(InteractableName, out scriptableObject);
+
+            if (scriptableObject)
+            {
+                PlasmaLog.Log("Found associated ScriptableObject for InteractableBase " + InteractableName);
+            }
+            else
+            {
+                PlasmaLog.LogWarn("Missing associated ScriptableObject for InteractableBase " + InteractableName);
+            }
+
+            hiddenPickup = new PickupDef
+            {
+                internalName = "CloakedShrine.HiddenPickup"
+            };
+            base.Init();
+        }
+
+        public override void SetHooks()
+        {
+            // The pickup is numbered with the game's own when the pickup catalog is built.
+            PickupCatalog.modifyPickups += ModifyPickups;
+        }
+
+        public void ModifyPickups(List<PickupDef> pickupDefs)
+        {
+            pickupDefs.Add(hiddenPickup);
+        }
+
+        public override void AssignPrefab()
+        {
+            InteractablePrefab = scriptableObject.InteractableSpawnCard.prefab;
+        }
+
+        /// <summary>The asset's spawn card is used as it is: prefab, cost and spawn limit come with it.</summary>
+        public override void ModifySpawnCard()
+        {
+            InteractableSpawnCard = scriptableObject.InteractableSpawnCard;
+        }
+
+        public override void ModifyDirectorCardAndAddInteractable()
+        {
+            base.ModifyDirectorCardAndAddInteractable();
+            DirectorCard.selectionWeight = scriptableObject.SelectionWeight;
+            DirectorCard.minimumStageCompletions = scriptableObject.MinimumStageCompletion;
+            DirectorCard.spawnDistance = scriptableObject.spawnDistance;
+            AddInteractable(scriptableObject.interactableCategory);
+        }
+    }
+}

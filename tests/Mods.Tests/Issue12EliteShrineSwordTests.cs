@@ -1,0 +1,214 @@
+using System.Collections.Generic;
+using System.Linq;
+using DralaTo;
+using DralaTo.Content;
+using RoR2;
+using RoR2.Orbs;
+using RoR2.Projectile;
+using TalneLin.Components;
+using TalneLin.Content.Elites;
+using TalneLin.Content.Interactibles;
+using TalneLin.Content.Items;
+using TalneLin.Misc;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+namespace Mods.Tests
+{
+    /// <summary>Issue 12: the four elites, the Cloaked Shrine and the Sun Sword's orb, from the start.</summary>
+    public class Issue12EliteShrineSwordTests
+    {
+        static CharacterBody Spawn(TeamIndex team, Vector3 position) => TestBodies.Spawn(team, position, prefab: TestBodies.CombatBodyPrefab());
+
+        [Fact]
+        public void TheStartMakesEachEliteItsEliteDefAffixAndTierAndQueuesItsRamp()
+        {
+            var game = TheGame.Started;
+            var elites = new (EliteDef def, BuffDef affix, EquipmentDef equipment, SpikestripEliteTier tier, string name)[]
+            {
+                (WarpedElite.instance.EliteDef, WarpedElite.instance.AffixBuff, WarpedElite.instance.EquipmentDef, WarpedElite.instance.Tier, "Warped"),
+                (PlatedElite.instance.EliteDef, PlatedElite.instance.AffixBuff, PlatedElite.instance.EquipmentDef, PlatedElite.instance.Tier, "Plated"),
+                (CloakedElite.instance.EliteDef, CloakedElite.instance.AffixBuff, CloakedElite.instance.EquipmentDef, CloakedElite.instance.Tier, "Cloaked"),
+                (RagingElite.instance.EliteDef, RagingElite.instance.AffixBuff, RagingElite.instance.EquipmentDef, RagingElite.instance.Tier, "Raging"),
+            };
+            foreach (var (def, affix, equipment, tier, name) in elites)
+            {
+                Assert.Contains(game.Log, l => l.Contains("Initializing Elites Module: " + name));
+                Assert.Same(def, EliteCatalog.GetEliteDef(def.eliteIndex));
+                Assert.Same(affix, BuffCatalog.GetBuffDef(affix.buffIndex));
+                Assert.Same(equipment, EquipmentCatalog.GetEquipmentDef(equipment.equipmentIndex));
+                Assert.Same(def, affix.eliteDef);
+                Assert.Same(equipment, def.eliteEquipmentDef);
+                Assert.Same(affix, equipment.passiveBuffDef);
+                Assert.False(equipment.canDrop);
+                Assert.Equal(name + " {0}", Language.GetString(def.modifierToken));
+                // Queued for DralaTo's ramps; ZenmeRex, when loaded, hands the queue to R2API.
+                Assert.True(SpikestripEliteRamps.eliteRamps.Any(r => r.eliteDef == def && r.rampTexture) || R2API.EliteRamp.ramps.ContainsKey(def));
+            }
+            Assert.Equal(new[] { SpikestripEliteTier.TierOne, SpikestripEliteTier.TierOne, SpikestripEliteTier.TierOne, SpikestripEliteTier.TierTwo }, elites.Select(e => e.tier));
+            Assert.Equal((Color32)CloakedElite.scriptableObject.eliteColor, CloakedElite.instance.EliteDef.color);
+        }
+
+        [Fact]
+        public void ACloakedEliteThatHitsAnEnemyIsCloakedForFourSeconds()
+        {
+            var at = new Vector3(12000, 0, 0);
+            var elite = Spawn(TeamIndex.Monster, at);
+            var plain = Spawn(TeamIndex.Monster, at + new Vector3(5, 0, 0));
+            var victim = Spawn(TeamIndex.Player, at + new Vector3(10, 0, 0));
+            try
+            {
+                elite.AddBuff(CloakedElite.instance.AffixBuff);
+                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = elite.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
+                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = plain.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
+                Assert.True(elite.HasBuff(RoR2Content.Buffs.Cloak) && elite.HasBuff(RoR2Content.Buffs.CloakSpeed));
+                Assert.False(plain.HasBuff(RoR2Content.Buffs.Cloak) || plain.HasBuff(RoR2Content.Buffs.CloakSpeed));
+
+                Engine.Run(3.9f);
+                Assert.True(elite.HasBuff(RoR2Content.Buffs.Cloak));
+                Engine.Run(0.2f);
+                Assert.False(elite.HasBuff(RoR2Content.Buffs.Cloak) || elite.HasBuff(RoR2Content.Buffs.CloakSpeed));
+            }
+            finally { TestBodies.Remove(elite, plain, victim); }
+        }
+
+        [Fact]
+        public void ARagingEliteCarriesAWardThatEnragesItsTeamWhileItHasTheAffix()
+        {
+            var at = new Vector3(13000, 0, 0);
+            var runBehaviour = Object.Instantiate(Base.SpikestripContentExpansionDef.runBehaviorPrefab);
+            var elite = Spawn(TeamIndex.Monster, at);
+            var ally = Spawn(TeamIndex.Monster, at + new Vector3(10, 0, 0));
+            var farAlly = Spawn(TeamIndex.Monster, at + new Vector3(30, 0, 0));
+            var enemy = Spawn(TeamIndex.Player, at + new Vector3(0, 0, 10));
+            var rage = RagingElite.scriptableObject.MiscBuffs[0];
+            try
+            {
+                elite.AddBuff(RagingElite.instance.AffixBuff);
+                Engine.Step();
+                var behaviour = elite.GetComponent<RagingElite.RageAffixBuffBehaviourServer>();
+                var ward = behaviour.affixRageWard;
+                Assert.Same(elite.transform, ward.transform.parent);
+                Assert.Same(rage, ward.GetComponent<BuffWard>().buffDef);
+                Engine.Step();
+                Assert.True(elite.HasBuff(rage) && ally.HasBuff(rage));
+                Assert.False(farAlly.HasBuff(rage) || enemy.HasBuff(rage));
+
+                elite.RemoveBuff(RagingElite.instance.AffixBuff);
+                Engine.Step();
+                Engine.Step();
+                Assert.False(behaviour);
+                Assert.False(ward);
+            }
+            finally
+            {
+                Object.DestroyImmediate(runBehaviour);
+                TestBodies.Remove(elite, ally, farAlly, enemy);
+            }
+        }
+
+        [Fact]
+        public void ARagingElitesDeathRainsFiveWavesOfFiveProjectilesAroundItsKiller()
+        {
+            var at = new Vector3(14000, 0, 0);
+            var runBehaviour = Object.Instantiate(Base.SpikestripContentExpansionDef.runBehaviorPrefab);
+            var elite = Spawn(TeamIndex.Monster, at);
+            var killer = Spawn(TeamIndex.Player, at + new Vector3(200, 0, 0));
+            var fired = new Dictionary<ProjectileController, Vector3>();
+            GameObject spawnerObject = null;
+            try
+            {
+                elite.AddBuff(RagingElite.instance.AffixBuff);
+                Engine.Step();
+                float damage = elite.damage;
+                elite.healthComponent.Suicide(killer.gameObject);
+                var spawner = Object.FindObjectsOfType<RagingEliteProjectileSpawner>().Single();
+                spawnerObject = spawner.gameObject;
+                Assert.Equal(killer.corePosition, spawner.transform.position);
+                Assert.Same(killer, spawner.targetBody);
+                Assert.Same(elite.gameObject, spawner.owner);
+                Assert.Equal(damage, spawner.ownerBodyDamage);
+
+                for (int frame = 0; frame < 100; frame++)
+                {
+                    Engine.Step();
+                    foreach (var p in Object.FindObjectsOfType<ProjectileController>().Where(p => p.name == "RagingDeathProjectile(Clone)" && !fired.ContainsKey(p)))
+                    {
+                        fired[p] = p.transform.position;
+                        Assert.Equal(5f * damage, p.GetComponent<ProjectileDamage>().damage);
+                    }
+                }
+                Assert.False(spawner);
+                Assert.Equal(25, fired.Count);
+                Assert.All(fired.Values, position =>
+                {
+                    float distance = Vector2.Distance(new Vector2(position.x, position.z), new Vector2(killer.corePosition.x, killer.corePosition.z));
+                    Assert.InRange(distance, 10f, 40f);
+                });
+            }
+            finally
+            {
+                foreach (var p in fired.Keys) if (p) Object.Destroy(p.gameObject);
+                if (spawnerObject) Object.Destroy(spawnerObject);
+                Object.DestroyImmediate(runBehaviour);
+                TestBodies.Remove(elite, killer);
+            }
+        }
+
+        [Fact]
+        public void TheCloakedShrineUsesItsAssetsCardAndDropsTheHiddenPickup()
+        {
+            _ = TheGame.Started;
+            var shrine = CloakedShrine.instance;
+            Assert.Same(CloakedShrine.scriptableObject.InteractableSpawnCard, shrine.InteractableSpawnCard);
+            Assert.Same(shrine.InteractablePrefab, shrine.InteractableSpawnCard.prefab);
+            Assert.Contains(SpikestripExpansionDirectorHelper.allStagesInteractableCards, r => r.directorCard == shrine.DirectorCard && r.categoryName == "Shrines");
+            Assert.Equal(1, shrine.DirectorCard.minimumStageCompletions);
+            Assert.Same(CloakedShrine.hiddenPickup, PickupCatalog.GetPickupDef(CloakedShrine.hiddenPickup.pickupIndex));
+
+            var instance = Object.Instantiate(shrine.InteractablePrefab, new Vector3(15000, 0, 0), Quaternion.identity);
+            var dropPoint = instance.transform.Find("DropPoint");
+            dropPoint.localPosition = new Vector3(0, 2, 0);
+            try
+            {
+                instance.GetComponent<CreateCustomPickup>().Begin();
+                Engine.Run(5f);
+                var pickup = Object.FindObjectsOfType<GenericPickupController>().Single(p => p.pickupIndex == CloakedShrine.hiddenPickup.pickupIndex);
+                Assert.Equal(dropPoint.position.y, pickup.transform.position.y, 3);
+                Object.Destroy(pickup.gameObject);
+            }
+            finally { Object.Destroy(instance); Engine.Step(); }
+        }
+
+        [Fact]
+        public void ASunSwordOrbShowsTheSwordFlyingForASecondThenBurnsItsTarget()
+        {
+            var at = new Vector3(16000, 0, 0);
+            var attacker = Spawn(TeamIndex.Player, at);
+            var victim = Spawn(TeamIndex.Monster, at + new Vector3(10, 0, 0));
+            victim.baseMaxHealth = 100000;
+            victim.RecalculateStats();
+            victim.healthComponent.health = victim.healthComponent.fullHealth;
+            try
+            {
+                OrbManager.instance.AddOrb(new SunSwordOrb { origin = at, target = victim.mainHurtBox, attackerBody = attacker });
+                var effect = Object.FindObjectsOfType<EffectComponent>().Single(e => e.name == "SunSwordEffect(Clone)" && e.transform.position == at);
+                Assert.Same(victim.mainHurtBox, effect.effectData.hurtBoxReference);
+                Assert.Equal(1f, effect.effectData.genericFloat);
+
+                Engine.Run(0.9f);
+                Assert.Null(DotController.FindDotController(victim.gameObject));
+                Engine.Run(0.2f);
+                var stack = DotController.FindDotController(victim.gameObject).dotStackList.Single();
+                Assert.Equal(DotController.DotIndex.StrongerBurn, stack.dotIndex);
+                Assert.Same(attacker.gameObject, stack.attackerObject);
+                Assert.Equal(1.5f, stack.totalDuration);
+                Engine.Run(1.6f);
+                // The whole burn: the attacker's damage x 15 (sunSwordDamageMult), times the multiplier 15.
+                Assert.Equal(attacker.damage * 15f * 15f, victim.healthComponent.fullHealth - victim.healthComponent.health, 1);
+            }
+            finally { TestBodies.Remove(attacker, victim); }
+        }
+    }
+}
