@@ -14,6 +14,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Networking;
+using BurrowNew = TalneLin.Content.Monsters.States.Burrow; // the burrow state needs no copy: it never names Closed or Opened
 
 namespace ZenmeRex
 {

@@ -12,7 +12,7 @@ using UnityEngine.Networking;
 namespace ZenmeRex {
 	/// <summary>
 	/// Three-beam attack. Timing values live as statics on states.SigmaBeam, so every instance of
-	/// this state reads and writes the same duration, fireDuration and fireStopwatch.
+	/// this state reads and writes the same duration and fireDuration; fireStopwatch is its own.
 	/// </summary>
 	public class SigmaBeamNew : BaseState {
 		public GameObject laserEffectInstance1;
@@ -24,6 +24,7 @@ namespace ZenmeRex {
 		public LoopSoundManager.SoundLoopPtr loopPtr;
 		public bool hasStarted;
 		public float stopwatch;
+		public float fireStopwatch;
 		public override void OnEnter() {
 			base.OnEnter();
 			PlayAnimation(states.SigmaBeam.animationLayer, states.SigmaBeam.animationState);
@@ -88,9 +89,8 @@ namespace ZenmeRex {
 			base.FixedUpdate();
 			bool holdUp = false;
 			stopwatch += Time.fixedDeltaTime;
-			// fireStopwatch is static and is never reset on enter, so leftover time from an
-			// earlier use carries into the next firing cadence.
-			states.SigmaBeam.fireStopwatch += Time.fixedDeltaTime;
+			// fireStopwatch belongs to this state and starts at 0, so each use fires on its own cadence.
+			fireStopwatch += Time.fixedDeltaTime;
 			if (stopwatch > states.SigmaBeam.duration) {
 				#region end / cleanup
 				if (isAuthority) {
@@ -118,8 +118,8 @@ namespace ZenmeRex {
 			// Subtracting rather than zeroing keeps the tick rate steady: with fireDuration 0.2
 			// and a 0.02 step, overshoot carries forward instead of drifting. At most one volley
 			// fires per tick even if several periods have elapsed.
-			if (isAuthority && states.SigmaBeam.fireStopwatch > states.SigmaBeam.fireDuration) {
-				states.SigmaBeam.fireStopwatch -= states.SigmaBeam.fireDuration;
+			if (isAuthority && fireStopwatch > states.SigmaBeam.fireDuration) {
+				fireStopwatch -= states.SigmaBeam.fireDuration;
 				holdUp = true;
 			}
 

@@ -143,11 +143,28 @@ namespace UnityEngine
                         f.SetValue(c, copy);
                     }
                     else if (value is Array other)
-                        f.SetValue(c, other.Clone());
+                    {
+                        var copy = (Array)other.Clone();
+                        if (IsPlainStruct(copy.GetType().GetElementType()))
+                            for (int i = 0; i < copy.Length; i++) copy.SetValue(RemapStruct(copy.GetValue(i), map), i);
+                        f.SetValue(c, copy);
+                    }
                     else if (value is IList plain && f.FieldType.IsGenericType && !(value is Array))
                         f.SetValue(c, Activator.CreateInstance(f.FieldType, plain));
+                    else if (value != null && IsPlainStruct(f.FieldType))
+                        f.SetValue(c, RemapStruct(value, map));
                 }
             }
+        }
+
+        static bool IsPlainStruct(Type type) => type.IsValueType && !type.IsPrimitive && !type.IsEnum;
+
+        /// <summary>A struct (boxed) whose fields that name copied objects now name their copies (a child locator's pairs, renderer infos).</summary>
+        static object RemapStruct(object boxed, Dictionary<Object, Object> map)
+        {
+            foreach (var f in boxed.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                if (f.GetValue(boxed) is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(boxed, mapped);
+            return boxed;
         }
     }
 

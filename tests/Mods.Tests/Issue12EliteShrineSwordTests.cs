@@ -156,6 +156,45 @@ namespace Mods.Tests
             }
         }
 
+        /// <summary>The hook class of the death handler (005): a hook that skips orig replaces the rain; removed, the rain is back.</summary>
+        [Fact]
+        public void TheDeathHandlersHookReplacesTheRainUntilRemoved()
+        {
+            var at = new Vector3(14500, 0, 0);
+            var runBehaviour = Object.Instantiate(Base.SpikestripContentExpansionDef.runBehaviorPrefab);
+            var bodies = new List<CharacterBody>();
+            var killed = new List<DamageReport>();
+            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer replace = (orig, self, report) => killed.Add(report);
+            int Spawners() => Object.FindObjectsOfType<RagingEliteProjectileSpawner>().Length;
+            void KillARagingElite()
+            {
+                var elite = Spawn(TeamIndex.Monster, at);
+                bodies.Add(elite);
+                elite.AddBuff(RagingElite.instance.AffixBuff);
+                Engine.Step();
+                elite.healthComponent.Suicide();
+            }
+            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += replace;
+            try
+            {
+                KillARagingElite();
+                Assert.Same(bodies[0], Assert.Single(killed).victimBody);
+                Assert.Equal(0, Spawners());
+
+                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= replace;
+                KillARagingElite();
+                Assert.Single(killed);
+                Assert.Equal(1, Spawners());
+            }
+            finally
+            {
+                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= replace;
+                foreach (var spawner in Object.FindObjectsOfType<RagingEliteProjectileSpawner>()) Object.Destroy(spawner.gameObject);
+                Object.DestroyImmediate(runBehaviour);
+                TestBodies.Remove(bodies.ToArray());
+            }
+        }
+
         [Fact]
         public void TheCloakedShrineUsesItsAssetsCardAndDropsTheHiddenPickup()
         {

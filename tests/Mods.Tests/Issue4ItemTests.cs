@@ -334,6 +334,41 @@ namespace Mods.Tests
             }
         }
 
+        /// <summary>While held, the music and the screen's damage effect see full health; the real health stays.</summary>
+        [Fact]
+        public void PainBoxHidesHurtFromTheMusicAndTheScreen()
+        {
+            _ = TheGame.Started;
+            var owner = TestBodies.Spawn(TeamIndex.Player);
+            var camera = new GameObject("TestCamera");
+            camera.AddComponent<CameraRigController>().target = owner.gameObject;
+            var screen = camera.AddComponent<RoR2.PostProcessing.ScreenDamage>();
+            var music = new GameObject("TestMusic").AddComponent<MusicController>();
+            music.target = owner.gameObject;
+            try
+            {
+                var hc = owner.healthComponent;
+                hc.health = hc.fullHealth / 4f;
+                Engine.Step();
+                screen.OnRenderImage(null, null);
+                Assert.Equal(25f, music.rtpcPlayerHealthValue.value, 3);
+                Assert.Equal(0.25f, screen.combinedHealthFraction, 4);
+
+                owner.inventory.GiveItem(PainBox.instance.ItemDef);
+                Engine.Step();
+                screen.OnRenderImage(null, null);
+                Assert.Equal(100f, music.rtpcPlayerHealthValue.value, 3);
+                Assert.Equal(1f, screen.combinedHealthFraction, 4);
+                Assert.Equal(hc.fullHealth / 4f, hc.health);
+            }
+            finally
+            {
+                Object.Destroy(camera);
+                Object.Destroy(music.gameObject);
+                TestBodies.Remove(owner);
+            }
+        }
+
         // ---- PermaSpike ----
 
         [Fact]

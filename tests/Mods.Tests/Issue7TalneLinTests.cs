@@ -98,8 +98,8 @@ namespace Mods.Tests
             var run = new GameObject("TestRun");
             run.AddComponent<Run>().difficultyCoefficient = 2f;
             var artifacts = run.AddComponent<RunArtifactManager>();
-            var a = TestBodies.Spawn(TeamIndex.Player, new Vector3(8000, 0, 0), player: true);
-            var b = TestBodies.Spawn(TeamIndex.Player, new Vector3(8100, 0, 0), player: true);
+            var a = TestBodies.Spawn(TeamIndex.Player, new Vector3(8000, 0, 0), player: true, maxHealth: 10000f);
+            var b = TestBodies.Spawn(TeamIndex.Player, new Vector3(8100, 0, 0), player: true, maxHealth: 10000f);
             var gone = TestBodies.Spawn(TeamIndex.Player, new Vector3(8200, 0, 0), player: true);
             var stage = new GameObject("TestStage").AddComponent<SceneInfo>();
             stage.groundNodes = ScriptableObject.CreateInstance<NodeGraph>();
@@ -123,6 +123,10 @@ namespace Mods.Tests
                 Assert.All(shards, s => Assert.Equal(300f, s.GetComponent<ProjectileDamage>().damage));
                 Assert.Contains(shards, s => s.transform.position == new Vector3(8003, 0, 2));
                 Assert.Contains(shards, s => s.transform.position == new Vector3(8098, 0, -3));
+                Engine.Run(9.7f);
+                Assert.Empty(SkyShards());
+                Engine.Run(0.2f);
+                Assert.Equal(2, SkyShards().Length);
 
                 artifacts.SetArtifactEnabledServer(Wrath.instance.artifactDef, false);
                 second = new GameObject("TestSceneDirector2");

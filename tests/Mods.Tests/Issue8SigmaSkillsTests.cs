@@ -16,7 +16,11 @@ using TalneLin.Content.Monsters;
 using TalneLin.Content.Monsters.States;
 using TalneLin.Content.Skills;
 using TalneLin.Content.Skills.States;
+using R2API.Networking;
+using R2API.Networking.Interfaces;
+using TalneLin.Misc;
 using UnityEngine;
+using UnityEngine.Networking;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -46,6 +50,7 @@ namespace Mods.Tests
                 holder.SetActive(false);
                 targetPrefab = new GameObject("Issue8Target");
                 targetPrefab.transform.SetParent(holder.transform);
+                targetPrefab.AddComponent<NetworkIdentity>();
                 targetPrefab.AddComponent<CharacterBody>();
                 var health = targetPrefab.AddComponent<HealthComponent>();
                 targetPrefab.AddComponent<TeamComponent>();
@@ -179,7 +184,6 @@ namespace Mods.Tests
                 Assert.True(sigma.skillLocator.secondary.ExecuteIfReady());
                 Engine.Step();
                 var beam = Assert.IsType<SigmaBeam>(Machine(sigma, "Weapon").state);
-                Engine.Step();
                 Assert.IsType<Opened>(Machine(sigma, "Hiding").state);
                 Assert.False(sigma.HasBuff(SigmaConstruct.instance.scriptableObject.Buffs[0]));
                 Assert.All(targets, t => Assert.Equal(0f, Lost(t)));
@@ -190,8 +194,10 @@ namespace Mods.Tests
                 Assert.NotNull(beam.laserEffectInstance3);
                 Engine.Run(1f);
                 // 0.6 x damage a shot, a shot every 0.1 s from each muzzle; the beam ends at 15 x 1.25 m.
-                Assert.All(targets, t => Assert.InRange(Lost(t), 8 * 0.6f * sigma.damage, 12 * 0.6f * sigma.damage));
+                Assert.All(targets, t => Assert.InRange(Lost(t), 9 * 0.6f * sigma.damage, 13 * 0.6f * sigma.damage));
                 Assert.Equal(0f, Lost(aside));
+                // Hitting keeps it in combat, so it stays open.
+                Assert.IsType<Opened>(Machine(sigma, "Hiding").state);
                 Assert.Equal(new Vector3(0, 15f * 1.25f, 0), beam.laserEffectInstance1.GetComponent<LineRenderer>().GetPosition(1), new Vector3Comparer());
 
                 Engine.Run(3f);
@@ -358,6 +364,264 @@ namespace Mods.Tests
                 gunner.inputBank.skill2.PushState(false);
                 TestBodies.Remove(gunner);
             }
+        }
+
+        // ---- Weave ----
+
+        [Fact]
+        public void WeaveAlternatesPistolsAndAHitBouncesToTheOtherMarkedEnemyThenMarksTheTarget()
+        {
+            _ = TheGame.Started;
+            var at = new Vector3(-7000, 0, -13000);
+            var commando = Survivor("CommandoBody", at);
+            commando.baseCrit = 0f;
+            commando.RecalculateStats();
+            commando.skillLocator.primary.skillDef = Weave.instance.SkillDef;
+            CharacterBody a = Target(at + new Vector3(0, 0, 10)), b = Target(at + new Vector3(6, 0, 10));
+            var mark = Weave.scriptableObject.buffs[0];
+            var holder = new GameObject("Issue8Probes");
+            holder.SetActive(false);
+            var probe = new GameObject("WeaveMuzzleProbe");
+            probe.transform.SetParent(holder.transform);
+            probe.AddComponent<EffectComponent>();
+            var stockFlash = FirePistol2.muzzleEffectPrefab;
+            FirePistol2.muzzleEffectPrefab = probe;
+            float Side(int i) => commando.transform.InverseTransformPoint(Object.FindObjectsOfType<EffectComponent>().Where(e => e.name == "WeaveMuzzleProbe(Clone)").ElementAt(i).transform.position).x;
+            void Shoot(CharacterBody target)
+            {
+                commando.inputBank.aimDirection = target.corePosition - commando.corePosition;
+                commando.inputBank.skill1.PushState(true);
+                Engine.Step();
+                commando.inputBank.skill1.PushState(false);
+                Engine.Run(0.3f);
+            }
+            try
+            {
+                Shoot(a);
+                Assert.Equal(0.5f * commando.damage, Lost(a), 3);
+                Assert.True(a.HasBuff(mark));
+                Assert.True(Side(0) < 0f);
+
+                Shoot(b);
+                Assert.True(Side(1) > 0f);
+                Assert.Equal(0.5f * commando.damage, Lost(b), 3);
+                // The WeaveOrb from b landed on a: another half of the damage.
+                Assert.Equal(2 * 0.5f * commando.damage, Lost(a), 3);
+                Assert.True(b.HasBuff(mark));
+                Assert.Contains(Object.FindObjectsOfType<EffectComponent>(), e => e.name == "WeaveOrbEffect(Clone)");
+
+                Engine.Run(4f);
+                Assert.False(a.HasBuff(mark));
+                Assert.False(b.HasBuff(mark));
+            }
+            finally
+            {
+                FirePistol2.muzzleEffectPrefab = stockFlash;
+                Object.Destroy(holder);
+                TestBodies.Remove(commando, a, b);
+            }
+        }
+
+        [Fact]
+        public void TheBounceSkipsTheTargetItselfAndAlliesAndUsesTheServersDamage()
+        {
+            _ = TheGame.Started;
+            var at = new Vector3(-7000, 0, -14000);
+            var commando = Survivor("CommandoBody", at);
+            CharacterBody a = Target(at + new Vector3(0, 0, 10)), ally = Target(at + new Vector3(3, 0, 0), TeamIndex.Player);
+            var mark = Weave.scriptableObject.buffs[0];
+            void Send(CharacterBody target) => new ApplyWeaveDebuffNetworkMessage { attacker = commando.gameObject, target = target.gameObject, damage = 999f }.Send(NetworkDestination.Server);
+            try
+            {
+                ally.AddTimedBuff(mark, 4f);
+                Send(a);
+                Send(a);
+                Engine.Run(0.5f);
+                Assert.True(a.HasBuff(mark));
+                Assert.Equal(0f, Lost(a));
+                Assert.Equal(0f, Lost(ally));
+
+                var b = Target(at + new Vector3(-3, 0, 10));
+                Send(b);
+                Engine.Run(0.5f);
+                Assert.Equal(FireWeave.damageCoefficientBounce * commando.damage, Lost(a), 3);
+                Assert.Equal(0f, Lost(ally));
+                TestBodies.Remove(b);
+            }
+            finally { TestBodies.Remove(commando, a, ally); }
+        }
+
+        // ---- Choke ----
+
+        [Fact]
+        public void ChokeFiresAZoneThatTicksChainsCrushesAndPullsThenGivesTheSecondaryBack()
+        {
+            _ = TheGame.Started;
+            var at = new Vector3(-7000, 0, -15000);
+            var mage = Survivor("MageBody", at);
+            mage.baseCrit = 0f;
+            mage.RecalculateStats();
+            mage.skillLocator.utility.skillDef = MageChokeArea.instance.SkillDef;
+            mage.inputBank.aimDirection = Vector3.forward;
+            var stockSecondary = mage.skillLocator.secondary.skillDef;
+            var so = MageChokeArea.scriptableObject;
+            CharacterBody m1 = Target(at + new Vector3(0, 0, 15)), m2 = Target(at + new Vector3(3, 0, 15)), m3 = Target(at + new Vector3(-10, 0, 15));
+            var far = Target(at + new Vector3(0, 0, 40));
+            try
+            {
+                // Held, it keeps charging; let go, it fires.
+                mage.inputBank.skill3.PushState(true);
+                Engine.Run(0.5f);
+                Assert.IsType<Choke>(Machine(mage, "Weapon").state);
+                mage.inputBank.skill3.PushState(false);
+                Engine.Step();
+                Assert.IsType<ChokeFire>(Machine(mage, "Weapon").state);
+                Assert.True(mage.HasBuff(so.buffs[0]));
+                Engine.Run(0.2f);
+                var zone = Assert.Single(ChokeMainZone.instances, z => z.attackerBody == mage);
+                Assert.Same(so.MiscSkillDefs[0], mage.skillLocator.secondary.skillDef);
+                Assert.Equal(4, mage.skillLocator.secondary.stock);
+
+                for (int i = 0; i < 100 && !zone.impactServer; i++) Engine.Step();
+                Assert.True(zone.impactServer);
+                Assert.Equal(1, zone.ticksFired);
+                Engine.Run(0.5f);
+                // 150% damage, 25% more for each character within 4 m (m1 and m2 are 3 m apart, each counts itself).
+                float hit = 1.5f * mage.damage;
+                Assert.Equal(hit * 1.5f, Lost(m1), 3);
+                Assert.Equal(hit * 1.5f, Lost(m2), 3);
+                Assert.Equal(hit * 1.25f, Lost(m3), 3);
+                Assert.Equal(0f, Lost(far));
+                Assert.True(Vector3.Dot(m3.rigidbody.velocity, zone.transform.position - m3.transform.position) > 0f);
+                // The caster is pulled in once: its mark is used up.
+                Assert.False(mage.HasBuff(so.buffs[0]));
+
+                // A Void Bolt tags what is near its impact: that target is chained from the zone on the next tick, once a stack.
+                ProjectileManager.instance.FireProjectile(new FireProjectileInfo
+                {
+                    projectilePrefab = so.Projectiles[1], owner = mage.gameObject, position = far.corePosition + new Vector3(-2, 0, 0),
+                    rotation = Quaternion.LookRotation(Vector3.right), damage = 2.2f * mage.damage,
+                });
+                Engine.Run(0.1f);
+                Assert.Equal(1, far.GetBuffCount(so.buffs[1]));
+                Assert.Contains(far.healthComponent, zone.forceTargets);
+                float tagged = Lost(far);
+                Engine.Run(0.8f);
+                Assert.Equal(2, zone.ticksFired);
+                Assert.Equal(tagged + hit * 1.25f, Lost(far), 3);
+                Assert.Equal(0, far.GetBuffCount(so.buffs[1]));
+                Engine.Run(1f);
+                Assert.Equal(tagged + hit * 1.25f, Lost(far), 3);
+
+                // Ten ticks at attack speed 1, then the zone goes (the last tick's orbs land after it, on nothing) and the
+                // return orb gives the secondary back.
+                Engine.Run(8.5f);
+                Assert.False(zone);
+                Assert.DoesNotContain(zone, ChokeMainZone.instances);
+                Assert.Equal(9 * hit * 1.25f, Lost(m3), 2);
+                Assert.Same(stockSecondary, mage.skillLocator.secondary.skillDef);
+            }
+            finally { TestBodies.Remove(mage, m1, m2, m3, far); }
+        }
+
+        [Fact]
+        public void ZoneTargetsAreSortedNearestFirstWithoutDuplicates()
+        {
+            _ = TheGame.Started;
+            var holder = new GameObject("Issue8Sort");
+            holder.SetActive(false);
+            var zone = holder.AddComponent<ChokeMainZone>();
+            HurtBox Box(float distance)
+            {
+                var box = new GameObject("Box" + distance).AddComponent<HurtBox>();
+                box.transform.SetParent(holder.transform);
+                box.transform.position = new Vector3(distance, 0, 0);
+                return box;
+            }
+            try
+            {
+                HurtBox five = Box(5), two = Box(2), eight = Box(8), one = Box(1), three = Box(3);
+                // A box closer than every one before it goes first; one between two others goes between them.
+                Assert.Equal(new[] { one, two, three, five, eight }, zone.SortHurtBoxByDistance(new List<HurtBox> { five, two, eight, one, two, three }));
+                Assert.Equal(new[] { one, five }, zone.SortHurtBoxByDistance(new List<HurtBox> { five, one }));
+            }
+            finally { Object.Destroy(holder); }
+        }
+
+        // ---- Deeprot ----
+
+        static void Bite(CharacterBody croco, CharacterBody victim)
+        {
+            var info = new DamageInfo
+            {
+                attacker = croco.gameObject, damage = 1f, procCoefficient = 1f, position = victim.corePosition,
+                damageType = croco.GetComponent<CrocoDamageTypeController>().GetDamageType(),
+            };
+            victim.healthComponent.TakeDamage(info);
+            GlobalEventManager.instance.OnHitEnemy(info, victim.gameObject);
+            Assert.Equal(DamageType.Generic, info.damageType & (DamageType.WeakOnHit | DamageType.AOE));
+        }
+
+        [Fact]
+        public void DeeprotHitsStackASlowingDebuffAndTheFifthStartsARotOfTwoAndAHalfPercentASecond()
+        {
+            _ = TheGame.Started;
+            var at = new Vector3(-7000, 0, -16000);
+            var croco = Survivor("CrocoBody", at);
+            croco.GetComponent<CrocoDamageTypeController>().passiveSkillSlot.skillDef = DeepRot.instance.SkillDef;
+            var victim = Target(at + new Vector3(5, 0, 0));
+            var so = DeepRot.scriptableObject;
+            try
+            {
+                for (int i = 0; i < 4; i++) Bite(croco, victim);
+                Assert.Equal(4, victim.GetBuffCount(so.buffs[1]));
+                Assert.Equal(1f + 4 * 0.3f, victim.cooldownScale, 3);
+                Assert.Equal(victim.baseAttackSpeed * (1f - 4 * 0.1f), victim.attackSpeed, 3);
+                Assert.Equal(victim.baseMoveSpeed / (1f + 4 * 0.1f), victim.moveSpeed, 3);
+                Assert.False(victim.HasBuff(so.buffs[0]));
+                Assert.Null(DotController.FindDotController(victim.gameObject));
+
+                Bite(croco, victim);
+                Assert.True(victim.HasBuff(so.buffs[0]));
+                var rot = Assert.Single(DotController.FindDotController(victim.gameObject).dotStackList);
+                Assert.Equal(DeepRot.deepRotDOT, rot.dotIndex);
+                Assert.Equal(20f, rot.totalDuration);
+                float floor = victim.healthComponent.fullCombinedHealth / 100f * 2.5f * rot.dotDef.interval;
+                Assert.Equal(floor, rot.damage, 3);
+                float before = Lost(victim);
+                Engine.Run(1.1f);
+                Assert.Equal(3 * floor, Lost(victim) - before, 1);
+
+                // While it rots, hits only add stacks.
+                Bite(croco, victim);
+                Assert.Equal(6, victim.GetBuffCount(so.buffs[1]));
+                Assert.Single(DotController.FindDotController(victim.gameObject).dotStackList);
+            }
+            finally { TestBodies.Remove(croco, victim); }
+        }
+
+        [Fact]
+        public void DeeprotOnlyTakesOverItsOwnPassiveAndTheRotTakesTheAttackersDamageWhenHigher()
+        {
+            _ = TheGame.Started;
+            var at = new Vector3(-7000, 0, -17000);
+            var croco = Survivor("CrocoBody", at);
+            var controller = croco.GetComponent<CrocoDamageTypeController>();
+            var victim = TestBodies.Spawn(TeamIndex.Monster, at + new Vector3(5, 0, 0));
+            try
+            {
+                // The stock passive keeps its poison, and its hits stack nothing.
+                Assert.Equal(DamageType.PoisonOnHit, controller.GetDamageType());
+                Bite(croco, victim);
+                Assert.Equal(0, victim.GetBuffCount(DeepRot.scriptableObject.buffs[1]));
+
+                // Against a small health pool the attacker's damage is more than the floor.
+                controller.passiveSkillSlot.skillDef = DeepRot.instance.SkillDef;
+                for (int i = 0; i < 5; i++) Bite(croco, victim);
+                var rot = Assert.Single(DotController.FindDotController(victim.gameObject).dotStackList, d => d.dotIndex == DeepRot.deepRotDOT);
+                Assert.Equal(croco.damage * 0.6666f, rot.damage, 3);
+            }
+            finally { TestBodies.Remove(croco, victim); }
         }
     }
 }

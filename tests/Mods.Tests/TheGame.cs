@@ -15,7 +15,20 @@ namespace Mods.Tests
     public static class TheGame
     {
         static Game game;
-        public static Game Started => game ??= Game.Start(NewGameDir(), null, null);
+        public static Game Started => game ??= Game.Start(NewGameDir(), null, SwitchOnDralaToContent);
+
+        /// <summary>With ZenmeRex in the plugin folder, DralaTo's own content modules are Init'd only when their entry in
+        /// its legacy config is on (default off): the tests switch every one of them on before the start, as a user would.</summary>
+        public static void SwitchOnDralaToContent(string gameDir) => WriteConfig(gameDir, "Spikestrip 2.0 Legacy.cfg", string.Join("\n",
+            "[Legacy Alternate Skills]", "Enable 「Network」 = true",
+            "[Legacy Elites]", "Enable Plated = true", "Enable Warped = true",
+            "[Legacy Equipment]", "Enable Quartz Rabbit = true",
+            "[Legacy Interactables]", "Enable Lunar Vault = true", "Enable Shrine of Tribulation = true",
+            "[Legacy Items]", "Enable Blood Orange = true", "Enable Box of Agony = true", "Enable Chilled CO2 = true",
+            "Enable Coagulated Mixture = true", "Enable Essential Oils = true", "Enable Infinity Codex = true",
+            "Enable Perma-Spike Factory = true", "Enable Pewter Bracelet = true", "Enable Pressurized Fluid = true",
+            "Enable Smouldering Comet = true", "Enable Sunrise Smoothie = true",
+            "[Legacy Monsters]", "Enable Lively Pot = true") + "\n");
 
         /// <summary>A test that names a plugin's types starts the game first; the plugin then comes from the game folder.</summary>
         [ModuleInitializer]
