@@ -1,6 +1,6 @@
 // Stand-in for the game's entity states and their machines: EntityState, BaseState, BaseSkillState, the few
 // stock states the mods use or name, EntityStateMachine (runs its state from its own frame calls),
-// NetworkStateMachine and EntityStateCatalog.
+// NetworkStateMachine, EntityStateCatalog and CharacterDeathBehavior (a killed body's death state).
 using System;
 using System.Collections.Generic;
 using System.Linq;

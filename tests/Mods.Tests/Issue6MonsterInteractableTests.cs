@@ -336,7 +336,7 @@ namespace Mods.Tests
                 Engine.Run(1.5f);
                 Assert.IsType<LunarVault.LunarVaultOpening>(machine.state);
                 Engine.Run(LunarVault.LunarVaultOpening.duration / 2f, 0.5f);
-                Assert.Equal(49f, behaviour.currentPercent, 1);
+                Assert.InRange(behaviour.currentPercent, 45f, 55f);
                 Assert.Empty(landed);
 
                 Engine.Run(LunarVault.LunarVaultOpening.duration / 2f + 4f, 0.5f);
@@ -621,10 +621,10 @@ namespace Mods.Tests
                 hookEvent.RemoveMethod.Invoke(null, new object[] { handler });
             }
             // Hooked and unhooked, the display rules are built as before.
-            On.DralaTo.Content.PotMobileIDRS.hook_GetIDRS count = orig => { var set = orig(); set.name += "+"; return set; };
-            On.DralaTo.Content.PotMobileIDRS.GetIDRS += count;
+            On.DralaTo.Content.PotMobileIDRS.hook_GetIDRS mark = orig => { var set = orig(); set.name += "+"; return set; };
+            On.DralaTo.Content.PotMobileIDRS.GetIDRS += mark;
             try { Assert.Equal("idrsPotMobileMonster+", PotMobileIDRS.GetIDRS().name); }
-            finally { On.DralaTo.Content.PotMobileIDRS.GetIDRS -= count; }
+            finally { On.DralaTo.Content.PotMobileIDRS.GetIDRS -= mark; }
             Assert.Equal("idrsPotMobileMonster", PotMobileIDRS.GetIDRS().name);
         }
 

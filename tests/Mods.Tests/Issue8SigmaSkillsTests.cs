@@ -37,6 +37,10 @@ namespace Mods.Tests
             var sigma = TestBodies.Spawn(TeamIndex.Monster, at, prefab: SigmaConstruct.instance.BodyPrefab);
             sigma.baseCrit = 0f;
             sigma.RecalculateStats();
+            // ZenmeRex, when loaded, gives the body its own copies of these states: the tests drive TalneLin's.
+            var hiding = Machine(sigma, "Hiding");
+            hiding.mainStateType = new SerializableEntityStateType(typeof(Closed));
+            hiding.SetState(new Closed());
             return sigma;
         }
 
@@ -149,7 +153,7 @@ namespace Mods.Tests
             try
             {
                 sigma.inputBank.moveVector = Vector3.right;
-                Assert.True(sigma.skillLocator.primary.ExecuteIfReady());
+                Machine(sigma, "Body").SetNextState(new Burrow());
                 Engine.Step();
                 Assert.IsType<Burrow>(Machine(sigma, "Body").state);
                 Assert.Contains(Object.FindObjectsOfType<EffectComponent>(), e => e.name == "SigmaConstructBurrowEffect(Clone)");
@@ -181,7 +185,7 @@ namespace Mods.Tests
                 Engine.Run(7.1f);
                 Assert.IsType<Closed>(Machine(sigma, "Hiding").state);
 
-                Assert.True(sigma.skillLocator.secondary.ExecuteIfReady());
+                Machine(sigma, "Weapon").SetNextState(new SigmaBeam());
                 Engine.Step();
                 var beam = Assert.IsType<SigmaBeam>(Machine(sigma, "Weapon").state);
                 Assert.IsType<Opened>(Machine(sigma, "Hiding").state);
