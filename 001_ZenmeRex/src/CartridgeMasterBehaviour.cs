@@ -130,9 +130,9 @@ namespace ZenmeRex
             }
             EffectManager.SpawnEffect(Voiditem.woolieEffect, new EffectData() { origin = pos }, true);
             Util.PlaySound("Play_UI_podSteamBurst", gameObject);
-            // Post-increment compares the old value, so the swap happens on the 11th absorption:
-            // the count reads 10 before incrementing.
-            if (currentConsumedDebuffsCount++ >= 10)
+            // Pre-increment compares the new value, so the swap happens on the 10th absorption, as
+            // the description says.
+            if (++currentConsumedDebuffsCount >= 10)
             {
                 // Reset matters because the component stays while other stacks of the item remain.
                 currentConsumedDebuffsCount = 0;

@@ -186,8 +186,8 @@ namespace ZenmeRex
                 skills[0].activationState = new SerializableEntityStateType(typeof(BurrowNew));
                 skills[1].activationState = new SerializableEntityStateType(typeof(SigmaBeamNew));
 
-                // Base health for this body is set to 900.
-                TalneLin.Content.Monsters.SigmaConstruct.instance.BodyPrefab.GetComponent<HealthComponent>().health = 900;
+                // Base health for this body is set to 900 (a spawned body's health comes from its base max health).
+                TalneLin.Content.Monsters.SigmaConstruct.instance.BodyPrefab.GetComponent<CharacterBody>().baseMaxHealth = 900;
 
                 var hurtBoxGroup = TalneLin.Content.Monsters.SigmaConstruct.instance.BodyPrefab.GetComponentInChildren<HurtBoxGroup>();
                 // Called by hand so the hurt box group refreshes its data after the prefab is

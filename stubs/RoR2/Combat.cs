@@ -132,9 +132,10 @@ namespace RoR2
             onTakeDamageReceivers = GetComponents<IOnTakeDamageServerReceiver>();
         }
 
+        /// <summary>A body starts with its full health and shield, whatever its prefab's health field holds.</summary>
         public void Start()
         {
-            if (health <= 0 && wasAlive && body)
+            if (wasAlive && body)
             {
                 body.RecalculateStats();
                 health = fullHealth;
