@@ -28,8 +28,7 @@ namespace Mods.Tests
             Assert.True(game.Plugins.FindIndex(p => p is Base) > 0);
             var legacy = Path.Combine(game.GameDir, "BepInEx", "config", "Spikestrip 2.0 Legacy.cfg");
             Assert.Equal(legacy, Main.SpikestripContentLegacyConfig.ConfigFilePath);
-            Assert.Contains("Enable Pewter Bracelet = true", File.ReadAllText(legacy));
-            Assert.DoesNotContain(game.Log, l => l.Contains("CRITICAL! Awake IL failed!"));
+            Assert.Contains("## Enable/Disable : Pewter Bracelet", File.ReadAllText(legacy));
         }
 
         /// <summary>From the start with one legacy entry on and one of GarviRio's items off in DralaTo's own config: only

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DralaTo;
 using DralaTo.Content;
 using RoR2;
@@ -20,6 +22,12 @@ namespace Mods.Tests
     public class Issue12EliteShrineSwordTests
     {
         static CharacterBody Spawn(TeamIndex team, Vector3 position) => TestBodies.Spawn(team, position, prefab: TestBodies.CombatBodyPrefab());
+
+        /// <summary>ZenmeRex replaces the raging elite's death handler with its own rain (orig never runs): the tests of TalneLin's
+        /// rain take ZenmeRex's hook off for their run.</summary>
+        static readonly On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer zenmeRexsRain =
+            (On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer)Delegate.CreateDelegate(typeof(On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer),
+                typeof(ZenmeRex.RagingEliteProjectileSpawner).GetMethod("RageAffixBuffBehaviourServer_OnKilledServer", BindingFlags.NonPublic | BindingFlags.Static));
 
         [Fact]
         public void TheStartMakesEachEliteItsEliteDefAffixAndTierAndQueuesItsRamp()
@@ -57,6 +65,8 @@ namespace Mods.Tests
             var elite = Spawn(TeamIndex.Monster, at);
             var plain = Spawn(TeamIndex.Monster, at + new Vector3(5, 0, 0));
             var victim = Spawn(TeamIndex.Player, at + new Vector3(10, 0, 0));
+            // ZenmeRex takes CloakedElite's on-hit handler off (its cloaked elites cloak at spawn): the test puts it back for its run.
+            On.RoR2.GlobalEventManager.OnHitEnemy += CloakedElite.instance.GlobalEventManager_OnHitEnemy;
             try
             {
                 elite.AddBuff(CloakedElite.instance.AffixBuff);
@@ -70,7 +80,11 @@ namespace Mods.Tests
                 Engine.Run(0.2f);
                 Assert.False(elite.HasBuff(RoR2Content.Buffs.Cloak) || elite.HasBuff(RoR2Content.Buffs.CloakSpeed));
             }
-            finally { TestBodies.Remove(elite, plain, victim); }
+            finally
+            {
+                On.RoR2.GlobalEventManager.OnHitEnemy -= CloakedElite.instance.GlobalEventManager_OnHitEnemy;
+                TestBodies.Remove(elite, plain, victim);
+            }
         }
 
         [Fact]
@@ -117,6 +131,7 @@ namespace Mods.Tests
             var killer = Spawn(TeamIndex.Player, at + new Vector3(200, 0, 0));
             var fired = new Dictionary<ProjectileController, Vector3>();
             GameObject spawnerObject = null;
+            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= zenmeRexsRain;
             try
             {
                 elite.AddBuff(RagingElite.instance.AffixBuff);
@@ -151,6 +166,7 @@ namespace Mods.Tests
             {
                 foreach (var p in fired.Keys) if (p) Object.Destroy(p.gameObject);
                 if (spawnerObject) Object.Destroy(spawnerObject);
+                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += zenmeRexsRain;
                 Object.DestroyImmediate(runBehaviour);
                 TestBodies.Remove(elite, killer);
             }
@@ -174,6 +190,7 @@ namespace Mods.Tests
                 Engine.Step();
                 elite.healthComponent.Suicide();
             }
+            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= zenmeRexsRain;
             On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += replace;
             try
             {
@@ -189,6 +206,7 @@ namespace Mods.Tests
             finally
             {
                 On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= replace;
+                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += zenmeRexsRain;
                 foreach (var spawner in Object.FindObjectsOfType<RagingEliteProjectileSpawner>()) Object.Destroy(spawner.gameObject);
                 Object.DestroyImmediate(runBehaviour);
                 TestBodies.Remove(bodies.ToArray());

@@ -345,10 +345,32 @@ namespace Mods.Tests
             finally { TestBodies.Remove(holder, enemy); }
         }
 
-        [Fact]
-        public void BlessingRaisesEveryStatAndHasNoLogbookEntry()
+        /// <summary>ZenmeRex swaps Blessing's stat handler for its own (with regen and armor in its shared RecalculateStats pass):
+        /// the test of GarviRio's puts it back for its run.</summary>
+        static void WithGarviRiosBlessing(Action test)
         {
-            _ = TheGame.Started;
+            var zenmeRex = TheGame.Started.Plugins.OfType<ZenmeRex.Main>().Single();
+            T Handler<T>(object target, string name) where T : Delegate =>
+                (T)Delegate.CreateDelegate(typeof(T), target, target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
+            var blessing = Garvi("GarviRio.BLESSING").GetProperty("instance", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null);
+            var garviRios = Handler<R2API.RecalculateStatsAPI.StatHookEventHandler>(blessing, "RecalculateStatsAPI_GetStatCoefficients");
+            var zenmeRexs = Handler<R2API.RecalculateStatsAPI.StatHookEventHandler>(zenmeRex, "RecalculateStatsAPI_GetStatCoefficients");
+            var zenmeRexsPass = Handler<On.RoR2.CharacterBody.hook_RecalculateStats>(zenmeRex, "CharacterBody_RecalculateStats");
+            R2API.RecalculateStatsAPI.GetStatCoefficients -= zenmeRexs;
+            On.RoR2.CharacterBody.RecalculateStats -= zenmeRexsPass;
+            R2API.RecalculateStatsAPI.GetStatCoefficients += garviRios;
+            try { test(); }
+            finally
+            {
+                R2API.RecalculateStatsAPI.GetStatCoefficients -= garviRios;
+                On.RoR2.CharacterBody.RecalculateStats += zenmeRexsPass;
+                R2API.RecalculateStatsAPI.GetStatCoefficients += zenmeRexs;
+            }
+        }
+
+        [Fact]
+        public void BlessingRaisesEveryStatAndHasNoLogbookEntry() => WithGarviRiosBlessing(() =>
+        {
             var body = TestBodies.Spawn(TeamIndex.Player, new Vector3(9800, 0, 0));
             try
             {
@@ -370,6 +392,6 @@ namespace Mods.Tests
                 Assert.Contains(Item("AbyssalMedkit"), listed);
             }
             finally { TestBodies.Remove(body); }
-        }
+        });
     }
 }
