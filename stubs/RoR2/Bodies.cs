@@ -167,8 +167,6 @@ namespace RoR2
         public readonly List<ItemIndex> itemAcquisitionOrder = new List<ItemIndex>();
         public event Action<ItemIndex> onItemAddedClient;
 
-        /// <summary>A copied inventory gets counts of its own (a copy made from a prefab shares none).</summary>
-        public void Awake() => itemStacks = (int[])itemStacks.Clone();
 
         public void AddInfusionBonus(uint value) { infusionBonus += value; HandleInventoryChanged(); }
 

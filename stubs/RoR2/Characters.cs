@@ -54,11 +54,7 @@ namespace RoR2
         int[] buffs = new int[0];
         public int[] activeBuffsList => buffs;
 
-        public void Awake()
-        {
-            if (!coreTransform) coreTransform = transform;
-            buffs = (int[])buffs.Clone();
-        }
+        public void Awake() { if (!coreTransform) coreTransform = transform; }
         public void Start()
         {
             instancesList.Add(this);
