@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Mono.Cecil.Cil;
+using MonoMod.Cil;
 using RoR2;
 using UnityEngine;
 
@@ -20,7 +22,7 @@ namespace DralaTo
         {
             if (SetHook(ref hookActive, eliteRamps.Count != 0))
             {
-                On.RoR2.CharacterModel.UpdateMaterials += CharacterModel_UpdateMaterials;
+                IL.RoR2.CharacterModel.UpdateMaterials += CopyMSU;
             }
         }
 
@@ -28,30 +30,28 @@ namespace DralaTo
         {
             if (UnsetHook(ref hookActive))
             {
-                On.RoR2.CharacterModel.UpdateMaterials -= CharacterModel_UpdateMaterials;
+                IL.RoR2.CharacterModel.UpdateMaterials -= CopyMSU;
             }
         }
 
-        private static void CharacterModel_UpdateMaterials(On.RoR2.CharacterModel.orig_UpdateMaterials orig, CharacterModel self)
+        private static void CopyMSU(ILContext il)
         {
-            orig(self);
-            var eliteDef = EliteCatalog.GetEliteDef(self.myEliteIndex);
-            if (!eliteDef)
-                return;
-            foreach (var ramp in eliteRamps)
+            var c = new ILCursor(il).Goto(il.Instrs.Count - 1, MoveType.AfterLabel);
+            c.Emit(OpCodes.Ldarg_0);
+            c.EmitDelegate<System.Action<CharacterModel>>(self =>
             {
-                if (ramp.eliteDef == eliteDef)
-                {
-                    var block = new MaterialPropertyBlock();
-                    foreach (var info in self.baseRendererInfos)
-                    {
-                        info.renderer.GetPropertyBlock(block);
-                        block.SetTexture(eliteRampProperty, ramp.rampTexture);
-                        info.renderer.SetPropertyBlock(block);
-                    }
+                var eliteDef = EliteCatalog.GetEliteDef(self.myEliteIndex);
+                var ramp = eliteRamps.Find(r => eliteDef && r.eliteDef == eliteDef);
+                if (!ramp.eliteDef)
                     return;
+                var block = new MaterialPropertyBlock();
+                foreach (var info in self.baseRendererInfos)
+                {
+                    info.renderer.GetPropertyBlock(block);
+                    block.SetTexture(eliteRampProperty, ramp.rampTexture);
+                    info.renderer.SetPropertyBlock(block);
                 }
-            }
+            });
         }
     }
 }

@@ -14,4 +14,12 @@ namespace IL.RoR2
             remove => HookEndpointManager.Unmodify<global::On.RoR2.CharacterBody.hook_RecalculateStats>(typeof(global::RoR2.CharacterBody).GetMethod("RecalculateStats", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null), value);
         }
     }
+    public static partial class CharacterModel
+    {
+        public static event ILContext.Manipulator UpdateMaterials
+        {
+            add => HookEndpointManager.Modify<global::On.RoR2.CharacterModel.hook_UpdateMaterials>(typeof(global::RoR2.CharacterModel).GetMethod("UpdateMaterials", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null), value);
+            remove => HookEndpointManager.Unmodify<global::On.RoR2.CharacterModel.hook_UpdateMaterials>(typeof(global::RoR2.CharacterModel).GetMethod("UpdateMaterials", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null), value);
+        }
+    }
 }

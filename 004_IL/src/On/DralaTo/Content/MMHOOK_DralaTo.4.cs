@@ -1,5 +1,6 @@
 #pragma warning disable CS0108 // hides inherited member.
 
+#if SINGULARITY_CONSUMED_HOOKS
 namespace On.DralaTo.Content {
     using global::DralaTo.Content;
 
@@ -44,6 +45,7 @@ namespace On.DralaTo.Content {
     }
 
 }
+#endif
 namespace On.DralaTo {
     using global::DralaTo;
 
