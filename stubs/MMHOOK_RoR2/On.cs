@@ -344,6 +344,16 @@ namespace On.RoR2
             remove => HookEndpointManager.Remove<hook_GetDamageType>(typeof(global::RoR2.CrocoDamageTypeController).GetMethod("GetDamageType", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null), value);
         }
     }
+    public static partial class GenericPickupController
+    {
+        public delegate void orig_AttemptGrant(global::RoR2.GenericPickupController self, global::RoR2.CharacterBody body);
+        public delegate void hook_AttemptGrant(orig_AttemptGrant orig, global::RoR2.GenericPickupController self, global::RoR2.CharacterBody body);
+        public static event hook_AttemptGrant AttemptGrant
+        {
+            add => HookEndpointManager.Add<hook_AttemptGrant>(typeof(global::RoR2.GenericPickupController).GetMethod("AttemptGrant", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(global::RoR2.CharacterBody) }, null), value);
+            remove => HookEndpointManager.Remove<hook_AttemptGrant>(typeof(global::RoR2.GenericPickupController).GetMethod("AttemptGrant", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(global::RoR2.CharacterBody) }, null), value);
+        }
+    }
 }
 namespace On.RoR2.UI
 {

@@ -49,7 +49,7 @@ namespace RoR2
         public float cooldownScale { get; set; } = 1f;
         public float cooldownReduction { get; set; }
         public float cursePenalty { get; set; } = 1f;
-        public bool isPlayerControlled { get; set; }
+        public bool isPlayerControlled => master && master.playerCharacterMasterController;
 
         int[] buffs = new int[0];
         public int[] activeBuffsList => buffs;

@@ -33,6 +33,8 @@ namespace RoR2
         public float teamlessDamageCoefficient => difficultyCoefficient;
         public Xoroshiro128Plus runRNG = new Xoroshiro128Plus(1);
         public Xoroshiro128Plus treasureRng = new Xoroshiro128Plus(2);
+        /// <summary>The tier-1 items that can drop in this run: not hidden, and of no expansion or an enabled one.</summary>
+        public List<PickupIndex> availableTier1DropList = new List<PickupIndex>();
         public int livingPlayerCount => PlayerCharacterMasterController.instances.Count(p => p.master && p.master.hasBody);
         public int participatingPlayerCount => PlayerCharacterMasterController.instances.Count;
         public bool IsExpansionEnabled(ExpansionDef expansionDef) => expansionDef && ruleBook.IsChoiceActive(expansionDef.enabledChoice);
@@ -41,6 +43,8 @@ namespace RoR2
         public readonly List<GameObject> expansionRunBehaviors = new List<GameObject>();
         public void Start()
         {
+            availableTier1DropList.AddRange(ItemCatalog.itemDefs.Where(d => d.tier == ItemTier.Tier1 && !d.hidden && (!d.requiredExpansion || IsExpansionEnabled(d.requiredExpansion)))
+                .Select(d => PickupCatalog.FindPickupIndex(d.itemIndex)).Where(p => p != PickupIndex.none));
             foreach (var expansion in ContentManagement.ContentManager.allLoadedContentPacks.SelectMany(p => p.Pack.expansionDefs).Distinct())
             {
                 if (!IsExpansionEnabled(expansion) || !expansion.runBehaviorPrefab) continue;

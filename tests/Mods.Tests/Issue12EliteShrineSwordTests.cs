@@ -214,7 +214,7 @@ namespace Mods.Tests
         }
 
         [Fact]
-        public void TheCloakedShrineUsesItsAssetsCardAndDropsTheHiddenPickup()
+        public void AUsedCloakedShrineDropsTheHiddenPickupThatGivesItsTakerOneTierOneItem()
         {
             _ = TheGame.Started;
             var shrine = CloakedShrine.instance;
@@ -222,24 +222,34 @@ namespace Mods.Tests
             Assert.Same(shrine.InteractablePrefab, shrine.InteractableSpawnCard.prefab);
             Assert.Contains(SpikestripExpansionDirectorHelper.allStagesInteractableCards, r => r.directorCard == shrine.DirectorCard && r.categoryName == "Shrines");
             Assert.Equal(1, shrine.DirectorCard.minimumStageCompletions);
-            Assert.Same(CloakedShrine.hiddenPickup, PickupCatalog.GetPickupDef(CloakedShrine.hiddenPickup.pickupIndex));
 
-            var instance = Object.Instantiate(shrine.InteractablePrefab, new Vector3(15000, 0, 0), Quaternion.identity);
-            var dropPoint = instance.transform.Find("DropPoint");
-            dropPoint.localPosition = new Vector3(0, 2, 0);
+            var run = new GameObject("TestRun").AddComponent<Run>();
+            var at = new Vector3(15000, 0, 0);
+            var instance = Object.Instantiate(shrine.InteractablePrefab, at, Quaternion.identity);
+            instance.transform.Find("DropPoint").localPosition = new Vector3(0, 2, 0);
+            var player = TestBodies.Spawn(TeamIndex.Player, at + new Vector3(0, 0, -30), player: true);
             try
             {
-                instance.GetComponent<CreateCustomPickup>().Begin();
+                Engine.Step();
+                Assert.True(player.gameObject.AddComponent<Interactor>().PerformInteraction(instance));
                 Engine.Run(5f);
                 var pickup = Object.FindObjectsOfType<GenericPickupController>().Single(p => p.pickupIndex == CloakedShrine.hiddenPickup.pickupIndex);
-                Assert.Equal(dropPoint.position.y, pickup.transform.position.y, 3);
-                Object.Destroy(pickup.gameObject);
+                Assert.Equal(at.y + 2, pickup.transform.position.y, 3);
+
+                player.transform.position = pickup.transform.position;
+                Engine.Step();
+                Assert.True(pickup.consumed);
+                var taken = Assert.Single(ItemCatalog.itemDefs, d => player.inventory.GetItemCount(d) > 0);
+                Assert.Equal(1, player.inventory.GetItemCount(taken));
+                Assert.Contains(PickupCatalog.FindPickupIndex(taken.itemIndex), run.availableTier1DropList);
+                Engine.Step();
+                Assert.False(pickup);
             }
-            finally { Object.Destroy(instance); Engine.Step(); }
+            finally { Object.Destroy(instance); Object.Destroy(run.gameObject); TestBodies.Remove(player); }
         }
 
         [Fact]
-        public void ASunSwordOrbShowsTheSwordFlyingForASecondThenBurnsItsTarget()
+        public void ASunSwordHoldersHitLaunchesTheSwordThatFliesForASecondThenBurnsItsTarget()
         {
             var at = new Vector3(16000, 0, 0);
             var attacker = Spawn(TeamIndex.Player, at);
@@ -249,8 +259,11 @@ namespace Mods.Tests
             victim.healthComponent.health = victim.healthComponent.fullHealth;
             try
             {
-                OrbManager.instance.AddOrb(new SunSwordOrb { origin = at, target = victim.mainHurtBox, attackerBody = attacker });
-                var effect = Object.FindObjectsOfType<EffectComponent>().Single(e => e.name == "SunSwordEffect(Clone)" && e.transform.position == at);
+                attacker.inventory.GiveItem(SunSword.instance.ItemDef);
+                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = attacker.gameObject, damage = 1, procCoefficient = 0 }, victim.gameObject);
+                Assert.Empty(Object.FindObjectsOfType<EffectComponent>().Where(e => e.name == "SunSwordEffect(Clone)"));
+                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = attacker.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
+                var effect = Object.FindObjectsOfType<EffectComponent>().Single(e => e.name == "SunSwordEffect(Clone)" && e.transform.position == attacker.corePosition);
                 Assert.Same(victim.mainHurtBox, effect.effectData.hurtBoxReference);
                 Assert.Equal(1f, effect.effectData.genericFloat);
 

@@ -500,13 +500,16 @@ namespace Mods.Tests
                 // The caster is pulled in once: its mark is used up.
                 Assert.False(mage.HasBuff(so.buffs[0]));
 
-                // A Void Bolt tags what is near its impact: that target is chained from the zone on the next tick, once a stack.
-                ProjectileManager.instance.FireProjectile(new FireProjectileInfo
-                {
-                    projectilePrefab = so.Projectiles[1], owner = mage.gameObject, position = far.corePosition + new Vector3(-2, 0, 0),
-                    rotation = Quaternion.LookRotation(Vector3.right), damage = 2.2f * mage.damage,
-                });
-                Engine.Run(0.1f);
+                // The secondary fires a Void Bolt along the aim ray; it tags what is near its impact: that target is chained
+                // from the zone on the next tick, once a stack.
+                mage.transform.position = far.corePosition + new Vector3(-10, 0, 0);
+                mage.inputBank.aimDirection = Vector3.right;
+                mage.inputBank.skill2.PushState(true);
+                Engine.Step();
+                mage.inputBank.skill2.PushState(false);
+                Assert.IsType<FireVoidBolt>(Machine(mage, "Weapon").state);
+                Assert.Equal(3, mage.skillLocator.secondary.stock);
+                Engine.Run(0.2f);
                 Assert.Equal(1, far.GetBuffCount(so.buffs[1]));
                 Assert.Contains(far.healthComponent, zone.forceTargets);
                 float tagged = Lost(far);

@@ -3,6 +3,7 @@ using DralaTo;
 using TalneLin.Core;
 using RoR2;
 using UnityEngine;
+using UnityEngine.Networking;
 
 namespace TalneLin.Content.Interactibles
 {
@@ -42,6 +43,25 @@ namespace TalneLin.Content.Interactibles
         {
             // The pickup is numbered with the game's own when the pickup catalog is built.
             PickupCatalog.modifyPickups += ModifyPickups;
+            On.RoR2.GenericPickupController.AttemptGrant += GenericPickupController_AttemptGrant;
+        }
+
+        /// <summary>The hidden pickup stays hidden until taken: then it is one of the run's tier-1 items.</summary>
+        private void GenericPickupController_AttemptGrant(On.RoR2.GenericPickupController.orig_AttemptGrant orig, GenericPickupController self, CharacterBody body)
+        {
+            if (self.pickupIndex != hiddenPickup.pickupIndex || self.consumed || !NetworkServer.active || !body || !body.inventory)
+            {
+                orig(self, body);
+                return;
+            }
+            PickupIndex pickupIndex = Run.instance.treasureRng.NextElementUniform(Run.instance.availableTier1DropList);
+            body.inventory.GiveItem(PickupCatalog.GetPickupDef(pickupIndex).itemIndex);
+            self.consumed = true;
+            if (body.master)
+            {
+                GenericPickupController.SendPickupMessage(body.master, pickupIndex);
+            }
+            Object.Destroy(self.gameObject);
         }
 
         public void ModifyPickups(List<PickupDef> pickupDefs)

@@ -1,8 +1,11 @@
 using DralaTo;
 using TalneLin.Core;
+using TalneLin.Misc;
 using R2API;
 using RoR2;
+using RoR2.Orbs;
 using UnityEngine;
+using UnityEngine.Networking;
 
 namespace TalneLin.Content.Items
 {
@@ -47,6 +50,29 @@ namespace TalneLin.Content.Items
             // Effects are spawned through the effect catalog, so the prefab needs its EffectDef.
             effect = SyneRelPlugin.bundle.LoadAsset<GameObject>("SunSwordEffect");
             SpikestripContentBase.effectDefContent.Add(new EffectDef(effect));
+
+            On.RoR2.GlobalEventManager.OnHitEnemy += GlobalEventManager_OnHitEnemy;
+        }
+
+        private void GlobalEventManager_OnHitEnemy(On.RoR2.GlobalEventManager.orig_OnHitEnemy orig, GlobalEventManager self, DamageInfo damageInfo, GameObject victim)
+        {
+            orig(self, damageInfo, victim);
+
+            if (!NetworkServer.active || damageInfo.procCoefficient <= 0f || !damageInfo.attacker || !victim)
+            {
+                return;
+            }
+            CharacterBody attackerBody = damageInfo.attacker.GetComponent<CharacterBody>();
+            CharacterBody victimBody = victim.GetComponent<CharacterBody>();
+            if (attackerBody && attackerBody.inventory && attackerBody.inventory.GetItemCount(ItemDef) > 0 && victimBody && victimBody.mainHurtBox)
+            {
+                OrbManager.instance.AddOrb(new SunSwordOrb
+                {
+                    origin = attackerBody.corePosition,
+                    target = victimBody.mainHurtBox,
+                    attackerBody = attackerBody
+                });
+            }
         }
 
         public override void AssignItemModels()

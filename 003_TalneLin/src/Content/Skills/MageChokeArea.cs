@@ -28,6 +28,7 @@ namespace TalneLin.Content.Skills
 		{ 
 			typeof(Choke), 
 			typeof(ChokeFire),
+			typeof(FireVoidBolt),
 		};
 		public override SkillDef GetSkillDef()
 		{
