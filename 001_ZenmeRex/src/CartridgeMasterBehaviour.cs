@@ -130,8 +130,7 @@ namespace ZenmeRex
             }
             EffectManager.SpawnEffect(Voiditem.woolieEffect, new EffectData() { origin = pos }, true);
             Util.PlaySound("Play_UI_podSteamBurst", gameObject);
-            // Pre-increment compares the new value, so the swap happens on the 10th absorption, as
-            // the description says.
+            // Pre-increment compares the new value, so the swap happens on the 10th absorption.
             if (++currentConsumedDebuffsCount >= 10)
             {
                 // Reset matters because the component stays while other stacks of the item remain.

@@ -14,7 +14,7 @@ using System.Reflection;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Networking;
-using BurrowNew = TalneLin.Content.Monsters.States.Burrow; // the burrow state needs no copy: it never names Closed or Opened
+using BurrowNew = TalneLin.Content.Monsters.States.Burrow;
 
 namespace ZenmeRex
 {
@@ -186,7 +186,7 @@ namespace ZenmeRex
                 skills[0].activationState = new SerializableEntityStateType(typeof(BurrowNew));
                 skills[1].activationState = new SerializableEntityStateType(typeof(SigmaBeamNew));
 
-                // Base health for this body is set to 900 (a spawned body's health comes from its base max health).
+                // Base health for this body is set to 900.
                 TalneLin.Content.Monsters.SigmaConstruct.instance.BodyPrefab.GetComponent<CharacterBody>().baseMaxHealth = 900;
 
                 var hurtBoxGroup = TalneLin.Content.Monsters.SigmaConstruct.instance.BodyPrefab.GetComponentInChildren<HurtBoxGroup>();

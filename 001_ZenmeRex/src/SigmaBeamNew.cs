@@ -12,7 +12,7 @@ using UnityEngine.Networking;
 namespace ZenmeRex {
 	/// <summary>
 	/// Three-beam attack. Timing values live as statics on states.SigmaBeam, so every instance of
-	/// this state reads and writes the same duration and fireDuration; fireStopwatch is its own.
+	/// this state reads and writes the same duration and fireDuration.
 	/// </summary>
 	public class SigmaBeamNew : BaseState {
 		public GameObject laserEffectInstance1;
@@ -89,7 +89,7 @@ namespace ZenmeRex {
 			base.FixedUpdate();
 			bool holdUp = false;
 			stopwatch += Time.fixedDeltaTime;
-			// fireStopwatch belongs to this state and starts at 0, so each use fires on its own cadence.
+			// Each use counts its fire cadence from 0.
 			fireStopwatch += Time.fixedDeltaTime;
 			if (stopwatch > states.SigmaBeam.duration) {
 				#region end / cleanup

@@ -145,6 +145,7 @@ namespace GarviRio
 
             if (!self.HasBuff(bloodycd))
             {
+                orig(self);
                 self.bleedChance += 5 * bloodyCount;
             }
         }

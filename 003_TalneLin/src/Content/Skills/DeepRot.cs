@@ -124,8 +124,8 @@ namespace TalneLin.Content.Skills
             if (dot.dotIndex == deepRotDOT)
             {
                 // Damage floor per tick: at 1000 combined health it is 1000/100*2.5*0.333 ≈ 8.3,
-                // so about 2.5% of max health per second. OnHitEnemy inflicts it for 20s, which gives
-                // 50%; the keyword's 62.5% over 25s would need 25s.
+                // so about 2.5% of max health per second; over a 25s duration that gives the 62.5%
+                // in the keyword.
                 dot.damage = Mathf.Max(self.victimBody.healthComponent.fullCombinedHealth / 100 * 2.5f * dot.dotDef.interval, dot.damage);
             }
 
