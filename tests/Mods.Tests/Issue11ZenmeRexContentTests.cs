@@ -196,13 +196,6 @@ namespace Mods.Tests
         }
 
         [Fact]
-        public void TheLunarVaultOpensFor90Seconds()
-        {
-            _ = TheGame.Started;
-            Assert.Equal(90f, LunarVault.LunarVaultOpening.duration);
-        }
-
-        [Fact]
         public void TorporsIconComesFromZenmeRexsBundle()
         {
             _ = TheGame.Started;

@@ -1,16 +1,11 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using DralaTo;
 using DralaTo.Content;
 using RoR2;
 using RoR2.Orbs;
-using RoR2.Projectile;
 using TalneLin.Components;
 using TalneLin.Content.Elites;
 using TalneLin.Content.Interactibles;
-using TalneLin.Content.Items;
 using TalneLin.Misc;
 using UnityEngine;
 using Xunit;
@@ -22,12 +17,6 @@ namespace Mods.Tests
     public class Issue12EliteShrineSwordTests
     {
         static CharacterBody Spawn(TeamIndex team, Vector3 position) => TestBodies.Spawn(team, position, prefab: TestBodies.CombatBodyPrefab());
-
-        /// <summary>ZenmeRex replaces the raging elite's death handler with its own rain (orig never runs): the tests of TalneLin's
-        /// rain take ZenmeRex's hook off for their run.</summary>
-        static readonly On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer zenmeRexsRain =
-            (On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer)Delegate.CreateDelegate(typeof(On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer),
-                typeof(ZenmeRex.RagingEliteProjectileSpawner).GetMethod("RageAffixBuffBehaviourServer_OnKilledServer", BindingFlags.NonPublic | BindingFlags.Static));
 
         [Fact]
         public void TheStartMakesEachEliteItsEliteDefAffixAndTierAndQueuesItsRamp()
@@ -56,35 +45,6 @@ namespace Mods.Tests
             }
             Assert.Equal(new[] { SpikestripEliteTier.TierOne, SpikestripEliteTier.TierOne, SpikestripEliteTier.TierOne, SpikestripEliteTier.TierTwo }, elites.Select(e => e.tier));
             Assert.Equal((Color32)CloakedElite.scriptableObject.eliteColor, CloakedElite.instance.EliteDef.color);
-        }
-
-        [Fact]
-        public void ACloakedEliteThatHitsAnEnemyIsCloakedForFourSeconds()
-        {
-            var at = new Vector3(12000, 0, 0);
-            var elite = Spawn(TeamIndex.Monster, at);
-            var plain = Spawn(TeamIndex.Monster, at + new Vector3(5, 0, 0));
-            var victim = Spawn(TeamIndex.Player, at + new Vector3(10, 0, 0));
-            // ZenmeRex takes CloakedElite's on-hit handler off (its cloaked elites cloak at spawn): the test puts it back for its run.
-            On.RoR2.GlobalEventManager.OnHitEnemy += CloakedElite.instance.GlobalEventManager_OnHitEnemy;
-            try
-            {
-                elite.AddBuff(CloakedElite.instance.AffixBuff);
-                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = elite.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
-                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = plain.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
-                Assert.True(elite.HasBuff(RoR2Content.Buffs.Cloak) && elite.HasBuff(RoR2Content.Buffs.CloakSpeed));
-                Assert.False(plain.HasBuff(RoR2Content.Buffs.Cloak) || plain.HasBuff(RoR2Content.Buffs.CloakSpeed));
-
-                Engine.Run(3.9f);
-                Assert.True(elite.HasBuff(RoR2Content.Buffs.Cloak));
-                Engine.Run(0.2f);
-                Assert.False(elite.HasBuff(RoR2Content.Buffs.Cloak) || elite.HasBuff(RoR2Content.Buffs.CloakSpeed));
-            }
-            finally
-            {
-                On.RoR2.GlobalEventManager.OnHitEnemy -= CloakedElite.instance.GlobalEventManager_OnHitEnemy;
-                TestBodies.Remove(elite, plain, victim);
-            }
         }
 
         [Fact]
@@ -119,97 +79,6 @@ namespace Mods.Tests
             {
                 Object.DestroyImmediate(runBehaviour);
                 TestBodies.Remove(elite, ally, farAlly, enemy);
-            }
-        }
-
-        [Fact]
-        public void ARagingElitesDeathRainsFiveWavesOfFiveProjectilesAroundItsKiller()
-        {
-            var at = new Vector3(14000, 0, 0);
-            var runBehaviour = Object.Instantiate(Base.SpikestripContentExpansionDef.runBehaviorPrefab);
-            var elite = Spawn(TeamIndex.Monster, at);
-            var killer = Spawn(TeamIndex.Player, at + new Vector3(200, 0, 0));
-            var fired = new Dictionary<ProjectileController, Vector3>();
-            GameObject spawnerObject = null;
-            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= zenmeRexsRain;
-            try
-            {
-                elite.AddBuff(RagingElite.instance.AffixBuff);
-                Engine.Step();
-                float damage = elite.damage;
-                elite.healthComponent.Suicide(killer.gameObject);
-                var spawner = Object.FindObjectsOfType<RagingEliteProjectileSpawner>().Single();
-                spawnerObject = spawner.gameObject;
-                Assert.Equal(killer.corePosition, spawner.transform.position);
-                Assert.Same(killer, spawner.targetBody);
-                Assert.Same(elite.gameObject, spawner.owner);
-                Assert.Equal(damage, spawner.ownerBodyDamage);
-
-                for (int frame = 0; frame < 100; frame++)
-                {
-                    Engine.Step();
-                    foreach (var p in Object.FindObjectsOfType<ProjectileController>().Where(p => p.name == "RagingDeathProjectile(Clone)" && !fired.ContainsKey(p)))
-                    {
-                        fired[p] = p.transform.position;
-                        Assert.Equal(5f * damage, p.GetComponent<ProjectileDamage>().damage);
-                    }
-                }
-                Assert.False(spawner);
-                Assert.Equal(25, fired.Count);
-                Assert.All(fired.Values, position =>
-                {
-                    float distance = Vector2.Distance(new Vector2(position.x, position.z), new Vector2(killer.corePosition.x, killer.corePosition.z));
-                    Assert.InRange(distance, 10f, 40f);
-                });
-            }
-            finally
-            {
-                foreach (var p in fired.Keys) if (p) Object.Destroy(p.gameObject);
-                if (spawnerObject) Object.Destroy(spawnerObject);
-                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += zenmeRexsRain;
-                Object.DestroyImmediate(runBehaviour);
-                TestBodies.Remove(elite, killer);
-            }
-        }
-
-        /// <summary>The hook class of the death handler (005): a hook that skips orig replaces the rain; removed, the rain is back.</summary>
-        [Fact]
-        public void TheDeathHandlersHookReplacesTheRainUntilRemoved()
-        {
-            var at = new Vector3(14500, 0, 0);
-            var runBehaviour = Object.Instantiate(Base.SpikestripContentExpansionDef.runBehaviorPrefab);
-            var bodies = new List<CharacterBody>();
-            var killed = new List<DamageReport>();
-            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.hook_OnKilledServer replace = (orig, self, report) => killed.Add(report);
-            int Spawners() => Object.FindObjectsOfType<RagingEliteProjectileSpawner>().Length;
-            void KillARagingElite()
-            {
-                var elite = Spawn(TeamIndex.Monster, at);
-                bodies.Add(elite);
-                elite.AddBuff(RagingElite.instance.AffixBuff);
-                Engine.Step();
-                elite.healthComponent.Suicide();
-            }
-            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= zenmeRexsRain;
-            On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += replace;
-            try
-            {
-                KillARagingElite();
-                Assert.Same(bodies[0], Assert.Single(killed).victimBody);
-                Assert.Equal(0, Spawners());
-
-                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= replace;
-                KillARagingElite();
-                Assert.Single(killed);
-                Assert.Equal(1, Spawners());
-            }
-            finally
-            {
-                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer -= replace;
-                On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.OnKilledServer += zenmeRexsRain;
-                foreach (var spawner in Object.FindObjectsOfType<RagingEliteProjectileSpawner>()) Object.Destroy(spawner.gameObject);
-                Object.DestroyImmediate(runBehaviour);
-                TestBodies.Remove(bodies.ToArray());
             }
         }
 

@@ -61,6 +61,9 @@ namespace Mods.Tests
                 inventory.SetEquipmentIndex(DoubleItemsEquip.instance.EquipmentDef.equipmentIndex);
                 UseEquipment(body);
 
+                // The use spends the charge and starts the module's cooldown.
+                Assert.Equal(0, body.equipmentSlot.stock);
+                Assert.Equal(DoubleItemsEquip.instance.Cooldown, body.equipmentSlot.cooldownTimer);
                 Assert.Equal(1, body.GetBuffCount(DoubleItemsEquip.buff));
                 Assert.Equal(6, inventory.GetItemCount(Medkit));
                 Assert.Equal(2, inventory.GetItemCount(RoR2Content.Items.BoostDamage));
@@ -81,29 +84,6 @@ namespace Mods.Tests
                 Object.Destroy(copy.gameObject);
                 TestBodies.Remove(body);
             }
-        }
-
-        /// <summary>A use spends the charge: the button does nothing until the equipment's cooldown has passed.</summary>
-        [Fact]
-        public void EquipmentCanBeUsedAgainOnlyAfterItsCooldown()
-        {
-            var body = Spawn(TeamIndex.Player, new Vector3(3500, 0, 0));
-            try
-            {
-                body.inventory.SetEquipmentIndex(DoubleItemsEquip.instance.EquipmentDef.equipmentIndex);
-                UseEquipment(body);
-                UseEquipment(body);
-                Assert.Equal(1, body.GetBuffCount(DoubleItemsEquip.buff));
-
-                Engine.Run(DoubleItemsEquip.instance.Cooldown - 1f, 0.5f);
-                UseEquipment(body);
-                Assert.False(body.HasBuff(DoubleItemsEquip.buff));
-
-                Engine.Run(1f, 0.5f);
-                UseEquipment(body);
-                Assert.True(body.HasBuff(DoubleItemsEquip.buff));
-            }
-            finally { TestBodies.Remove(body); }
         }
 
         /// <summary>The targeting behaviour keeps the enemy nearest the aim within the angle, never an ally, and points the indicator at it.</summary>

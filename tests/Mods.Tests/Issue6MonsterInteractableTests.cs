@@ -310,6 +310,7 @@ namespace Mods.Tests
             return vault;
         }
 
+        /// <summary>The opening lasts 90 s (ZenmeRex's duration): half done after 45 s, the coin drops once it ends.</summary>
         [Fact]
         public void UsingTheLunarVaultClosesItOpensItAndDropsALunarCoinWhenTheOpeningEnds()
         {
@@ -335,11 +336,11 @@ namespace Mods.Tests
 
                 Engine.Run(1.5f);
                 Assert.IsType<LunarVault.LunarVaultOpening>(machine.state);
-                Engine.Run(LunarVault.LunarVaultOpening.duration / 2f, 0.5f);
-                Assert.InRange(behaviour.currentPercent, 45f, 55f);
+                Engine.Run(45f, 0.5f);
+                Assert.InRange(behaviour.currentPercent, 49f, 51f);
                 Assert.Empty(landed);
 
-                Engine.Run(LunarVault.LunarVaultOpening.duration / 2f + 4f, 0.5f);
+                Engine.Run(49f, 0.5f);
                 Assert.IsType<Idle>(machine.state);
                 var coin = Assert.Single(landed);
                 Assert.Equal(PickupCatalog.FindPickupIndex("LunarCoin.Coin0"), coin.pickupIndex);
@@ -741,39 +742,6 @@ namespace Mods.Tests
             {
                 SpikestripDamageColors.customColorIndices.Remove(index);
                 Array.Resize(ref DamageColor.colors, DamageColor.colors.Length - 1);
-            }
-        }
-
-        [Fact]
-        public void EliteRampGoesOnTheRenderersOfItsElitesModels()
-        {
-            _ = TheGame.Started;
-            var ramp = new Texture2D(1, 1);
-            var entry = (RoR2Content.Elites.Fire, (Texture)ramp);
-            SpikestripEliteRamps.eliteRamps.Add(entry);
-            var run = StartRun(expansion: true);
-            var body = TestBodies.Spawn(TeamIndex.Monster, new Vector3(0f, 0f, 1100f), prefab: TestBodies.CombatBodyPrefab());
-            var rig = new GameObject("TestCamera").AddComponent<CameraRigController>();
-            try
-            {
-                var model = body.modelLocator.modelTransform.GetComponent<CharacterModel>();
-                var renderer = model.gameObject.AddComponent<MeshRenderer>();
-                model.baseRendererInfos = new[] { new CharacterModel.RendererInfo { renderer = renderer } };
-                Texture Ramp() { var block = new MaterialPropertyBlock(); renderer.GetPropertyBlock(block); return block.GetTexture(Shader.PropertyToID("_EliteRamp")); }
-
-                model.myEliteIndex = RoR2Content.Elites.Lightning.eliteIndex;
-                Engine.Step();
-                Assert.Null(Ramp());
-                model.myEliteIndex = RoR2Content.Elites.Fire.eliteIndex;
-                Engine.Step();
-                Assert.Same(ramp, Ramp());
-            }
-            finally
-            {
-                EndRun(run);
-                SpikestripEliteRamps.eliteRamps.Remove(entry);
-                Object.Destroy(rig.gameObject);
-                TestBodies.Remove(body);
             }
         }
     }

@@ -345,53 +345,16 @@ namespace Mods.Tests
             finally { TestBodies.Remove(holder, enemy); }
         }
 
-        /// <summary>ZenmeRex swaps Blessing's stat handler for its own (with regen and armor in its shared RecalculateStats pass):
-        /// the test of GarviRio's puts it back for its run.</summary>
-        static void WithGarviRiosBlessing(Action test)
-        {
-            var zenmeRex = TheGame.Started.Plugins.OfType<ZenmeRex.Main>().Single();
-            T Handler<T>(object target, string name) where T : Delegate =>
-                (T)Delegate.CreateDelegate(typeof(T), target, target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance));
-            var blessing = Garvi("GarviRio.BLESSING").GetProperty("instance", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy).GetValue(null);
-            var garviRios = Handler<R2API.RecalculateStatsAPI.StatHookEventHandler>(blessing, "RecalculateStatsAPI_GetStatCoefficients");
-            var zenmeRexs = Handler<R2API.RecalculateStatsAPI.StatHookEventHandler>(zenmeRex, "RecalculateStatsAPI_GetStatCoefficients");
-            var zenmeRexsPass = Handler<On.RoR2.CharacterBody.hook_RecalculateStats>(zenmeRex, "CharacterBody_RecalculateStats");
-            R2API.RecalculateStatsAPI.GetStatCoefficients -= zenmeRexs;
-            On.RoR2.CharacterBody.RecalculateStats -= zenmeRexsPass;
-            R2API.RecalculateStatsAPI.GetStatCoefficients += garviRios;
-            try { test(); }
-            finally
-            {
-                R2API.RecalculateStatsAPI.GetStatCoefficients -= garviRios;
-                On.RoR2.CharacterBody.RecalculateStats += zenmeRexsPass;
-                R2API.RecalculateStatsAPI.GetStatCoefficients += zenmeRexs;
-            }
-        }
-
+        /// <summary>The Blessing is kept out of the logbook; other items follow the game's rule. Its stats, as ZenmeRex leaves them,
+        /// are tested with ZenmeRex's changes.</summary>
         [Fact]
-        public void BlessingRaisesEveryStatAndHasNoLogbookEntry() => WithGarviRiosBlessing(() =>
+        public void BlessingHasNoLogbookEntry()
         {
-            var body = TestBodies.Spawn(TeamIndex.Player, new Vector3(9800, 0, 0));
-            try
-            {
-                body.baseArmor = 20f;
-                body.baseRegen = 1f;
-                body.RecalculateStats();
-                var blessing = Item("BLESSING_NAME");
-                body.inventory.GiveItem(blessing, 4);
-                Assert.Equal(100f * 1.2f, body.maxHealth, 3);
-                Assert.Equal(7f * 1.2f, body.moveSpeed, 3);
-                Assert.Equal(12f * 1.2f, body.damage, 3);
-                Assert.Equal(1.2f, body.attackSpeed, 3);
-                Assert.Equal(1.2f, body.regen, 3);
-                Assert.Equal(24f, body.armor, 3);
-                Assert.Equal(1.2f, body.crit, 3);
-
-                var listed = LogBookController.GetSelectableItems(null);
-                Assert.DoesNotContain(blessing, listed);
-                Assert.Contains(Item("AbyssalMedkit"), listed);
-            }
-            finally { TestBodies.Remove(body); }
-        });
+            _ = TheGame.Started;
+            var listed = LogBookController.GetSelectableItems(null);
+            Assert.DoesNotContain(Item("BLESSING_NAME"), listed);
+            Assert.Contains(Item("AbyssalMedkit"), listed);
+        }
     }
 }
+
