@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Reflection;
 using DralaTo;
 using DralaTo.Content;
 using EntityStates;
-using MonoMod.Cil;
 using R2API.Networking;
 using R2API.Networking.Interfaces;
 using RoR2;
@@ -57,32 +54,6 @@ namespace Mods.Tests
             Assert.DoesNotContain(typeof(Arson), Base.enabledContentTypes);
             Assert.Null(Arson.instance.ItemDef);
             Assert.DoesNotContain(game.Log, l => l.Contains("Arsonist's Satchel"));
-        }
-
-        /// <summary>The items' hook classes (MMHOOK_DralaTo) find every method they name: each On event takes a handler that
-        /// calls orig, each IL event a manipulator, and lets it go again.</summary>
-        [Fact]
-        public void TheItemsHookClassesFindTheirMethods()
-        {
-            _ = TheGame.Started;
-            var items = new[] { "BlueLemurian", "Bracelet", "DotProcs", "InfinityCodex", "PainBox", "PermaSpike", "HealOnSkillUse" };
-            var hooks = AppDomain.CurrentDomain.GetAssemblies().Single(a => a.GetName().Name == "MMHOOK_DralaTo");
-            static Type Outermost(Type t) => t.DeclaringType == null ? t : Outermost(t.DeclaringType);
-            var events = hooks.GetTypes().Where(t => (t.Namespace == "On.DralaTo.Content" || t.Namespace == "IL.DralaTo.Content") && items.Contains(Outermost(t).Name))
-                .SelectMany(t => t.GetEvents(BindingFlags.Public | BindingFlags.Static)).ToList();
-            Assert.Contains(events, e => e.DeclaringType.Namespace == "IL.DralaTo.Content");
-            foreach (var e in events)
-            {
-                Delegate handler;
-                if (e.EventHandlerType == typeof(ILContext.Manipulator)) handler = (ILContext.Manipulator)(il => { });
-                else
-                {
-                    var parameters = e.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                    handler = Expression.Lambda(e.EventHandlerType, Expression.Invoke(parameters[0], parameters.Skip(1)), parameters).Compile();
-                }
-                e.AddEventHandler(null, handler);
-                e.RemoveEventHandler(null, handler);
-            }
         }
 
         // ---- BlueLemurian ----

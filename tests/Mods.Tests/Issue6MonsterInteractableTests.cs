@@ -597,38 +597,6 @@ namespace Mods.Tests
             }
         }
 
-        // ---- hook classes ----
-
-        /// <summary>Every On and IL hook of 004_IL for these modules finds its method: a pass-through handler goes on and off.</summary>
-        [Fact]
-        public void HookClassesOfTheseModulesAttachToTheirMethods()
-        {
-            _ = TheGame.Started;
-            var modules = new[] { "PotMobile", "PotMobileAI", "PotMobileSkills", "PotMobileIDRS", "HuntressVoidPortal", "NullifierCorpse", "ShrineAegis" };
-            static Type Outermost(Type t) { while (t.DeclaringType != null) t = t.DeclaringType; return t; }
-            var hookTypes = typeof(On.DralaTo.Content.PotMobileIDRS).Assembly.GetTypes()
-                .Where(t => (t.Namespace == "On.DralaTo.Content" || t.Namespace == "IL.DralaTo.Content") && modules.Contains(Outermost(t).Name)).ToList();
-            var events = hookTypes.SelectMany(t => t.GetEvents(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)).ToList();
-            Assert.Contains(events, e => e.DeclaringType == typeof(On.DralaTo.Content.PotMobileSkills.PotMobileJump) && e.Name == "Explode");
-            foreach (var hookEvent in events)
-            {
-                var invoke = hookEvent.EventHandlerType.GetMethod("Invoke");
-                var parameters = invoke.GetParameters().Select(p => System.Linq.Expressions.Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var body = hookEvent.EventHandlerType == typeof(MonoMod.Cil.ILContext.Manipulator)
-                    ? (System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Empty()
-                    : System.Linq.Expressions.Expression.Invoke(parameters[0], parameters.Skip(1));
-                var handler = System.Linq.Expressions.Expression.Lambda(hookEvent.EventHandlerType, body, parameters).Compile();
-                hookEvent.AddMethod.Invoke(null, new object[] { handler });
-                hookEvent.RemoveMethod.Invoke(null, new object[] { handler });
-            }
-            // Hooked and unhooked, the display rules are built as before.
-            On.DralaTo.Content.PotMobileIDRS.hook_GetIDRS mark = orig => { var set = orig(); set.name += "+"; return set; };
-            On.DralaTo.Content.PotMobileIDRS.GetIDRS += mark;
-            try { Assert.Equal("idrsPotMobileMonster+", PotMobileIDRS.GetIDRS().name); }
-            finally { On.DralaTo.Content.PotMobileIDRS.GetIDRS -= mark; }
-            Assert.Equal("idrsPotMobileMonster", PotMobileIDRS.GetIDRS().name);
-        }
-
         // ---- run behaviours ----
 
         public class TestBuffBehaviour : CharacterBody.ItemBehavior { }

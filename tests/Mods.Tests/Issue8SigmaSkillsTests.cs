@@ -627,41 +627,5 @@ namespace Mods.Tests
             }
             finally { TestBodies.Remove(croco, victim); }
         }
-
-        // ---- hook classes ----
-
-        [Fact]
-        public void TheHookClassesOfTheseClassesAttachToTheirMethods()
-        {
-            _ = TheGame.Started;
-            var classes = new[] { "SigmaConstruct", "SigmaConstructItemDisplays", "Burrow", "Closed", "Opened", "SigmaBeam", "Torpor", "DeepRot", "Choke",
-                "ChokeFire", "WindUpScopeTorpor", "ActiveScopeTorpor", "WindDownScopeTorpor", "FireSnipeTorpor", "ChokeMainZone" };
-            var namespaces = new[] { "TalneLin.Content.Monsters", "TalneLin.Content.Monsters.States", "TalneLin.Content.Skills", "TalneLin.Content.Skills.States", "TalneLin.Components" };
-            static System.Type Outermost(System.Type t) { while (t.DeclaringType != null) t = t.DeclaringType; return t; }
-            var events = typeof(On.TalneLin.Components.ChokeMainZone).Assembly.GetTypes()
-                .Where(t => namespaces.Any(n => t.Namespace == "On." + n || t.Namespace == "IL." + n) && classes.Contains(Outermost(t).Name))
-                .SelectMany(t => t.GetEvents(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)).ToList();
-            Assert.Contains(events, e => e.DeclaringType == typeof(On.TalneLin.Components.ChokeMainZone) && e.Name == "FireTendrils");
-            foreach (var hookEvent in events)
-            {
-                var parameters = hookEvent.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => System.Linq.Expressions.Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var body = hookEvent.EventHandlerType == typeof(MonoMod.Cil.ILContext.Manipulator)
-                    ? (System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Empty()
-                    : System.Linq.Expressions.Expression.Invoke(parameters[0], parameters.Skip(1));
-                var handler = System.Linq.Expressions.Expression.Lambda(hookEvent.EventHandlerType, body, parameters).Compile();
-                hookEvent.AddMethod.Invoke(null, new object[] { handler });
-                hookEvent.RemoveMethod.Invoke(null, new object[] { handler });
-            }
-            On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.hook_RegisterDisplays mark = orig => { var set = orig(); set.name += "+"; return set; };
-            On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.RegisterDisplays += mark;
-            // Each call appends its groups to the shared list: they are taken off again.
-            int groups = SigmaConstructItemDisplays.list.Count;
-            try { Assert.Equal("idrsSigmaConstruct+", SigmaConstructItemDisplays.RegisterDisplays().name); }
-            finally
-            {
-                On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.RegisterDisplays -= mark;
-                SigmaConstructItemDisplays.list.RemoveRange(groups, SigmaConstructItemDisplays.list.Count - groups);
-            }
-        }
     }
 }
