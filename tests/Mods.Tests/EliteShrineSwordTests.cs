@@ -13,8 +13,9 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>Issue 12: the four elites, the Cloaked Shrine and the Sun Sword's orb, from the start.</summary>
-    public class Issue12EliteShrineSwordTests
+    /// <summary>The four elites (DralaTo's Warped and Plated, TalneLin's Cloaked and Raging), TalneLin's Cloaked Shrine and the Sun
+    /// Sword's orb, from the start.</summary>
+    public class EliteShrineSwordTests
     {
         static CharacterBody Spawn(TeamIndex team, Vector3 position) => TestBodies.Spawn(team, position, prefab: TestBodies.CombatBodyPrefab());
 

@@ -26,8 +26,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>TalneLin's Sigma Construct and skills (issue 8), from the start, then driven through the game.</summary>
-    public class Issue8SigmaSkillsTests
+    /// <summary>TalneLin's Sigma Construct and skills, from the start, then driven through the game.</summary>
+    public class TalneLinSigmaSkillTests
     {
         static EntityStateMachine Machine(CharacterBody body, string name) => EntityStateMachine.FindByCustomName(body.gameObject, name);
         static CharacterBody Survivor(string name, Vector3 at) =>
@@ -50,9 +50,9 @@ namespace Mods.Tests
         {
             if (!targetPrefab)
             {
-                var holder = new GameObject("Issue8Prefabs");
+                var holder = new GameObject("TestTargetPrefabs");
                 holder.SetActive(false);
-                targetPrefab = new GameObject("Issue8Target");
+                targetPrefab = new GameObject("TestTarget");
                 targetPrefab.transform.SetParent(holder.transform);
                 targetPrefab.AddComponent<NetworkIdentity>();
                 targetPrefab.AddComponent<CharacterBody>();
@@ -145,7 +145,7 @@ namespace Mods.Tests
         {
             _ = TheGame.Started;
             var at = new Vector3(-7000, 0, -8000);
-            var scene = new GameObject("Issue8Scene").AddComponent<SceneInfo>();
+            var scene = new GameObject("TestScene").AddComponent<SceneInfo>();
             scene.groundNodes = ScriptableObject.CreateInstance<NodeGraph>();
             scene.groundNodes.nodes = new[] { at + new Vector3(10, 0, 0), at + new Vector3(28, 0, 2), at + new Vector3(50, 0, 0), at + new Vector3(0, 0, 30) }
                 .Select(p => new NodeGraph.Node { position = p }).ToArray();
@@ -383,7 +383,7 @@ namespace Mods.Tests
             commando.skillLocator.primary.skillDef = Weave.instance.SkillDef;
             CharacterBody a = Target(at + new Vector3(0, 0, 10)), b = Target(at + new Vector3(6, 0, 10));
             var mark = Weave.scriptableObject.buffs[0];
-            var holder = new GameObject("Issue8Probes");
+            var holder = new GameObject("TestProbes");
             holder.SetActive(false);
             var probe = new GameObject("WeaveMuzzleProbe");
             probe.transform.SetParent(holder.transform);
@@ -532,7 +532,7 @@ namespace Mods.Tests
         public void ZoneTargetsAreSortedNearestFirstWithoutDuplicates()
         {
             _ = TheGame.Started;
-            var holder = new GameObject("Issue8Sort");
+            var holder = new GameObject("TestSort");
             holder.SetActive(false);
             var zone = holder.AddComponent<ChokeMainZone>();
             HurtBox Box(float distance)

@@ -17,8 +17,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>Issue 6: DralaTo's monster, interactables, alternate skill, run behaviours and TrailerMode.</summary>
-    public class Issue6MonsterInteractableTests
+    /// <summary>DralaTo's monster, interactables, alternate skill, run behaviours and TrailerMode.</summary>
+    public class DralaToMonsterInteractableTests
     {
         // ---- helpers ----
 

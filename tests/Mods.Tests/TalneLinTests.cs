@@ -21,8 +21,8 @@ using static TalneLin.Content.Equipment.ImpulseFrostShield;
 
 namespace Mods.Tests
 {
-    /// <summary>Issue 7: TalneLin's start (SyneRelPlugin.Awake), the Wrath artifact and the Impulse Frost Shield, from the start.</summary>
-    public class Issue7TalneLinTests
+    /// <summary>TalneLin's start (SyneRelPlugin.Awake), the Wrath artifact and the Impulse Frost Shield, from the start.</summary>
+    public class TalneLinTests
     {
         [Fact]
         public void AwakeRegistersMessagesEffectsAndTheSkyShardAndIndexesTheBundleBeforeDralaTo()

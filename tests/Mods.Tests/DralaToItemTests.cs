@@ -17,8 +17,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>DralaTo's items (issue 4), from the start, then driven through the game.</summary>
-    public class Issue4ItemTests
+    /// <summary>DralaTo's items, from the start, then driven through the game.</summary>
+    public class DralaToItemTests
     {
         static DamageInfo Hit(CharacterBody attacker, CharacterBody victim, float damage, bool crit = false, float procCoefficient = 1f, ProcChainMask mask = default, DamageType type = DamageType.Generic)
         {

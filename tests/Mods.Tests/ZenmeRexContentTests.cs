@@ -21,8 +21,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>ZenmeRex's changes to the other parts' content (issue 11), from the start with the content switched on.</summary>
-    public class Issue11ZenmeRexContentTests
+    /// <summary>ZenmeRex's changes to the other parts' content, from the start with the content switched on.</summary>
+    public class ZenmeRexContentTests
     {
         // GarviRio's item classes are internal: their items are reached by catalog name, their statics by reflection.
         static ItemDef Item(string token) => ItemCatalog.GetItemDef(ItemCatalog.FindItemIndex("ITEM_" + token));
@@ -219,7 +219,7 @@ namespace Mods.Tests
             Assert.Equal(1f, PotMobile.GooTrailPrefab.GetComponent<PotMobile.PotMobileDamageTrail>().damagePerSecond);
         }
 
-        // ---- the elites and the shrine (issue 12's jobs that ZenmeRex's AfterContentLoaded does) ----
+        // ---- the elites and the shrine, as ZenmeRex's AfterContentLoaded leaves them ----
 
         /// <summary>After CombatDirector.Init each elite stands once in the tiers its setting calls for (tier one: the first and
         /// the honor tier; tier two: the second); the ramps went to R2API and the queue is empty; the shrine has no stage limit.</summary>
@@ -253,7 +253,7 @@ namespace Mods.Tests
         public void ACloakedEliteIsCloakedFor20SecondsFromItsSpawnAndNotByItsHits()
         {
             _ = TheGame.Started;
-            var masterObject = new GameObject("Issue11CloakedMaster");
+            var masterObject = new GameObject("TestCloakedMaster");
             masterObject.AddComponent<Inventory>();
             var master = masterObject.AddComponent<CharacterMaster>();
             master.teamIndex = TeamIndex.Monster;

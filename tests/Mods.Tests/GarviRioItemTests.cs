@@ -17,7 +17,7 @@ using Xunit;
 namespace Mods.Tests
 {
     /// <summary>GarviRio from the start: NoobBase's bundle, its items found and Init'd by DralaTo's scan, each item's job.</summary>
-    public class Issue9GarviRioTests
+    public class GarviRioItemTests
     {
         // The item classes are internal to GarviRio: the tests reach them as the game does, by catalog name, or by reflection.
         static Type Garvi(string name) => typeof(NoobBase).Assembly.GetType(name, true);

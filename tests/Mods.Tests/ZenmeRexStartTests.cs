@@ -16,9 +16,9 @@ using ZenmeRex;
 
 namespace Mods.Tests
 {
-    /// <summary>ZenmeRex's start (issue 10): its Awake before DralaTo's, its legacy switch on DralaTo's own content, the MMHOOK
+    /// <summary>ZenmeRex's start: its Awake before DralaTo's, its legacy switch on DralaTo's own content, the MMHOOK
     /// DLLs dropped from DralaTo's scan, AfterContentLoaded after Base.Awake, and the heal on skill use kept to stock skills.</summary>
-    public class Issue10ZenmeRexStartTests
+    public class ZenmeRexStartTests
     {
         [Fact]
         public void ZenmeRexWakesFirstAndWritesItsLegacyConfig()
@@ -76,7 +76,7 @@ namespace Mods.Tests
             var plugin = game.Plugins.OfType<Main>().Single();
             var manipulator = (ILContext.Manipulator)Delegate.CreateDelegate(typeof(ILContext.Manipulator), plugin,
                 typeof(Main).GetMethod("Base_Awake", BindingFlags.NonPublic | BindingFlags.Instance));
-            var target = typeof(Issue10ZenmeRexStartTests).GetMethod(nameof(NoScanHere), BindingFlags.NonPublic | BindingFlags.Static);
+            var target = typeof(ZenmeRexStartTests).GetMethod(nameof(NoScanHere), BindingFlags.NonPublic | BindingFlags.Static);
             int before = game.Log.Count(l => l.Contains("CRITICAL! Awake IL failed!"));
             HookEndpointManager.Modify(target, manipulator);
             try

@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Mods.Tests
 {
-    /// <summary>Issue 5: the equipment base with DoubleItemsEquip, and the gasoline base with its four items, from the start.</summary>
-    public class Issue5EquipGasolineTests
+    /// <summary>DralaTo's equipment base with DoubleItemsEquip, and the gasoline base with its four items, from the start.</summary>
+    public class DralaToEquipmentGasolineTests
     {
         static ItemDef Medkit => LegacyResourcesAPI.Load<ItemDef>("ItemDefs/Medkit");
 
