@@ -102,6 +102,9 @@ namespace Mods.Tests
             Assert.Contains(pot.MasterPrefab, DralaToPack.masterPrefabs);
             Assert.Equal(new[] { "SuicideLowHealthOffNodeGraph", "BlastJump", "ChaseIgnoreNodeGraph", "SpeedUpMidRange", "PathFromAfar" },
                 pot.MasterPrefab.GetComponents<AISkillDriver>().Select(d => d.customName));
+            var rules = pot.BodyPrefab.GetComponent<ModelLocator>().modelTransform.GetComponent<CharacterModel>().itemDisplayRuleSet;
+            Assert.Equal("idrsPotMobileMonster", rules.name);
+            Assert.Equal("Base", Assert.Single(rules.FindDisplayRuleGroup(CommonDisplayReferences.AffixRed).rules).childName);
 
             var player = TestBodies.Spawn(TeamIndex.Player, new Vector3(12f, 0f, 50f), player: true);
             var body = SpawnPot(new Vector3(0f, 0f, 50f));
