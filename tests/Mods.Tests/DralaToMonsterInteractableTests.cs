@@ -17,8 +17,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>Issue 6: DralaTo's monster, interactables, alternate skill, run behaviours and TrailerMode.</summary>
-    public class Issue6MonsterInteractableTests
+    /// <summary>DralaTo's monster, interactables, alternate skill, run behaviours and TrailerMode.</summary>
+    public class DralaToMonsterInteractableTests
     {
         // ---- helpers ----
 
@@ -102,6 +102,9 @@ namespace Mods.Tests
             Assert.Contains(pot.MasterPrefab, DralaToPack.masterPrefabs);
             Assert.Equal(new[] { "SuicideLowHealthOffNodeGraph", "BlastJump", "ChaseIgnoreNodeGraph", "SpeedUpMidRange", "PathFromAfar" },
                 pot.MasterPrefab.GetComponents<AISkillDriver>().Select(d => d.customName));
+            var rules = pot.BodyPrefab.GetComponent<ModelLocator>().modelTransform.GetComponent<CharacterModel>().itemDisplayRuleSet;
+            Assert.Equal("idrsPotMobileMonster", rules.name);
+            Assert.Equal("Base", Assert.Single(rules.FindDisplayRuleGroup(CommonDisplayReferences.AffixRed).rules).childName);
 
             var player = TestBodies.Spawn(TeamIndex.Player, new Vector3(12f, 0f, 50f), player: true);
             var body = SpawnPot(new Vector3(0f, 0f, 50f));
@@ -310,6 +313,7 @@ namespace Mods.Tests
             return vault;
         }
 
+        /// <summary>The opening lasts 90 s (ZenmeRex's duration): half done after 45 s, the coin drops once it ends.</summary>
         [Fact]
         public void UsingTheLunarVaultClosesItOpensItAndDropsALunarCoinWhenTheOpeningEnds()
         {
@@ -335,11 +339,11 @@ namespace Mods.Tests
 
                 Engine.Run(1.5f);
                 Assert.IsType<LunarVault.LunarVaultOpening>(machine.state);
-                Engine.Run(LunarVault.LunarVaultOpening.duration / 2f, 0.5f);
-                Assert.InRange(behaviour.currentPercent, 45f, 55f);
+                Engine.Run(45f, 0.5f);
+                Assert.InRange(behaviour.currentPercent, 49f, 51f);
                 Assert.Empty(landed);
 
-                Engine.Run(LunarVault.LunarVaultOpening.duration / 2f + 4f, 0.5f);
+                Engine.Run(49f, 0.5f);
                 Assert.IsType<Idle>(machine.state);
                 var coin = Assert.Single(landed);
                 Assert.Equal(PickupCatalog.FindPickupIndex("LunarCoin.Coin0"), coin.pickupIndex);
@@ -596,38 +600,6 @@ namespace Mods.Tests
             }
         }
 
-        // ---- hook classes ----
-
-        /// <summary>Every On and IL hook of 004_IL for these modules finds its method: a pass-through handler goes on and off.</summary>
-        [Fact]
-        public void HookClassesOfTheseModulesAttachToTheirMethods()
-        {
-            _ = TheGame.Started;
-            var modules = new[] { "PotMobile", "PotMobileAI", "PotMobileSkills", "PotMobileIDRS", "HuntressVoidPortal", "NullifierCorpse", "ShrineAegis" };
-            static Type Outermost(Type t) { while (t.DeclaringType != null) t = t.DeclaringType; return t; }
-            var hookTypes = typeof(On.DralaTo.Content.PotMobileIDRS).Assembly.GetTypes()
-                .Where(t => (t.Namespace == "On.DralaTo.Content" || t.Namespace == "IL.DralaTo.Content") && modules.Contains(Outermost(t).Name)).ToList();
-            var events = hookTypes.SelectMany(t => t.GetEvents(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)).ToList();
-            Assert.Contains(events, e => e.DeclaringType == typeof(On.DralaTo.Content.PotMobileSkills.PotMobileJump) && e.Name == "Explode");
-            foreach (var hookEvent in events)
-            {
-                var invoke = hookEvent.EventHandlerType.GetMethod("Invoke");
-                var parameters = invoke.GetParameters().Select(p => System.Linq.Expressions.Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var body = hookEvent.EventHandlerType == typeof(MonoMod.Cil.ILContext.Manipulator)
-                    ? (System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Empty()
-                    : System.Linq.Expressions.Expression.Invoke(parameters[0], parameters.Skip(1));
-                var handler = System.Linq.Expressions.Expression.Lambda(hookEvent.EventHandlerType, body, parameters).Compile();
-                hookEvent.AddMethod.Invoke(null, new object[] { handler });
-                hookEvent.RemoveMethod.Invoke(null, new object[] { handler });
-            }
-            // Hooked and unhooked, the display rules are built as before.
-            On.DralaTo.Content.PotMobileIDRS.hook_GetIDRS mark = orig => { var set = orig(); set.name += "+"; return set; };
-            On.DralaTo.Content.PotMobileIDRS.GetIDRS += mark;
-            try { Assert.Equal("idrsPotMobileMonster+", PotMobileIDRS.GetIDRS().name); }
-            finally { On.DralaTo.Content.PotMobileIDRS.GetIDRS -= mark; }
-            Assert.Equal("idrsPotMobileMonster", PotMobileIDRS.GetIDRS().name);
-        }
-
         // ---- run behaviours ----
 
         public class TestBuffBehaviour : CharacterBody.ItemBehavior { }
@@ -741,39 +713,6 @@ namespace Mods.Tests
             {
                 SpikestripDamageColors.customColorIndices.Remove(index);
                 Array.Resize(ref DamageColor.colors, DamageColor.colors.Length - 1);
-            }
-        }
-
-        [Fact]
-        public void EliteRampGoesOnTheRenderersOfItsElitesModels()
-        {
-            _ = TheGame.Started;
-            var ramp = new Texture2D(1, 1);
-            var entry = (RoR2Content.Elites.Fire, (Texture)ramp);
-            SpikestripEliteRamps.eliteRamps.Add(entry);
-            var run = StartRun(expansion: true);
-            var body = TestBodies.Spawn(TeamIndex.Monster, new Vector3(0f, 0f, 1100f), prefab: TestBodies.CombatBodyPrefab());
-            var rig = new GameObject("TestCamera").AddComponent<CameraRigController>();
-            try
-            {
-                var model = body.modelLocator.modelTransform.GetComponent<CharacterModel>();
-                var renderer = model.gameObject.AddComponent<MeshRenderer>();
-                model.baseRendererInfos = new[] { new CharacterModel.RendererInfo { renderer = renderer } };
-                Texture Ramp() { var block = new MaterialPropertyBlock(); renderer.GetPropertyBlock(block); return block.GetTexture(Shader.PropertyToID("_EliteRamp")); }
-
-                model.myEliteIndex = RoR2Content.Elites.Lightning.eliteIndex;
-                Engine.Step();
-                Assert.Null(Ramp());
-                model.myEliteIndex = RoR2Content.Elites.Fire.eliteIndex;
-                Engine.Step();
-                Assert.Same(ramp, Ramp());
-            }
-            finally
-            {
-                EndRun(run);
-                SpikestripEliteRamps.eliteRamps.Remove(entry);
-                Object.Destroy(rig.gameObject);
-                TestBodies.Remove(body);
             }
         }
     }

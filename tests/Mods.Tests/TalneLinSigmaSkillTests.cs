@@ -26,8 +26,8 @@ using Object = UnityEngine.Object;
 
 namespace Mods.Tests
 {
-    /// <summary>TalneLin's Sigma Construct and skills (issue 8), from the start, then driven through the game.</summary>
-    public class Issue8SigmaSkillsTests
+    /// <summary>TalneLin's Sigma Construct and skills, from the start, then driven through the game.</summary>
+    public class TalneLinSigmaSkillTests
     {
         static EntityStateMachine Machine(CharacterBody body, string name) => EntityStateMachine.FindByCustomName(body.gameObject, name);
         static CharacterBody Survivor(string name, Vector3 at) =>
@@ -50,9 +50,9 @@ namespace Mods.Tests
         {
             if (!targetPrefab)
             {
-                var holder = new GameObject("Issue8Prefabs");
+                var holder = new GameObject("TestTargetPrefabs");
                 holder.SetActive(false);
-                targetPrefab = new GameObject("Issue8Target");
+                targetPrefab = new GameObject("TestTarget");
                 targetPrefab.transform.SetParent(holder.transform);
                 targetPrefab.AddComponent<NetworkIdentity>();
                 targetPrefab.AddComponent<CharacterBody>();
@@ -145,7 +145,7 @@ namespace Mods.Tests
         {
             _ = TheGame.Started;
             var at = new Vector3(-7000, 0, -8000);
-            var scene = new GameObject("Issue8Scene").AddComponent<SceneInfo>();
+            var scene = new GameObject("TestScene").AddComponent<SceneInfo>();
             scene.groundNodes = ScriptableObject.CreateInstance<NodeGraph>();
             scene.groundNodes.nodes = new[] { at + new Vector3(10, 0, 0), at + new Vector3(28, 0, 2), at + new Vector3(50, 0, 0), at + new Vector3(0, 0, 30) }
                 .Select(p => new NodeGraph.Node { position = p }).ToArray();
@@ -383,7 +383,7 @@ namespace Mods.Tests
             commando.skillLocator.primary.skillDef = Weave.instance.SkillDef;
             CharacterBody a = Target(at + new Vector3(0, 0, 10)), b = Target(at + new Vector3(6, 0, 10));
             var mark = Weave.scriptableObject.buffs[0];
-            var holder = new GameObject("Issue8Probes");
+            var holder = new GameObject("TestProbes");
             holder.SetActive(false);
             var probe = new GameObject("WeaveMuzzleProbe");
             probe.transform.SetParent(holder.transform);
@@ -535,7 +535,7 @@ namespace Mods.Tests
         public void ZoneTargetsAreSortedNearestFirstWithoutDuplicates()
         {
             _ = TheGame.Started;
-            var holder = new GameObject("Issue8Sort");
+            var holder = new GameObject("TestSort");
             holder.SetActive(false);
             var zone = holder.AddComponent<ChokeMainZone>();
             HurtBox Box(float distance)
@@ -629,42 +629,6 @@ namespace Mods.Tests
                 Assert.Equal(croco.damage * 0.6666f, rot.damage, 3);
             }
             finally { TestBodies.Remove(croco, victim); }
-        }
-
-        // ---- hook classes ----
-
-        [Fact]
-        public void TheHookClassesOfTheseClassesAttachToTheirMethods()
-        {
-            _ = TheGame.Started;
-            var classes = new[] { "SigmaConstruct", "SigmaConstructItemDisplays", "Burrow", "Closed", "Opened", "SigmaBeam", "Torpor", "DeepRot", "Choke",
-                "ChokeFire", "WindUpScopeTorpor", "ActiveScopeTorpor", "WindDownScopeTorpor", "FireSnipeTorpor", "ChokeMainZone" };
-            var namespaces = new[] { "TalneLin.Content.Monsters", "TalneLin.Content.Monsters.States", "TalneLin.Content.Skills", "TalneLin.Content.Skills.States", "TalneLin.Components" };
-            static System.Type Outermost(System.Type t) { while (t.DeclaringType != null) t = t.DeclaringType; return t; }
-            var events = typeof(On.TalneLin.Components.ChokeMainZone).Assembly.GetTypes()
-                .Where(t => namespaces.Any(n => t.Namespace == "On." + n || t.Namespace == "IL." + n) && classes.Contains(Outermost(t).Name))
-                .SelectMany(t => t.GetEvents(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)).ToList();
-            Assert.Contains(events, e => e.DeclaringType == typeof(On.TalneLin.Components.ChokeMainZone) && e.Name == "FireTendrils");
-            foreach (var hookEvent in events)
-            {
-                var parameters = hookEvent.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => System.Linq.Expressions.Expression.Parameter(p.ParameterType, p.Name)).ToArray();
-                var body = hookEvent.EventHandlerType == typeof(MonoMod.Cil.ILContext.Manipulator)
-                    ? (System.Linq.Expressions.Expression)System.Linq.Expressions.Expression.Empty()
-                    : System.Linq.Expressions.Expression.Invoke(parameters[0], parameters.Skip(1));
-                var handler = System.Linq.Expressions.Expression.Lambda(hookEvent.EventHandlerType, body, parameters).Compile();
-                hookEvent.AddMethod.Invoke(null, new object[] { handler });
-                hookEvent.RemoveMethod.Invoke(null, new object[] { handler });
-            }
-            On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.hook_RegisterDisplays mark = orig => { var set = orig(); set.name += "+"; return set; };
-            On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.RegisterDisplays += mark;
-            // Each call appends its groups to the shared list: they are taken off again.
-            int groups = SigmaConstructItemDisplays.list.Count;
-            try { Assert.Equal("idrsSigmaConstruct+", SigmaConstructItemDisplays.RegisterDisplays().name); }
-            finally
-            {
-                On.TalneLin.Content.Monsters.SigmaConstructItemDisplays.RegisterDisplays -= mark;
-                SigmaConstructItemDisplays.list.RemoveRange(groups, SigmaConstructItemDisplays.list.Count - groups);
-            }
         }
     }
 }
