@@ -190,6 +190,7 @@ namespace Mods.Tests
                 Assert.Equal(body.damage, hit.damageDealt, 3);
                 Engine.Run(2.5f);
                 Assert.True(body.characterMotor.isGrounded);
+                Assert.True(Vector3.Distance(body.transform.position, player.transform.position) < 2f);
                 Assert.False(BodyState(body) is PotMobileSkills.PotMobileJump);
                 Assert.True(body.healthComponent.alive);
             }

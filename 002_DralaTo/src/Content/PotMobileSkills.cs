@@ -163,6 +163,8 @@ namespace DralaTo.Content
             public override void FixedUpdate()
             {
                 base.FixedUpdate();
+                // In the air the pot steers by its move input, at its target, so it lands by it.
+                if (isAuthority && characterMotor && inputBank) characterMotor.moveDirection = inputBank.moveVector;
                 if (isAuthority && (fixedAge >= minimumDuration && isGrounded || fixedAge >= maximumDuration))
                 {
                     outer.SetNextStateToMain();
