@@ -35,9 +35,6 @@ namespace BepInEx
         }
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class BepInProcess : Attribute { public BepInProcess(string ProcessName) { } }
-
     public class PluginInfo
     {
         public BepInPlugin Metadata { get; set; }
@@ -183,12 +180,7 @@ namespace BepInEx.Configuration
             if (saveOnInit) Save();
         }
 
-        public IEnumerable<ConfigDefinition> Keys => entries.Keys;
-        public ConfigEntryBase this[ConfigDefinition key] => entries[key];
-        public bool ContainsKey(ConfigDefinition key) => entries.ContainsKey(key);
-
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, string description) => Bind(new ConfigDefinition(section, key), defaultValue, new ConfigDescription(description));
-        public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, ConfigDescription configDescription = null) => Bind(new ConfigDefinition(section, key), defaultValue, configDescription);
         public ConfigEntry<T> Bind<T>(ConfigDefinition definition, T defaultValue, ConfigDescription configDescription = null)
         {
             if (entries.TryGetValue(definition, out var existing)) return (ConfigEntry<T>)existing;
@@ -204,13 +196,6 @@ namespace BepInEx.Configuration
             }
             if (SaveOnConfigSet) Save();
             return entry;
-        }
-
-        public bool TryGetEntry<T>(string section, string key, out ConfigEntry<T> entry)
-        {
-            entries.TryGetValue(new ConfigDefinition(section, key), out var e);
-            entry = e as ConfigEntry<T>;
-            return entry != null;
         }
 
         public void Reload()
