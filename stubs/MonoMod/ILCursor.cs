@@ -19,7 +19,6 @@ namespace MonoMod.Cil
         bool skipCurrent, moveLabels;
 
         public ILCursor(ILContext context) { Context = context; }
-        public ILCursor(ILCursor other) { Context = other.Context; index = other.index; }
 
         public ILContext Context { get; }
         public MethodBody Body => Context.Body;
@@ -35,16 +34,6 @@ namespace MonoMod.Cil
         {
             get => index < Instrs.Count ? Instrs[index] : null;
             set => Index = value == null ? Instrs.Count : Instrs.IndexOf(value);
-        }
-        public Instruction Prev => index > 0 ? Instrs[index - 1] : null;
-        public Instruction Previous => Prev;
-
-        public ILCursor Goto(int position, MoveType moveType = MoveType.Before)
-        {
-            Index = position;
-            if (moveType == MoveType.After) Index++;
-            moveLabels = moveType == MoveType.AfterLabel;
-            return this;
         }
 
         /// <summary>Finds the next run of consecutive instructions matching all predicates, starting at the cursor.</summary>
@@ -62,13 +51,6 @@ namespace MonoMod.Cil
             }
             return false;
         }
-
-        public bool TryGotoNext(params Func<Instruction, bool>[] predicates) => TryGotoNext(MoveType.Before, predicates);
-
-        public ILCursor GotoNext(MoveType moveType, params Func<Instruction, bool>[] predicates)
-            => TryGotoNext(moveType, predicates) ? this : throw new InvalidOperationException($"IL match not found in {Context}.");
-
-        public ILCursor GotoNext(params Func<Instruction, bool>[] predicates) => GotoNext(MoveType.Before, predicates);
 
         public ILCursor Emit(OpCode opcode) => Insert(Make(opcode, null));
         public ILCursor Emit(OpCode opcode, int value) => Insert(Make(opcode, IntOperand(opcode, value)));
