@@ -20,7 +20,6 @@ namespace R2API
             if (!artifactDef || !artifactCode) return;
             codes[artifactDef] = artifactCode;
         }
-        public static ArtifactDef FindArtifact(int[] compounds) => codes.FirstOrDefault(p => p.Value.ArtifactCompounds.SequenceEqual(compounds)).Key;
     }
 }
 
@@ -30,33 +29,19 @@ namespace R2API.ScriptableObjects
     public class ArtifactCode : ScriptableObject
     {
         public Vector3Int topRow, middleRow, bottomRow;
-        public int[] ArtifactCompounds => new[] { topRow.x, topRow.y, topRow.z, middleRow.x, middleRow.y, middleRow.z, bottomRow.x, bottomRow.y, bottomRow.z };
     }
 }
 
 namespace R2API.AddressReferencedAssets
 {
-    /// <summary>An asset given directly or by its address, loaded on first use.</summary>
-    public class AddressReferencedAsset<T> where T : UnityEngine.Object
-    {
-        T asset;
-        public string Address { get; }
-        public T Asset => asset ? asset : asset = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<T>(Address).WaitForCompletion();
-        public AddressReferencedAsset(T asset) { this.asset = asset; }
-        public AddressReferencedAsset(string address) { Address = address; }
-        public static implicit operator AddressReferencedAsset<T>(T asset) => new AddressReferencedAsset<T>(asset);
-        public static implicit operator AddressReferencedAsset<T>(string address) => new AddressReferencedAsset<T>(address);
-        public static implicit operator T(AddressReferencedAsset<T> reference) => reference?.Asset;
-    }
+    /// <summary>TalneLin names only this namespace (a using directive).</summary>
+    public class AddressReferencedAsset<T> where T : UnityEngine.Object { }
 }
 
 namespace R2API.ContentManagement
 {
-    public static class R2APIContentManager
-    {
-        /// <summary>The content R2API hands the game through its own provider.</summary>
-        public static ContentPack ManagedContentPack => R2APIContentPackProvider.pack;
-    }
+    /// <summary>DralaTo names only this namespace (a using directive).</summary>
+    public static class R2APIContentManager { }
 }
 
 namespace R2API.Utils
@@ -70,8 +55,6 @@ namespace R2API.Utils
             throw new MissingFieldException(type.FullName, name);
         }
         public static TReturn GetFieldValue<TReturn>(this object instance, string fieldName) => (TReturn)Field(instance.GetType(), fieldName).GetValue(instance);
-        public static TReturn GetFieldValue<TReturn>(this Type staticType, string fieldName) => (TReturn)Field(staticType, fieldName).GetValue(null);
-        public static void SetFieldValue<TValue>(this object instance, string fieldName, TValue value) => Field(instance.GetType(), fieldName).SetValue(instance, value);
         /// <summary>Sets the property (or, for a struct's plain value, the field) of that name.</summary>
         public static void SetPropertyValue<TValue>(this object instance, string propName, TValue value)
         {

@@ -46,14 +46,12 @@ namespace R2API
         {
             if (!overlaid.Contains(key)) Language.strings[key] = value;
         }
-        public static void Add(string key, string value, string language) => Add(key, value);
         /// <summary>An overlay wins over every plain Add of the same token.</summary>
         public static void AddOverlay(string key, string value)
         {
             overlaid.Add(key);
             Language.strings[key] = value;
         }
-        public static void AddOverlay(string key, string value, string language) => AddOverlay(key, value);
     }
 
     public static class PrefabAPI
@@ -73,7 +71,6 @@ namespace R2API
             if (!prefab.GetComponent<NetworkIdentity>()) prefab.AddComponent<NetworkIdentity>();
             if (!pack.networkedObjectPrefabs.Contains(prefab)) pack.networkedObjectPrefabs.Add(new[] { prefab });
         }
-        public static bool IsPrefabHashed(GameObject prefab) => pack.networkedObjectPrefabs.Contains(prefab);
         static ContentPack pack => R2APIContentPackProvider.pack;
     }
 
@@ -82,13 +79,7 @@ namespace R2API
         public readonly Dictionary<string, ItemDisplayRule[]> Dictionary = new Dictionary<string, ItemDisplayRule[]>();
         public ItemDisplayRule[] DefaultRules { get; }
         public ItemDisplayRuleDict(params ItemDisplayRule[] defaultRules) { DefaultRules = defaultRules ?? new ItemDisplayRule[0]; }
-        public ItemDisplayRule[] this[string bodyPrefabName]
-        {
-            get => Dictionary.TryGetValue(bodyPrefabName, out var rules) ? rules : DefaultRules;
-            set => Dictionary[bodyPrefabName] = value;
-        }
         public void Add(string bodyPrefabName, params ItemDisplayRule[] rules) => Dictionary[bodyPrefabName] = Dictionary.TryGetValue(bodyPrefabName, out var old) ? old.Concat(rules).ToArray() : rules;
-        public bool HasInvalidDisplays(out System.Text.StringBuilder log) { log = new System.Text.StringBuilder(); return false; }
     }
 
     public class CustomItem
@@ -96,7 +87,6 @@ namespace R2API
         public ItemDef ItemDef;
         public ItemDisplayRuleDict ItemDisplayRules;
         public CustomItem(ItemDef itemDef, ItemDisplayRuleDict itemDisplayRules) { ItemDef = itemDef; ItemDisplayRules = itemDisplayRules; }
-        public CustomItem(ItemDef itemDef, ItemDisplayRule[] itemDisplayRules) : this(itemDef, new ItemDisplayRuleDict(itemDisplayRules)) { }
     }
 
     public class CustomEquipment
@@ -104,7 +94,6 @@ namespace R2API
         public EquipmentDef EquipmentDef;
         public ItemDisplayRuleDict ItemDisplayRules;
         public CustomEquipment(EquipmentDef equipmentDef, ItemDisplayRuleDict itemDisplayRules) { EquipmentDef = equipmentDef; ItemDisplayRules = itemDisplayRules; }
-        public CustomEquipment(EquipmentDef equipmentDef, ItemDisplayRule[] itemDisplayRules) : this(equipmentDef, new ItemDisplayRuleDict(itemDisplayRules)) { }
     }
 
     public static class ItemAPI
@@ -126,18 +115,6 @@ namespace R2API
             equipmentDisplayRules[item.EquipmentDef] = item.ItemDisplayRules;
             return true;
         }
-    }
-
-    public static class ContentAddition
-    {
-        public static bool AddBuffDef(BuffDef buffDef) { R2APIContentPackProvider.pack.buffDefs.Add(new[] { buffDef }); return true; }
-        public static bool AddEffect(GameObject effect) { R2APIContentPackProvider.pack.effectDefs.Add(new[] { new EffectDef(effect) }); return true; }
-        public static bool AddProjectile(GameObject projectile) { R2APIContentPackProvider.pack.projectilePrefabs.Add(new[] { projectile }); return true; }
-        public static bool AddBody(GameObject body) { R2APIContentPackProvider.pack.bodyPrefabs.Add(new[] { body }); return true; }
-        public static bool AddMaster(GameObject master) { R2APIContentPackProvider.pack.masterPrefabs.Add(new[] { master }); return true; }
-        public static bool AddNetworkedObject(GameObject obj) { PrefabAPI.RegisterNetworkPrefab(obj); return true; }
-        public static bool AddEntityState<T>(out bool wasAdded) { R2APIContentPackProvider.pack.entityStateTypes.Add(new[] { typeof(T) }); wasAdded = true; return true; }
-        public static bool AddSkillDef(RoR2.Skills.SkillDef skillDef) { R2APIContentPackProvider.pack.skillDefs.Add(new[] { skillDef }); return true; }
     }
 
     /// <summary>Hands the calling assembly's [ConCommand] methods to the game's console once it exists.</summary>
@@ -222,7 +199,6 @@ namespace R2API.Networking
                 if (outermost) remoteClient = null;
             }
         }
-        public static void Send(this INetMessage message, NetworkConnection target) => Send(message, NetworkDestination.Clients);
     }
 }
 

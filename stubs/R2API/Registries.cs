@@ -24,11 +24,8 @@ namespace R2API
         public static void AddRamp(EliteDef eliteDef, Texture2D ramp) => ramps[eliteDef] = ramp;
     }
 
-    public static class OrbAPI
-    {
-        public static readonly List<Type> orbTypes = new List<Type>();
-        public static bool AddOrb(Type orbType) { if (orbTypes.Contains(orbType)) return false; orbTypes.Add(orbType); return true; }
-    }
+    /// <summary>Named by DralaTo's submodule list only.</summary>
+    public static class OrbAPI { }
 
     /// <summary>Members come with the content that calls them.</summary>
     public static partial class DeployableAPI { }
