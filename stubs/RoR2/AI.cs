@@ -32,11 +32,10 @@ namespace RoR2.CharacterAI
         public MovementType movementType = MovementType.ChaseMoveTarget;
         public float moveInputScale = 1f;
         public AimType aimType = AimType.AtMoveTarget;
-        public bool ignoreNodeGraph, shouldSprint, shouldFireEquipment, shouldTapButton;
+        public bool ignoreNodeGraph, shouldSprint, shouldFireEquipment;
         public ButtonPressType buttonPressType = ButtonPressType.Hold;
         public float driverUpdateTimerOverride = -1f;
         public bool resetCurrentEnemyOnNextDriverSelection, noRepeat;
-        public AISkillDriver nextHighPriorityOverride;
 
         public float minDistanceSqr => minDistance * minDistance;
         public float maxDistanceSqr => maxDistance * maxDistance;
@@ -53,7 +52,6 @@ namespace RoR2.CharacterAI
             public HurtBox bestHurtBox;
             public CharacterBody characterBody { get; private set; }
             public HealthComponent healthComponent { get; private set; }
-            public bool hasLoS = true;
             public Vector3? lastKnownBullseyePosition;
 
             public Target(BaseAI owner) { this.owner = owner; }
@@ -80,7 +78,6 @@ namespace RoR2.CharacterAI
                 position = lastKnownBullseyePosition ?? Vector3.zero;
                 return false;
             }
-            public bool TestLOSNow() => hasLoS;
         }
 
         public struct SkillDriverEvaluation
@@ -90,9 +87,6 @@ namespace RoR2.CharacterAI
             public float separationSqrMagnitude;
         }
 
-        public bool fullVision, neverRetaliateFriends;
-        public float enemyAttentionDuration = 5f;
-        public float aimVectorDampTime = 0.1f, aimVectorMaxSpeed = 180f;
         public AISkillDriver[] skillDrivers = new AISkillDriver[0];
         public string selectedSkilldriverName;
         public SkillDriverEvaluation skillDriverEvaluation;
@@ -102,10 +96,8 @@ namespace RoR2.CharacterAI
 
         public CharacterMaster master => GetComponent<CharacterMaster>();
         public CharacterBody body { get; private set; }
-        public Transform bodyTransform => body ? body.transform : null;
         public InputBankTest bodyInputBank => body ? body.inputBank : null;
         public CharacterMotor bodyCharacterMotor => body ? body.characterMotor : null;
-        public CharacterDirection bodyCharacterDirection => body ? body.characterDirection : null;
         public SkillLocator bodySkillLocator => body ? body.skillLocator : null;
         public HealthComponent bodyHealthComponent => body ? body.healthComponent : null;
 

@@ -23,9 +23,8 @@ namespace RoR2
 
         public BodyFlags bodyFlags;
         public HullClassification hullClassification;
-        public bool isChampion, isBoss;
+        public bool isBoss;
         public Texture portraitIcon;
-        public Color bodyColor = Color.clear;
         public readonly List<TimedBuff> timedBuffs = new List<TimedBuff>();
         public float outOfCombatStopwatch, outOfDangerStopwatch;
         public bool statsDirty;
@@ -118,7 +117,6 @@ namespace RoR2
         public void AddTimedBuff(BuffIndex buffType, float duration) => AddTimedBuffStack(buffType, duration, int.MaxValue);
         /// <summary>As AddTimedBuff, but a stacking buff at maxStacks refreshes its shortest stack instead of growing.</summary>
         public void AddTimedBuff(BuffDef buffDef, float duration, int maxStacks) { if (buffDef) AddTimedBuffStack(buffDef.buffIndex, duration, maxStacks); }
-        public void AddTimedBuffAuthority(BuffIndex buffType, float duration) => AddTimedBuff(buffType, duration);
 
         void AddTimedBuffStack(BuffIndex buffType, float duration, int maxStacks)
         {
@@ -152,23 +150,12 @@ namespace RoR2
             timedBuffs.Remove(oldest);
             if (GetBuffCount(buffType) > 0) RemoveBuff(buffType);
         }
-
-        public void ClearTimedBuffs(BuffDef buffDef) { if (buffDef) ClearTimedBuffs(buffDef.buffIndex); }
-        public void ClearTimedBuffs(BuffIndex buffType)
-        {
-            int n = timedBuffs.RemoveAll(t => t.buffIndex == buffType);
-            for (int i = 0; i < n && GetBuffCount(buffType) > 0; i++) RemoveBuff(buffType);
-        }
     }
 
     public partial class Inventory
     {
         public uint infusionBonus;
         public readonly List<ItemIndex> itemAcquisitionOrder = new List<ItemIndex>();
-        public event Action<ItemIndex> onItemAddedClient;
-
-
-        public void AddInfusionBonus(uint value) { infusionBonus += value; HandleInventoryChanged(); }
 
         /// <summary>Makes this inventory hold the other's counts of the items the filter lets through (others go to zero).</summary>
         public void CopyItemsFrom(Inventory other) => CopyItemsFrom(other, _ => true);
@@ -198,18 +185,12 @@ namespace RoR2
             }
             HandleInventoryChanged();
         }
-        public void AddItemsFrom(Inventory other) => AddItemsFrom(other, _ => true);
-
-        public void CopyEquipmentFrom(Inventory other) { if (other) SetEquipmentIndex(other.currentEquipmentIndex); }
         public void SetEquipmentIndex(EquipmentIndex newEquipmentIndex)
         {
             if (currentEquipmentIndex == newEquipmentIndex) return;
             currentEquipmentIndex = newEquipmentIndex;
             HandleInventoryChanged();
         }
-        public EquipmentIndex GetEquipmentIndex() => currentEquipmentIndex;
-        public int GetTotalItemCountOfTier(ItemTier itemTier) =>
-            Enumerable.Range(0, itemStacks.Length).Where(i => ItemCatalog.GetItemDef((ItemIndex)i)?.tier == itemTier).Sum(i => itemStacks[i]);
     }
 
     public enum DeployableSlot
@@ -300,11 +281,6 @@ namespace RoR2
     {
         public Vector3 start;
         public HurtBox hurtBoxReference;
-        public GameObject networkedObjectReference;
         public void SetHurtBoxReference(HurtBox hurtBox) => hurtBoxReference = hurtBox;
-        public void SetHurtBoxReference(GameObject gameObject) => hurtBoxReference = gameObject ? gameObject.GetComponent<CharacterBody>()?.mainHurtBox : null;
-        public void SetNetworkedObjectReference(GameObject networkedObject) => networkedObjectReference = networkedObject;
-        public GameObject ResolveHurtBoxReference() => hurtBoxReference ? hurtBoxReference.gameObject : null;
-        public GameObject ResolveNetworkedObjectReference() => networkedObjectReference;
     }
 }

@@ -13,21 +13,13 @@ namespace RoR2
     {
         public int intVal;
         public LayerMask mask => intVal >= 0 ? (LayerMask)(1 << intVal) : (LayerMask)0;
-        public LayerMask collisionMask => mask;
         LayerIndex(int value) { intVal = value; }
 
-        public static readonly LayerIndex invalidLayer = new LayerIndex(-1);
-        public static readonly LayerIndex defaultLayer = new LayerIndex(0);
-        public static readonly LayerIndex ignoreRaycast = new LayerIndex(2);
         public static readonly LayerIndex ui = new LayerIndex(5);
         public static readonly LayerIndex world = new LayerIndex(11);
-        public static readonly LayerIndex debris = new LayerIndex(12);
         public static readonly LayerIndex projectile = new LayerIndex(14);
         public static readonly LayerIndex pickups = new LayerIndex(15);
         public static readonly LayerIndex entityPrecise = new LayerIndex(22);
-        public static readonly LayerIndex fakeActor = new LayerIndex(23);
-        public static readonly LayerIndex noCollision = new LayerIndex(24);
-        public static readonly LayerIndex collideWithCharacterHullOnly = new LayerIndex(26);
     }
 
     /// <summary>

@@ -31,10 +31,9 @@ namespace RoR2
         public float bestFitRadius => radius;
 
         public float baseMaxHealth = 100, levelMaxHealth = 30, baseRegen, levelRegen, baseMaxShield, levelMaxShield;
-        public float baseMoveSpeed = 7, levelMoveSpeed, baseAcceleration = 80, baseJumpPower = 15, levelJumpPower;
+        public float baseMoveSpeed = 7, levelMoveSpeed, baseAcceleration = 80;
         public float baseDamage = 12, levelDamage = 2.4f, baseAttackSpeed = 1, levelAttackSpeed, baseCrit = 1, levelCrit;
         public float baseArmor, levelArmor;
-        public int baseJumpCount = 1;
         public float level = 1;
         public float maxHealth { get; set; }
         public float maxShield { get; set; }
@@ -52,7 +51,6 @@ namespace RoR2
         public bool isPlayerControlled { get; set; }
 
         int[] buffs = new int[0];
-        public int[] activeBuffsList => buffs;
 
         public void Awake() { if (!coreTransform) coreTransform = transform; }
         public void Start()
@@ -65,7 +63,6 @@ namespace RoR2
         public void OnDestroy() { instancesList.Remove(this); onBodyDestroyGlobal?.Invoke(this); }
 
         public string GetDisplayName() => Language.GetString(baseNameToken);
-        public string GetUserName() => GetDisplayName();
 
         /// <summary>Runs whenever the inventory changes: behaviours follow and stats are recomputed.</summary>
         public void OnInventoryChanged()
@@ -160,7 +157,6 @@ namespace RoR2
             HandleInventoryChanged();
         }
         public void RemoveItem(ItemDef def, int count = 1) { if (def) RemoveItem(def.itemIndex, count); }
-        public void ResetItem(ItemIndex index) { if (GetItemCount(index) > 0) { itemStacks[(int)index] = 0; itemAcquisitionOrder.Remove(index); HandleInventoryChanged(); } }
 
         /// <summary>Tells the inventory's listeners, and the body of the master that owns it.</summary>
         public void HandleInventoryChanged()
@@ -219,8 +215,6 @@ namespace RoR2
     {
         public Transform modelTransform;
         public Transform modelBaseTransform;
-        public bool autoUpdateModelTransform = true;
-        public bool dontDetatchFromParent;
     }
 
     public class ChildLocator : MonoBehaviour
@@ -228,9 +222,6 @@ namespace RoR2
         [Serializable] public struct NameTransformPair { public string name; public Transform transform; }
         public NameTransformPair[] transformPairs = new NameTransformPair[0];
         public Transform FindChild(string childName) => transformPairs.FirstOrDefault(p => p.name == childName).transform;
-        public GameObject FindChildGameObject(string childName) => FindChild(childName)?.gameObject;
-        public int FindChildIndex(string childName) => Array.FindIndex(transformPairs, p => p.name == childName);
-        public Transform FindChild(int index) => index >= 0 && index < transformPairs.Length ? transformPairs[index].transform : null;
     }
 
     public partial class CharacterModel : MonoBehaviour
@@ -272,7 +263,6 @@ namespace RoR2
             public Material defaultMaterial;
             public UnityEngine.Rendering.ShadowCastingMode defaultShadowCastingMode;
             public bool ignoreOverlays;
-            public bool hideOnDeath;
         }
     }
 
@@ -287,16 +277,12 @@ namespace RoR2
         }
         public KeyAssetRuleGroup[] keyAssetRuleGroups = new KeyAssetRuleGroup[0];
         public DisplayRuleGroup FindDisplayRuleGroup(UnityEngine.Object keyAsset) => keyAssetRuleGroups.FirstOrDefault(g => g.keyAsset == keyAsset).displayRuleGroup;
-        public void GenerateRuntimeValues() { }
     }
 
     [Serializable]
     public struct DisplayRuleGroup
     {
         public ItemDisplayRule[] rules;
-        public static readonly DisplayRuleGroup empty = new DisplayRuleGroup { rules = new ItemDisplayRule[0] };
-        public bool isEmpty => rules == null || rules.Length == 0;
-        public void AddDisplayRule(ItemDisplayRule rule) { var r = rules ?? new ItemDisplayRule[0]; HG.ArrayUtils.ArrayAppend(ref r, rule); rules = r; }
     }
 
     public class TemporaryVisualEffect : MonoBehaviour
@@ -324,7 +310,7 @@ namespace RoR2
     public class EffectComponent : MonoBehaviour
     {
         public EffectData effectData;
-        public bool applyScale, parentToReferencedTransform, positionAtReferencedTransform;
+        public bool applyScale, parentToReferencedTransform;
         public string soundName;
     }
 
@@ -335,7 +321,6 @@ namespace RoR2
         public float scale = 1f;
         public Color32 color = Color.white;
         public GameObject rootObject;
-        public uint genericUInt;
         public float genericFloat;
         public EffectData Clone() => (EffectData)MemberwiseClone();
     }
@@ -363,10 +348,7 @@ namespace RoR2
         public static bool CheckRoll(float percentChance, float luck = 0f, CharacterMaster effectOriginMaster = null) =>
             percentChance > 0 && UnityEngine.Random.Range(0f, 100f) < percentChance;
         public static bool CheckRoll(float percentChance, CharacterMaster effectOriginMaster) => CheckRoll(percentChance, 0f, effectOriginMaster);
-        public static float ConvertAmplificationPercentageIntoReductionPercentage(float amplificationPercentage) => (1f - 100f / (100f + amplificationPercentage)) * 100f;
-        public static string GetBestBodyName(GameObject bodyObject) => bodyObject ? bodyObject.GetComponent<CharacterBody>()?.GetDisplayName() ?? bodyObject.name : "";
         public static uint PlaySound(string soundString, GameObject gameObject) => 0;
-        public static uint PlaySound(string soundString, GameObject gameObject, string rtpc, float value) => 0;
         public static uint PlayAttackSpeedSound(string soundString, GameObject gameObject, float attackSpeedStat) => 0;
     }
 }
@@ -383,7 +365,7 @@ namespace RoR2.Skills
         public EntityStates.InterruptPriority interruptPriority;
         public float baseRechargeInterval = 1f;
         public int baseMaxStock = 1, rechargeStock = 1, requiredStock = 1, stockToConsume = 1;
-        public bool resetCooldownTimerOnUse, fullRestockOnAssign = true, dontAllowPastMaxStocks, beginSkillCooldownOnSkillEnd, cancelSprintingOnActivation = true, forceSprintDuringState, canceledFromSprinting, isCombatSkill = true, mustKeyPress;
+        public bool resetCooldownTimerOnUse, fullRestockOnAssign = true, dontAllowPastMaxStocks, beginSkillCooldownOnSkillEnd, cancelSprintingOnActivation = true, forceSprintDuringState, isCombatSkill = true, mustKeyPress;
     }
 
     public class SkillFamily : ScriptableObject
@@ -411,7 +393,6 @@ namespace EntityStates
     {
         public string _typeName;
         public SerializableEntityStateType(Type stateType) { _typeName = stateType?.AssemblyQualifiedName ?? ""; }
-        public SerializableEntityStateType(string typeName) { _typeName = typeName; }
         /// <summary>The state type named; found in any loaded assembly when the plain lookup fails.</summary>
         public Type stateType
         {
@@ -423,7 +404,6 @@ namespace EntityStates
             var plain = name.Split(',')[0].Trim();
             return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(plain, false)).FirstOrDefault(t => t != null);
         }
-        public string typeName => _typeName;
     }
 }
 

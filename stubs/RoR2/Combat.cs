@@ -31,7 +31,6 @@ namespace RoR2
     {
         public uint mask;
         public void AddProc(ProcType procType) => mask |= 1u << (int)procType;
-        public void RemoveProc(ProcType procType) => mask &= ~(1u << (int)procType);
         public bool HasProc(ProcType procType) => (mask & (1u << (int)procType)) != 0;
         public override string ToString() => Convert.ToString(mask, 2);
     }
@@ -67,9 +66,6 @@ namespace RoR2
         public readonly GameObject attacker;
         public readonly float damageDealt, combinedHealthBeforeDamage;
         public readonly bool victimIsElite, victimIsBoss;
-        public DotController.DotIndex dotType => damageInfo.dotIndex;
-        public bool isFallDamage => (damageInfo.damageType & DamageType.FallDamage) != 0;
-        public bool isFriendlyFire => attackerTeamIndex == victimTeamIndex && attackerTeamIndex != TeamIndex.None;
 
         public DamageReport(DamageInfo damageInfo, HealthComponent victim, float damageDealt, float combinedHealthBeforeDamage)
         {
@@ -99,8 +95,6 @@ namespace RoR2
     {
         public float health, shield, barrier;
         public bool godMode;
-        public bool dontShowHealthbar;
-        public float globalDeathEventChanceCoefficient = 1f;
         public GameObject lastHitAttacker { get; private set; }
         public DamageType killingDamageType { get; private set; }
         public float timeSinceLastHit = float.PositiveInfinity;
@@ -115,7 +109,6 @@ namespace RoR2
         public CharacterBody body => cachedBody ? cachedBody : cachedBody = GetComponent<CharacterBody>();
         public float Networkhealth { get => health; set => health = value; }
         public float Networkshield { get => shield; set => shield = value; }
-        public float Networkbarrier { get => barrier; set => barrier = value; }
         public bool alive => health > 0;
         public float fullHealth => body ? body.maxHealth : health;
         public float fullShield => body ? body.maxShield : 0;
@@ -123,8 +116,6 @@ namespace RoR2
         public float fullCombinedHealth => fullHealth + fullShield;
         public float combinedHealth => health + shield + barrier;
         public float combinedHealthFraction => fullCombinedHealth > 0 ? (health + shield) / fullCombinedHealth : 0;
-        public float missingCombinedHealth => fullCombinedHealth - (health + shield);
-        public bool isHealthLow => fullHealth > 0 && health / fullHealth <= 0.25f;
 
         public void Awake()
         {
@@ -228,8 +219,6 @@ namespace RoR2
         }
 
         public void RechargeShield(float value) { if (NetworkServer.active && alive) shield = Mathf.Min(shield + value, fullShield); }
-        public void RechargeShieldFull() => RechargeShield(fullShield);
-        public void AddBarrier(float value) { if (NetworkServer.active && alive) barrier = Mathf.Min(barrier + value, fullBarrier); }
 
         /// <summary>Kills the body outright, credited to the killer given.</summary>
         public void Suicide(GameObject killerOverride = null, GameObject inflictorOverride = null, DamageType damageType = DamageType.Generic)
@@ -244,8 +233,8 @@ namespace RoR2
 
         public struct HealthBarValues
         {
-            public bool hasInfusion, hasVoidShields, isVoid, isElite, isBoss;
-            public float cullFraction, healthFraction, shieldFraction, barrierFraction, magneticFraction, curseFraction, ospFraction;
+            public bool hasInfusion, hasVoidShields, isElite, isBoss;
+            public float cullFraction, healthFraction, shieldFraction, barrierFraction, curseFraction;
             public int healthDisplayValue, maxHealthDisplayValue;
         }
 
@@ -358,7 +347,6 @@ namespace RoR2
         public static readonly ReadOnlyCollection<HurtBox> readOnlyBullseyesList = bullseyes.AsReadOnly();
         public static readonly ReadOnlyCollection<HurtBox> readOnlyHurtBoxesList = enabledBoxes.AsReadOnly();
         public Collider collider => GetComponent<Collider>();
-        public Vector3 center => transform.position;
         public TeamIndex teamIndex => healthComponent ? TeamComponent.GetObjectTeam(healthComponent.gameObject) : TeamIndex.None;
 
         public void OnEnable() { enabledBoxes.Add(this); if (isBullseye) bullseyes.Add(this); }
@@ -370,7 +358,6 @@ namespace RoR2
         public HurtBox[] hurtBoxes = new HurtBox[0];
         public HurtBox mainHurtBox;
         public int bullseyeCount;
-        public int hurtBoxesDeactivatorCounter;
 
         /// <summary>Numbers the group's hurt boxes and points them back at the group.</summary>
         public void OnValidate()
@@ -399,7 +386,6 @@ namespace RoR2
         public void RemoveTeam(TeamIndex teamIndex) { if (teamIndex >= 0 && teamIndex < TeamIndex.Count) a &= (byte)~(1 << (int)teamIndex); }
         public static TeamMask AllExcept(TeamIndex teamIndex) { var m = all; m.RemoveTeam(teamIndex); return m; }
         public static TeamMask GetEnemyTeams(TeamIndex teamIndex) { var m = all; m.RemoveTeam(teamIndex); m.RemoveTeam(TeamIndex.Neutral); return m; }
-        public static TeamMask GetUnprotectedTeams(TeamIndex teamIndex) => AllExcept(teamIndex);
     }
 
     public partial class TeamComponent : MonoBehaviour
@@ -455,7 +441,6 @@ namespace RoR2
         public float minAngleFilter, maxAngleFilter = 180f;
         public TeamMask teamMaskFilter = TeamMask.all;
         public bool filterByLoS = true, filterByDistinctEntity;
-        public QueryTriggerInteraction queryTriggerInteraction;
         public SortMode sortMode = SortMode.Distance;
         List<HurtBox> candidates = new List<HurtBox>();
 
@@ -514,8 +499,6 @@ namespace RoR2
         public DamageType damageType;
         public DamageColorIndex damageColorIndex;
         public FalloffModel falloffModel = FalloffModel.Linear;
-        public LoSType losType;
-        public EffectIndex impactEffect = EffectIndex.Invalid;
 
         public Result Fire()
         {
@@ -567,14 +550,13 @@ namespace RoR2
             victim && (friendlyFireMode == FriendlyFireMode.FreeForAll || TeamManager.IsTeamEnemy(attackerTeamIndex, TeamComponent.GetObjectTeam(victim.gameObject)));
         public static bool ShouldDirectHitProceed(HealthComponent victim, TeamIndex attackerTeamIndex) => Proceed(victim, attackerTeamIndex);
         public static bool ShouldSplashHitProceed(HealthComponent victim, TeamIndex attackerTeamIndex) => Proceed(victim, attackerTeamIndex);
-        public static bool ShouldSeekingProceed(HealthComponent victim, TeamIndex attackerTeamIndex) => Proceed(victim, attackerTeamIndex);
     }
 
     /// <summary>What killing this body pays: gold and experience to the killer's master, and the body's log entry to its player.</summary>
     public class DeathRewards : MonoBehaviour, IOnKilledServerReceiver
     {
         public UnlockableDef logUnlockableDef;
-        public uint goldReward, expReward;
+        public uint goldReward;
         public void OnKilledServer(DamageReport damageReport)
         {
             var killer = damageReport.attackerMaster;
@@ -591,9 +573,8 @@ namespace RoR2
         public struct TrailPoint { public Vector3 position; public float localStartTime, localEndTime; public Transform segmentTransform; }
         public GameObject segmentPrefab;
         public GameObject owner;
-        public float radius = 1f, height = 1f, damagePerSecond, pointLifetime = 3f, pointUpdateInterval = 0.2f, damageUpdateInterval = 0.2f;
-        public bool active = true, destroyTrailSegments;
-        public LineRenderer lineRenderer;
+        public float radius = 1f;
+        public bool active = true;
     }
 
     /// <summary>Hurts enemies touching the body's contact hit boxes, every damageInterval seconds.</summary>
@@ -642,7 +623,7 @@ namespace RoR2
     /// <summary>An object that rides on a body (indicators, auras): it follows the body and goes with it.</summary>
     public class NetworkedBodyAttachment : NetworkBehaviour
     {
-        public bool shouldParentToAttachedBody = true, forceHostAuthority;
+        public bool shouldParentToAttachedBody = true;
         public GameObject attachedBodyObject { get; private set; }
         public CharacterBody attachedBody { get; private set; }
 

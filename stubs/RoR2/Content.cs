@@ -20,7 +20,6 @@ namespace RoR2
     public enum EliteIndex { None = -1 }
     public enum ArtifactIndex { None = -1 }
     public enum BodyIndex { None = -1 }
-    public enum MasterCatalogIndex { None = -1 }
     public enum SceneIndex { Invalid = -1 }
     public enum UnlockableIndex { None = -1 }
     public enum ItemTier { Tier1, Tier2, Tier3, Lunar, Boss, NoTier, VoidTier1, VoidTier2, VoidTier3, VoidBoss, AssignedAtRuntime }
@@ -34,8 +33,6 @@ namespace RoR2
         public ColorCatalogIndex colorIndex;
         public ColorCatalogIndex darkColorIndex;
         public bool isDroppable = true;
-        public bool canScrap = true;
-        public bool canRestack = true;
     }
 
     public class ItemDef : ScriptableObject
@@ -53,7 +50,6 @@ namespace RoR2
         public ItemTag[] tags = new ItemTag[0];
         public ExpansionDef requiredExpansion;
         public bool ContainsTag(ItemTag tag) => tags != null && tags.Contains(tag);
-        public bool DoesNotContainTag(ItemTag tag) => !ContainsTag(tag);
         [Serializable] public struct Pair { public ItemDef itemDef1; public ItemDef itemDef2; }
     }
 
@@ -64,12 +60,11 @@ namespace RoR2
         public GameObject pickupModelPrefab;
         public Sprite pickupIconSprite;
         public float cooldown;
-        public bool canDrop = true, appearsInSinglePlayer = true, appearsInMultiPlayer = true, isLunar, isBoss, enigmaCompatible, canBeRandomlyTriggered = true;
+        public bool canDrop = true, appearsInSinglePlayer = true, appearsInMultiPlayer = true, isLunar, isBoss;
         public ColorCatalogIndex colorIndex = ColorCatalogIndex.Equipment;
         public BuffDef passiveBuffDef;
         public UnlockableDef unlockableDef;
         public ExpansionDef requiredExpansion;
-        public float dropOnDeathChance;
     }
 
     public class BuffDef : ScriptableObject
@@ -94,7 +89,6 @@ namespace RoR2
         public Color32 color;
         public int shaderEliteRampIndex = -1;
         public float healthBoostCoefficient = 1f, damageBoostCoefficient = 1f;
-        public bool IsAvailable() => true;
     }
 
     public class ArtifactDef : ScriptableObject
@@ -118,13 +112,13 @@ namespace RoR2
         public Func<string> getUnlockedString = () => "";
     }
 
-    public class NetworkSoundEventDef : ScriptableObject { public string eventName; public uint akId; public int index; }
-    public class GameEndingDef : ScriptableObject { public string cachedName, endingTextToken; public bool isWin; }
+    public class NetworkSoundEventDef : ScriptableObject { public string eventName; }
+    public class GameEndingDef : ScriptableObject { public string cachedName; }
     public class MusicTrackDef : ScriptableObject { public string cachedName; }
-    public class SurfaceDef : ScriptableObject { public Color approximateColor; public GameObject impactEffectPrefab; }
-    public class SurvivorDef : ScriptableObject { public GameObject bodyPrefab, displayPrefab; public string cachedName; }
+    public class SurfaceDef : ScriptableObject { }
+    public class SurvivorDef : ScriptableObject { public GameObject bodyPrefab; public string cachedName; }
     public class MiscPickupDef : ScriptableObject { public string nameToken; }
-    public class EntityStateConfiguration : ScriptableObject { public Type targetType; }
+    public class EntityStateConfiguration : ScriptableObject { }
     public class ItemRelationshipType : ScriptableObject { }
     public class ItemRelationshipProvider : ScriptableObject
     {
@@ -138,17 +132,13 @@ namespace RoR2
         public string cachedName;
         public string baseSceneNameOverride;
         public SceneType sceneType = SceneType.Stage;
-        public int stageOrder;
         public string nameToken;
-        public bool isOfflineScene;
         public string baseSceneName => string.IsNullOrEmpty(baseSceneNameOverride) ? cachedName : baseSceneNameOverride;
     }
 
     public class EffectDef
     {
         public GameObject prefab;
-        public string prefabName => prefab ? prefab.name : "";
-        public EffectComponent prefabEffectComponent => prefab ? prefab.GetComponent<EffectComponent>() : null;
         public EffectIndex index { get; set; } = EffectIndex.Invalid;
         public EffectDef() { }
         public EffectDef(GameObject prefab) { this.prefab = prefab; }
@@ -159,7 +149,6 @@ namespace RoR2
     public static class LegacyResourcesAPI
     {
         public static T Load<T>(string path) where T : UnityEngine.Object => Resources.Load<T>(path);
-        public static void LoadAsync<T>(string path, Action<T> onComplete) where T : UnityEngine.Object => onComplete(Load<T>(path));
     }
 
     /// <summary>Marks a static method that runs once the catalogs are ready, after the types it names.</summary>
@@ -221,9 +210,7 @@ namespace RoR2
     public static class EquipmentCatalog
     {
         public static EquipmentDef[] equipmentDefs = new EquipmentDef[0];
-        public static int equipmentCount => equipmentDefs.Length;
         public static EquipmentDef GetEquipmentDef(EquipmentIndex index) => index >= 0 && (int)index < equipmentDefs.Length ? equipmentDefs[(int)index] : null;
-        public static EquipmentIndex FindEquipmentIndex(string name) => equipmentDefs.FirstOrDefault(d => d.name == name)?.equipmentIndex ?? EquipmentIndex.None;
         internal static void Set(IEnumerable<EquipmentDef> defs)
         {
             equipmentDefs = defs.ToArray();
@@ -236,9 +223,6 @@ namespace RoR2
         public static BuffDef[] buffDefs = new BuffDef[0];
         public static int buffCount => buffDefs.Length;
         public static BuffDef GetBuffDef(BuffIndex index) => index >= 0 && (int)index < buffDefs.Length ? buffDefs[(int)index] : null;
-        public static BuffIndex FindBuffIndex(string name) => buffDefs.FirstOrDefault(d => d.name == name)?.buffIndex ?? BuffIndex.None;
-        public static BuffIndex[] debuffBuffIndices => buffDefs.Where(d => d.isDebuff).Select(d => d.buffIndex).ToArray();
-        public static BuffIndex[] eliteBuffIndices => buffDefs.Where(d => d.isElite).Select(d => d.buffIndex).ToArray();
         internal static void Set(IEnumerable<BuffDef> defs)
         {
             buffDefs = defs.ToArray();
@@ -260,8 +244,6 @@ namespace RoR2
     public static class ArtifactCatalog
     {
         public static ArtifactDef[] artifactDefs = new ArtifactDef[0];
-        public static int artifactCount => artifactDefs.Length;
-        public static ArtifactDef GetArtifactDef(ArtifactIndex index) => index >= 0 && (int)index < artifactDefs.Length ? artifactDefs[(int)index] : null;
         internal static void Set(IEnumerable<ArtifactDef> defs)
         {
             artifactDefs = defs.ToArray();
@@ -274,9 +256,7 @@ namespace RoR2
         public static SceneDef[] allSceneDefs = new SceneDef[0];
         public static int sceneDefCount => allSceneDefs.Length;
         public static SceneDef mostRecentSceneDef { get; set; }
-        public static SceneDef GetSceneDef(SceneIndex index) => index >= 0 && (int)index < allSceneDefs.Length ? allSceneDefs[(int)index] : null;
         public static SceneDef FindSceneDef(string name) => allSceneDefs.FirstOrDefault(s => s.cachedName == name);
-        public static SceneDef GetSceneDefFromSceneName(string name) => FindSceneDef(name);
         internal static void Set(IEnumerable<SceneDef> defs)
         {
             allSceneDefs = defs.ToArray();
@@ -287,9 +267,6 @@ namespace RoR2
     public static class EffectCatalog
     {
         public static EffectDef[] entries = new EffectDef[0];
-        public static int effectCount => entries.Length;
-        public static EffectDef GetEffectDef(EffectIndex index) => index >= 0 && (int)index < entries.Length ? entries[(int)index] : null;
-        public static EffectIndex FindEffectIndexFromPrefab(GameObject prefab) => entries.FirstOrDefault(e => e.prefab == prefab)?.index ?? EffectIndex.Invalid;
         internal static void Set(IEnumerable<EffectDef> defs)
         {
             entries = defs.ToArray();
@@ -302,7 +279,6 @@ namespace RoR2
         public static UnlockableDef[] indexToDefTable = new UnlockableDef[0];
         public static readonly Dictionary<UnlockableDef, ExpansionDef> expansionMapping = new Dictionary<UnlockableDef, ExpansionDef>();
         public static UnlockableDef GetUnlockableDef(string name) => indexToDefTable.FirstOrDefault(u => u.cachedName == name);
-        public static int unlockableCount => indexToDefTable.Length;
         /// <summary>Numbers the unlockables; runs when the catalog is built.</summary>
         public static void GenerateUnlockableMetaData(UnlockableDef[] unlockableDefs)
         {
@@ -315,23 +291,14 @@ namespace RoR2
             expansionMapping[unlockableDef] = expansionDef;
             return true;
         }
-        public static ExpansionDef GetExpansionDefForUnlockable(UnlockableIndex index) => expansionMapping.FirstOrDefault(p => p.Key.index == index).Value;
     }
 
     public static class BodyCatalog
     {
         public static GameObject[] bodyPrefabs = new GameObject[0];
-        public static int bodyCount => bodyPrefabs.Length;
         static GenericSkill[][] skillSlots = new GenericSkill[0][];
-        public static IEnumerable<GameObject> allBodyPrefabs => bodyPrefabs;
-        public static GameObject GetBodyPrefab(BodyIndex index) => index >= 0 && (int)index < bodyPrefabs.Length ? bodyPrefabs[(int)index] : null;
-        public static CharacterBody GetBodyPrefabBodyComponent(BodyIndex index) => GetBodyPrefab(index)?.GetComponent<CharacterBody>();
         public static BodyIndex FindBodyIndex(GameObject prefab) => prefab ? (BodyIndex)Array.IndexOf(bodyPrefabs, prefab) : BodyIndex.None;
-        public static BodyIndex FindBodyIndex(string name) => (BodyIndex)Array.FindIndex(bodyPrefabs, p => p.name == name);
-        public static BodyIndex FindBodyIndex(CharacterBody body) => body ? body.bodyIndex : BodyIndex.None;
-        public static GameObject FindBodyPrefab(string name) => bodyPrefabs.FirstOrDefault(p => p.name == name);
         public static GenericSkill[] GetBodyPrefabSkillSlots(BodyIndex index) => index >= 0 && (int)index < skillSlots.Length ? skillSlots[(int)index] : new GenericSkill[0];
-        public static string GetBodyName(BodyIndex index) => GetBodyPrefab(index)?.name;
         internal static List<GameObject> pending = new List<GameObject>();
         /// <summary>Indexes the body prefabs of the content packs; the catalog's start-up step.</summary>
         public static void Init()
@@ -349,10 +316,6 @@ namespace RoR2
     public static class MasterCatalog
     {
         public static GameObject[] masterPrefabs = new GameObject[0];
-        public static GameObject FindMasterPrefab(string name) => masterPrefabs.FirstOrDefault(p => p.name == name);
-        public static GameObject GetMasterPrefab(MasterCatalogIndex index) => index >= 0 && (int)index < masterPrefabs.Length ? masterPrefabs[(int)index] : null;
-        public static MasterCatalogIndex FindMasterIndex(GameObject prefab) => (MasterCatalogIndex)Array.IndexOf(masterPrefabs, prefab);
-        public static IEnumerable<CharacterMaster> allAiMasters => masterPrefabs.Select(p => p.GetComponent<CharacterMaster>()).Where(m => m);
     }
 
     public static class ViewablesCatalog
@@ -363,9 +326,7 @@ namespace RoR2
             public readonly bool isFolder;
             public Node parent;
             public Node(string name, bool isFolder, Node parent = null) { this.name = name; this.isFolder = isFolder; this.parent = parent; }
-            public Func<bool> shouldShowUnviewed;
         }
-        public static void AddNodeToRoot(Node node) { }
     }
 }
 
@@ -374,21 +335,12 @@ namespace RoR2.ContentManagement
     public class NamedAssetCollection<TAsset> : IEnumerable<TAsset>
     {
         readonly List<TAsset> assets = new List<TAsset>();
-        public int Length => assets.Count;
         public int Count => assets.Count;
-        public TAsset this[int i] => assets[i];
         public void Add(TAsset[] newAssets) => assets.AddRange(newAssets);
-        public void Clear() => assets.Clear();
         public void CopyFrom(NamedAssetCollection<TAsset> other) { assets.Clear(); assets.AddRange(other.assets); }
-        public TAsset[] ToArray() => assets.ToArray();
         public bool Contains(TAsset asset) => assets.Contains(asset);
         public IEnumerator<TAsset> GetEnumerator() => assets.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => assets.GetEnumerator();
-        public bool Find(string name, out TAsset asset)
-        {
-            asset = assets.FirstOrDefault(a => a is UnityEngine.Object o && o.name == name);
-            return asset != null;
-        }
     }
 
     public class ContentPack
@@ -457,7 +409,7 @@ namespace RoR2.ContentManagement
         public void ReportProgress(float value) => progress = value;
     }
     public class LoadStaticContentAsyncArgs : ProgressArgs { }
-    public class GetContentPackAsyncArgs : ProgressArgs { public ContentPack output { get; } = new ContentPack(); public int retriesRemaining; }
+    public class GetContentPackAsyncArgs : ProgressArgs { public ContentPack output { get; } = new ContentPack(); }
     public class FinalizeAsyncArgs : ProgressArgs { public ReadOnlyContentPack[] finalContentPacks { get; internal set; } = new ReadOnlyContentPack[0]; }
 
     public static class ContentManager
@@ -468,11 +420,6 @@ namespace RoR2.ContentManagement
         public static event Action onContentPacksAssigned;
 
         public static ReadOnlyContentPack[] allLoadedContentPacks { get; private set; } = new ReadOnlyContentPack[0];
-        public static GameObject[] bodyPrefabs => allLoadedContentPacks.SelectMany(p => p.Pack.bodyPrefabs).ToArray();
-        public static GameObject[] masterPrefabs => allLoadedContentPacks.SelectMany(p => p.Pack.masterPrefabs).ToArray();
-        public static GameObject[] networkedObjectPrefabs => allLoadedContentPacks.SelectMany(p => p.Pack.networkedObjectPrefabs).ToArray();
-        public static GameObject[] projectilePrefabs => allLoadedContentPacks.SelectMany(p => p.Pack.projectilePrefabs).ToArray();
-        public static ItemDef[] itemDefs => ItemCatalog.itemDefs;
         public static Type[] entityStateTypes => allLoadedContentPacks.SelectMany(p => p.Pack.entityStateTypes).ToArray();
 
         /// <summary>The game's content loading: the base game's own pack first, then every provider in order.</summary>
@@ -532,8 +479,6 @@ namespace RoR2.ExpansionManagement
     public class ExpansionRequirementComponent : MonoBehaviour
     {
         public ExpansionDef requiredExpansion;
-        public bool requireEntitlementIfPlayerControlled;
-        public bool PlayerCanUse(CharacterBody body) => true;
     }
 }
 
@@ -541,14 +486,13 @@ namespace RoR2.EntitlementManagement
 {
     public class EntitlementDef : ScriptableObject { public string nameToken; }
 
-    public interface IUserEntitlementTracker<TUser> { bool UserHasEntitlement(TUser user, EntitlementDef entitlementDef); }
+    public interface IUserEntitlementTracker<TUser> { }
 
     /// <summary>Nobody owns anything: a platform store stand-in answers unowned, and only a test's own call grants.</summary>
     public class LocalUserEntitlementTracker : IUserEntitlementTracker<LocalUser>
     {
         public readonly HashSet<EntitlementDef> granted = new HashSet<EntitlementDef>();
         public bool UserHasEntitlement(LocalUser user, EntitlementDef entitlementDef) => entitlementDef && granted.Contains(entitlementDef);
-        public bool AnyUserHasEntitlement(EntitlementDef entitlementDef) => granted.Contains(entitlementDef);
     }
 
     public static class EntitlementManager

@@ -29,7 +29,6 @@ namespace RoR2
         public int stock = 1;
         public int maxStock = 1;
         public float cooldownTimer;
-        public UserTargetInfo currentTarget;
         public Indicator targetIndicator;
         EquipmentIndex lastEquipmentIndex = EquipmentIndex.None;
 
@@ -76,8 +75,6 @@ namespace RoR2
 
         /// <summary>The equipment's own effect; the game's equipment are not in this stand-in, so none acts.</summary>
         public bool PerformEquipmentAction(EquipmentDef equipmentDef) => false;
-
-        public void InvalidateCurrentTarget() { currentTarget = default; if (targetIndicator != null) targetIndicator.active = false; }
     }
 
     /// <summary>Spawns effect prefabs: a copy at the effect's place, carrying its data; it goes after a while.</summary>
@@ -99,15 +96,9 @@ namespace RoR2
             }
             UnityEngine.Object.Destroy(go, effectLifetime);
         }
-        public static void SpawnEffect(EffectIndex effectIndex, EffectData effectData, bool transmit) => SpawnEffect(EffectCatalog.GetEffectDef(effectIndex)?.prefab, effectData, transmit);
-
-        public static void SimpleEffect(GameObject effectPrefab, Vector3 position, Quaternion rotation, bool transmit) =>
-            SpawnEffect(effectPrefab, new EffectData { origin = position, rotation = rotation }, transmit);
 
         public static void SimpleImpactEffect(GameObject effectPrefab, Vector3 hitPos, Vector3 normal, bool transmit) =>
             SpawnEffect(effectPrefab, new EffectData { origin = hitPos, rotation = normal == Vector3.zero ? Quaternion.identity : Util.QuaternionSafeLookRotation(normal) }, transmit);
-        public static void SimpleImpactEffect(GameObject effectPrefab, Vector3 hitPos, Vector3 normal, Color color, bool transmit) =>
-            SpawnEffect(effectPrefab, new EffectData { origin = hitPos, rotation = normal == Vector3.zero ? Quaternion.identity : Util.QuaternionSafeLookRotation(normal), color = color }, transmit);
 
         /// <summary>An effect at the named muzzle of the object's model (or at the object).</summary>
         public static void SimpleMuzzleFlash(GameObject effectPrefab, GameObject obj, string muzzleName, bool transmit)
@@ -126,9 +117,7 @@ namespace RoR2
     {
         public EntityStateMachine targetStateMachine;
         public EntityStateMachine[] idleStateMachine = new EntityStateMachine[0];
-        public SerializableEntityStateType hurtState;
-        public float hitThreshold = 0.1f;
-        public bool canBeHitStunned = true, canBeStunned = true, canBeFrozen = true;
+        public bool canBeStunned = true, canBeFrozen = true;
 
         public void Start() { if (!targetStateMachine) targetStateMachine = EntityStateMachine.FindByCustomName(gameObject, "Body"); }
 
@@ -172,7 +161,6 @@ namespace RoR2
         public static Quaternion QuaternionSafeLookRotation(Vector3 forward) => QuaternionSafeLookRotation(forward, Vector3.up);
         public static Quaternion QuaternionSafeLookRotation(Vector3 forward, Vector3 upwards) =>
             forward.sqrMagnitude < 1e-10f ? Quaternion.identity : Quaternion.LookRotation(forward, upwards);
-        public static Vector3 GetCorePosition(CharacterBody characterBody) => characterBody ? characterBody.corePosition : Vector3.zero;
         public static Vector3 GetCorePosition(GameObject bodyObject)
         {
             if (!bodyObject) return Vector3.zero;

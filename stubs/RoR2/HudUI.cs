@@ -64,7 +64,6 @@ namespace RoR2.UI
         [Serializable]
         public struct BarStyle
         {
-            public bool enabled;
             public Color baseColor;
             public Sprite sprite;
             public Image.Type imageType;
@@ -302,7 +301,7 @@ namespace RoR2.UI.LogBook
 
 namespace RoR2.UI.SkinControllers
 {
-    public class PanelSkinController : MonoBehaviour { public Image image; }
+    public class PanelSkinController : MonoBehaviour { }
 }
 
 namespace RoR2.HudOverlay
@@ -319,7 +318,7 @@ namespace RoR2.HudOverlay
         public readonly GameObject owner;
         public readonly OverlayCreationParams creationParams;
         public readonly List<GameObject> instancesList = new List<GameObject>();
-        public event Action<OverlayController, GameObject> onInstanceAdded, onInstanceRemove;
+        public event Action<OverlayController, GameObject> onInstanceRemove;
         public OverlayController(GameObject owner, OverlayCreationParams creationParams)
         {
             this.owner = owner;
@@ -335,7 +334,6 @@ namespace RoR2.HudOverlay
             foreach (var instance in instancesList) { onInstanceRemove?.Invoke(this, instance); if (instance) UnityEngine.Object.Destroy(instance); }
             instancesList.Clear();
         }
-        internal void AnnounceInstances() { foreach (var instance in instancesList) onInstanceAdded?.Invoke(this, instance); }
     }
 
     public static class HudOverlayManager
@@ -364,10 +362,8 @@ namespace RoR2
     public class CameraRigController : MonoBehaviour
     {
         public static readonly List<CameraRigController> readOnlyInstancesList = new List<CameraRigController>();
-        public Camera sceneCam;
         public GameObject target;
         public CharacterBody targetBody => target ? target.GetComponent<CharacterBody>() : null;
-        public HUD hud;
         public void OnEnable() { if (!readOnlyInstancesList.Contains(this)) readOnlyInstancesList.Add(this); }
         public void OnDisable() => readOnlyInstancesList.Remove(this);
         public void LateUpdate()
@@ -416,18 +412,11 @@ namespace RoR2.UI
     public class SniperTargetViewer : MonoBehaviour
     {
         public GameObject visualizerPrefab;
-        public readonly List<GameObject> visualizers = new List<GameObject>();
     }
 
     public class HUD : MonoBehaviour
     {
-        public static readonly List<HUD> readOnlyInstanceList = new List<HUD>();
-        public GameObject mainContainer;
-        public ObjectivePanelController objectivePanelController;
-        public ItemInventoryDisplay itemInventoryDisplay;
-        public HealthBar healthBar;
         public CameraRigController cameraRigController;
-        public CharacterMaster targetMaster;
     }
 }
 
@@ -489,9 +478,6 @@ namespace RoR2
         public FloatParameter fogPower = new FloatParameter { value = 1f };
         public FloatParameter fogZero = new FloatParameter { value = 0f };
         public FloatParameter fogOne = new FloatParameter { value = 1f };
-        public FloatParameter fogHeightStart = new FloatParameter { value = 0f };
-        public FloatParameter fogHeightEnd = new FloatParameter { value = 100f };
-        public FloatParameter fogHeightIntensity = new FloatParameter { value = 0f };
         public ColorParameter fogColorStart = new ColorParameter { value = Color.white };
         public ColorParameter fogColorMid = new ColorParameter { value = Color.white };
         public ColorParameter fogColorEnd = new ColorParameter { value = Color.white };

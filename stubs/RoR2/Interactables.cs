@@ -13,7 +13,6 @@ namespace RoR2
 
     public interface IInteractable
     {
-        string GetContextString(Interactor activator);
         Interactability GetInteractability(Interactor activator);
         void OnInteractionBegin(Interactor activator);
     }
@@ -22,9 +21,7 @@ namespace RoR2
     /// and begins the interaction when it is available.</summary>
     public class Interactor : NetworkBehaviour
     {
-        public float maxInteractionDistance = 1f;
         public static event Action<Interactor, IInteractable, GameObject> onInteractorInteract;
-        public void AttemptInteraction(GameObject interactableObject) => PerformInteraction(interactableObject);
         public bool PerformInteraction(GameObject interactableObject)
         {
             if (!interactableObject) return false;
@@ -50,13 +47,11 @@ namespace RoR2
         public CostTypeIndex costType;
         public int cost;
         public bool available = true;
-        public bool automaticallyScaleCostWithDifficulty, setUnavailableOnTeleporterActivated, isShrine, isGoldShrine;
+        public bool isShrine;
         public GameObject lockGameObject;
         public PurchaseEvent onPurchase = new PurchaseEvent();
         public static event Action<PurchaseInteraction, Interactor> onItemSpentOnPurchase;
 
-        public string GetDisplayName() => Language.GetString(displayNameToken);
-        public string GetContextString(Interactor activator) => Language.GetString(contextToken);
         public void SetAvailable(bool newAvailable) => available = newAvailable;
 
         public bool CanBeAffordedByInteractor(Interactor activator)
@@ -116,7 +111,7 @@ namespace RoR2
         public float costMultiplierPerPurchase = 1.4f;
         public float failureChance = 0.55f;
         public PickupDropTable dropTable;
-        public Transform symbolTransform, dropletOrigin;
+        public Transform dropletOrigin;
         public Color shrineColor = Color.white;
         public int successfulPurchaseCount, purchaseCount;
         public Xoroshiro128Plus rng = new Xoroshiro128Plus(4);
@@ -155,7 +150,6 @@ namespace RoR2
     {
         public float baseMonsterCredit = 100f;
         public int maxPurchaseCount = 1, purchaseCount;
-        public Color shrineEffectColor = Color.white;
         public void Awake() { var p = GetComponent<PurchaseInteraction>(); if (p) p.onPurchase.AddListener(AddShrineStack); }
         public void AddShrineStack(Interactor activator)
         {
@@ -175,7 +169,6 @@ namespace RoR2
         public Vector3 dropVelocity;
         public PickupDisplay pickupDisplay;
         public Xoroshiro128Plus rng = new Xoroshiro128Plus(5);
-        public PickupIndex CurrentPickupIndex() => pickupIndex;
         public void Start()
         {
             if (NetworkServer.active && selfGeneratePickup && dropTable) SetPickupIndex(dropTable.GenerateDrop(rng));
@@ -187,7 +180,6 @@ namespace RoR2
             if (pickupDisplay) pickupDisplay.SetPickupIndex(newPickupIndex, newHidden);
         }
         public void SetNoPickup() => SetPickupIndex(PickupIndex.none);
-        public void SetHasBeenPurchased(bool newHasBeenPurchased) => hasBeenPurchased = newHasBeenPurchased;
         public void DropPickup()
         {
             if (!NetworkServer.active || pickupIndex == PickupIndex.none) return;
@@ -218,7 +210,6 @@ namespace RoR2
     public class GenericDisplayNameProvider : MonoBehaviour
     {
         public string displayToken = "";
-        public string GetDisplayName() => Language.GetString(displayToken);
     }
 
     /// <summary>Points a collider's object (a model part) at the entity it belongs to.</summary>
@@ -227,8 +218,6 @@ namespace RoR2
     public class Highlight : MonoBehaviour
     {
         public Renderer targetRenderer;
-        public float strength = 1f;
-        public bool isOn;
     }
 
     public class PingInfoProvider : MonoBehaviour { public Sprite pingIconOverride; }
@@ -243,7 +232,7 @@ namespace RoR2
     /// <summary>Scales its object along a curve over timeMax seconds from its starting scale.</summary>
     public class ObjectScaleCurve : MonoBehaviour
     {
-        public bool useOverallCurveOnly, resetOnAwake = true, useUnscaledTime;
+        public bool useOverallCurveOnly, resetOnAwake = true;
         public AnimationCurve overallCurve = AnimationCurve.Linear(0f, 1f, 1f, 1f);
         public AnimationCurve curveX, curveY, curveZ;
         public float timeMax = 5f;
@@ -269,20 +258,13 @@ namespace RoR2
 
     public class ChargeIndicatorController : MonoBehaviour
     {
-        public SpriteRenderer[] iconSprites = new SpriteRenderer[0];
-        public TextMeshPro chargingText;
-        public Color spriteBaseColor, spriteFlashColor, spriteChargingColor, spriteChargedColor, textBaseColor, textChargingColor;
-        public bool disableTextWhenNotCharging, disableTextWhenCharged, flashWhenNotCharging;
-        public float flashFrequency;
-        public bool isCharging, isCharged;
-        public uint chargeValue;
+        public Color spriteChargedColor, textBaseColor, textChargingColor;
     }
 
     /// <summary>Keeps its object at the target transform (plus yOffset).</summary>
     public class PositionIndicator : MonoBehaviour
     {
         public Transform targetTransform;
-        public GameObject insideViewObject, outsideViewObject, alwaysVisibleObject;
         public float yOffset;
         public Vector3 defaultPosition;
         public void LateUpdate()
@@ -296,9 +278,5 @@ namespace RoR2
 
 namespace RoR2.Hologram
 {
-    public class HologramProjector : MonoBehaviour
-    {
-        public float displayDistance = 15f;
-        public Transform hologramPivot;
-    }
+    public class HologramProjector : MonoBehaviour { }
 }

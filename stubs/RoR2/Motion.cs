@@ -11,13 +11,7 @@ namespace KinematicCharacterController
     /// <summary>Places the character; the stand-in has no collision solving.</summary>
     public class KinematicCharacterMotor : MonoBehaviour
     {
-        public Vector3 TransientPosition => transform.position;
-        public Quaternion TransientRotation => transform.rotation;
-        public Vector3 BaseVelocity { get; set; }
-        public bool GroundingStatusIsStableOnGround => true;
-        public CapsuleCollider Capsule => GetComponent<CapsuleCollider>();
         public void SetPosition(Vector3 position, bool bypassInterpolation = true) => transform.position = position;
-        public void SetRotation(Quaternion rotation, bool bypassInterpolation = true) => transform.rotation = rotation;
         public void SetPositionAndRotation(Vector3 position, Quaternion rotation, bool bypassInterpolation = true)
         {
             transform.position = position;
@@ -66,8 +60,6 @@ namespace RoR2
         }
 
         public CharacterBody body => GetComponent<CharacterBody>();
-        public bool isAirControlForced => airControl >= 1f;
-        public Vector3 estimatedGroundPosition => new Vector3(transform.position.x, groundKnown ? groundHeight : transform.position.y, transform.position.z);
 
         public void ApplyForce(Vector3 force, bool alwaysApply = false, bool disableAirControlUntilCollision = false)
         {
@@ -109,8 +101,6 @@ namespace RoR2
     {
         public Vector3 moveVector;
         public Transform targetTransform;
-        public Animator modelAnimator;
-        public float turnSpeed = 360f;
         public float yaw;
         Transform target => targetTransform ? targetTransform : transform;
 
@@ -138,7 +128,6 @@ namespace RoR2
         {
             public bool down, wasDown;
             public bool justPressed => down && !wasDown;
-            public bool justReleased => !down && wasDown;
             /// <summary>Records this frame's value; the previous one becomes wasDown.</summary>
             public void PushState(bool newState) { wasDown = down; down = newState; }
         }
@@ -166,7 +155,6 @@ namespace RoR2
             interact.wasDown = interact.down; jump.wasDown = jump.down; sprint.wasDown = sprint.down;
             activateEquipment.wasDown = activateEquipment.down; ping.wasDown = ping.down;
         }
-        public bool CheckAnyButtonDown() => skill1.down || skill2.down || skill3.down || skill4.down || interact.down || jump.down || sprint.down || activateEquipment.down;
     }
 
     public partial class CharacterBody
@@ -202,11 +190,8 @@ namespace RoR2
     /// <summary>The tracking component of a targeting survivor: holds its target and its indicator.</summary>
     public class HuntressTracker : MonoBehaviour
     {
-        public float maxTrackingDistance = 60f, maxTrackingAngle = 60f, trackerUpdateFrequency = 10f;
-        public HurtBox trackingTarget;
         public Indicator indicator;
         public void Awake() => indicator = new Indicator(gameObject, null);
-        public HurtBox GetTrackingTarget() => trackingTarget;
         public void OnDisable() { if (indicator != null) indicator.active = false; }
     }
 }

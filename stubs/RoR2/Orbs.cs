@@ -12,8 +12,6 @@ namespace RoR2.Orbs
         public HurtBox target;
         public float duration;
         public float arrivalTime;
-        public float timeUntilArrival => arrivalTime - OrbManager.instance.time;
-        public float distanceToTarget => target ? Vector3.Distance(target.transform.position, origin) : 0f;
 
         /// <summary>Runs when the orb is added; subclasses set duration and spawn their effect here.</summary>
         public virtual void Begin() { }

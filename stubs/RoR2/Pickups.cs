@@ -11,8 +11,6 @@ namespace RoR2
     public partial struct PickupIndex
     {
         public PickupDef pickupDef => PickupCatalog.GetPickupDef(this);
-        public ItemIndex itemIndex => pickupDef?.itemIndex ?? ItemIndex.None;
-        public EquipmentIndex equipmentIndex => pickupDef?.equipmentIndex ?? EquipmentIndex.None;
         public override string ToString() => pickupDef?.internalName ?? "PickupIndex.none";
     }
 
@@ -26,7 +24,7 @@ namespace RoR2
         public uint coinValue;
         public bool isLunar, isBoss;
         public Color baseColor = Color.white, darkColor = Color.gray;
-        public GameObject displayPrefab, dropletDisplayPrefab;
+        public GameObject displayPrefab;
         public Sprite iconSprite;
     }
 
@@ -212,7 +210,6 @@ namespace RoR2
         public Highlight highlight;
         public PickupIndex pickupIndex { get; private set; } = PickupIndex.none;
         public bool hidden { get; private set; }
-        public GameObject modelObject;
         public void SetPickupIndex(PickupIndex newPickupIndex, bool newHidden = false)
         {
             pickupIndex = newPickupIndex;
@@ -223,18 +220,7 @@ namespace RoR2
     /// <summary>Chooses pickups for shrines, chests and terminals.</summary>
     public abstract class PickupDropTable : ScriptableObject
     {
-        public bool canDropBeReplaced = true;
         public abstract PickupIndex GenerateDrop(Xoroshiro128Plus rng);
-        public virtual PickupIndex[] GenerateUniqueDrops(int maxDrops, Xoroshiro128Plus rng)
-        {
-            var drops = new List<PickupIndex>();
-            for (int i = 0; i < maxDrops * 4 && drops.Count < maxDrops; i++)
-            {
-                var drop = GenerateDrop(rng);
-                if (drop != PickupIndex.none && !drops.Contains(drop)) drops.Add(drop);
-            }
-            return drops.ToArray();
-        }
     }
 
     /// <summary>Draws a group by its weight (each item tier, equipment, lunar equipment), then a pickup of
@@ -302,11 +288,5 @@ namespace RoR2
     }
 }
 
-namespace RoR2.Artifacts
-{
-    /// <summary>The Command artifact's holder: with it on, a landing droplet becomes a choice cube.</summary>
-    public static class CommandArtifactManager
-    {
-        public static GameObject commandCubePrefab;
-    }
-}
+// The mods name this namespace in using directives only.
+namespace RoR2.Artifacts { public static class CommandArtifactManager { } }

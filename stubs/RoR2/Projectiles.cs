@@ -1,6 +1,6 @@
 // Stand-in for the game's projectiles: ProjectileManager fires a prefab (owner, team, damage, speed, target);
 // ProjectileSimple moves it each frame; ProjectileController finds what it runs into and tells its impact
-// behaviours; explosions, single-target hits and damage zones deal their damage; ghosts follow their projectile.
+// behaviours; explosions and damage zones deal their damage; ghosts follow their projectile.
 // Also OverlapAttack with its hit boxes, which the damage zone fires.
 using System;
 using System.Collections.Generic;
@@ -117,11 +117,7 @@ namespace RoR2.Projectile
         public ProcChainMask procChainMask;
         public LoopSoundDef flightSoundLoop;
         public string startSound = "";
-        public bool allowPrediction = true, cannotBeDeleted, isPrediction, shouldPlaySounds;
-        public int catalogIndex = -1;
         public TeamFilter teamFilter => GetComponent<TeamFilter>();
-        public Rigidbody rigidbody => GetComponent<Rigidbody>();
-        public GameObject Networkowner { get => owner; set => owner = value; }
         public float impactRadius = 0.5f;
         Vector3 lastPosition;
         readonly HashSet<object> impacted = new HashSet<object>();
@@ -228,7 +224,6 @@ namespace RoR2.Projectile
                 Destroy(gameObject);
             }
         }
-        public void SetForwardSpeed(float speed) { desiredForwardSpeed = speed; velocity = transform.forward * speed; var rb = GetComponent<Rigidbody>(); if (rb) rb.velocity = velocity; }
     }
 
     /// <summary>Where a homing projectile is headed.</summary>
@@ -294,8 +289,7 @@ namespace RoR2.Projectile
     public class ProjectileImpactExplosion : ProjectileExplosion, IProjectileImpactBehavior
     {
         public float lifetime = 5f, lifetimeAfterImpact;
-        public bool destroyOnEnemy = true, destroyOnWorld = true, timerHasStarted;
-        public GameObject impactEffect;
+        public bool destroyOnEnemy = true, destroyOnWorld = true;
         public float stopwatch, stopwatchAfterImpact;
         bool hasImpact;
 
@@ -316,46 +310,6 @@ namespace RoR2.Projectile
             stopwatch += Time.fixedDeltaTime;
             if (hasImpact) stopwatchAfterImpact += Time.fixedDeltaTime;
             if ((hasImpact && stopwatchAfterImpact >= lifetimeAfterImpact) || (lifetime > 0f && stopwatch >= lifetime)) Detonate();
-        }
-    }
-
-    /// <summary>Hits the first enemy it touches with the projectile's damage, then removes the projectile.</summary>
-    public class ProjectileSingleTargetImpact : MonoBehaviour, IProjectileImpactBehavior
-    {
-        public bool destroyWhenNotAlive = true, destroyOnWorld;
-        public GameObject impactEffect;
-        public string hitSoundString = "", enemyHitSoundString = "";
-        bool alive = true;
-
-        public void OnProjectileImpact(ProjectileImpactInfo impactInfo)
-        {
-            if (!alive) return;
-            var hurtBox = impactInfo.hurtBox ? impactInfo.hurtBox : impactInfo.collider ? impactInfo.collider.GetComponent<HurtBox>() : null;
-            if (!hurtBox) { if (destroyOnWorld) { alive = false; Destroy(gameObject); } return; }
-            var controller = GetComponent<ProjectileController>();
-            var damage = GetComponent<ProjectileDamage>();
-            var hc = hurtBox.healthComponent;
-            if (hc && NetworkServer.active && damage)
-            {
-                var info = new DamageInfo
-                {
-                    attacker = controller ? controller.owner : null,
-                    inflictor = gameObject,
-                    damage = damage.damage,
-                    crit = damage.crit,
-                    force = transform.forward * damage.force,
-                    position = impactInfo.estimatedPointOfImpact,
-                    procChainMask = controller ? controller.procChainMask : default,
-                    procCoefficient = controller ? controller.procCoefficient : 1f,
-                    damageColorIndex = damage.damageColorIndex,
-                    damageType = damage.damageType,
-                };
-                hc.TakeDamage(info);
-                GlobalEventManager.instance.OnHitEnemy(info, hc.gameObject);
-                GlobalEventManager.instance.OnHitAll(info, hc.gameObject);
-            }
-            alive = false;
-            Destroy(gameObject);
         }
     }
 
@@ -478,11 +432,9 @@ namespace RoR2
         public HitBoxGroup hitBoxGroup;
         public Transform fallbackOrigin;
         public float fallbackRadius = 1f;
-        public HurtBox.DamageModifier damageModifier;
         readonly List<HealthComponent> ignoredHealthComponents = new List<HealthComponent>();
 
         public void ResetIgnoredHealthComponents() => ignoredHealthComponents.Clear();
-        public void AddIgnoredHealthComponent(HealthComponent healthComponent) { if (healthComponent) ignoredHealthComponents.Add(healthComponent); }
 
         bool Inside(Vector3 point, float size)
         {

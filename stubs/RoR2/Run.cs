@@ -11,7 +11,7 @@ using UnityEngine.Networking;
 
 namespace RoR2
 {
-    public class RuleChoiceDef { public string globalName = ""; public int globalIndex; }
+    public class RuleChoiceDef { }
 
     public class RuleBook
     {
@@ -29,12 +29,8 @@ namespace RoR2
         public RuleBook ruleBook { get; } = new RuleBook();
         public int stageClearCount;
         public float difficultyCoefficient = 1f;
-        public float compensatedDifficultyCoefficient => difficultyCoefficient;
         public float teamlessDamageCoefficient => difficultyCoefficient;
-        public Xoroshiro128Plus runRNG = new Xoroshiro128Plus(1);
         public Xoroshiro128Plus treasureRng = new Xoroshiro128Plus(2);
-        public int livingPlayerCount => PlayerCharacterMasterController.instances.Count(p => p.master && p.master.hasBody);
-        public int participatingPlayerCount => PlayerCharacterMasterController.instances.Count;
         public bool IsExpansionEnabled(ExpansionDef expansionDef) => expansionDef && ruleBook.IsChoiceActive(expansionDef.enabledChoice);
         public void Awake() { instance = this; }
         /// <summary>The run behaviour objects of the expansions enabled in this run; they live as long as the run.</summary>
@@ -70,7 +66,6 @@ namespace RoR2
     {
         public static event Action<InfiniteTowerWaveController> onAllEnemiesDefeatedServer;
         public int waveIndex;
-        public void DefeatWave(InfiniteTowerWaveController wave) => onAllEnemiesDefeatedServer?.Invoke(wave);
     }
     public class InfiniteTowerWaveController : NetworkBehaviour { }
 
@@ -79,10 +74,7 @@ namespace RoR2
         System.Random rng;
         public Xoroshiro128Plus(ulong seed) { rng = new System.Random((int)seed); }
         public float nextNormalizedFloat => (float)rng.NextDouble();
-        public ulong nextUlong => (ulong)rng.NextInt64();
-        public bool nextBool => rng.Next(2) == 1;
         public float RangeFloat(float min, float max) => min + (float)rng.NextDouble() * (max - min);
-        public int RangeInt(int min, int max) => max <= min ? min : rng.Next(min, max);
         public T NextElementUniform<T>(T[] array) => array[rng.Next(array.Length)];
         public T NextElementUniform<T>(List<T> list) => list[rng.Next(list.Count)];
     }
@@ -97,7 +89,6 @@ namespace RoR2
         public void Awake() { instance = this; }
         public void OnDestroy() { if (instance == this) instance = null; }
         public bool IsArtifactEnabled(ArtifactDef artifactDef) => artifactDef && enabledArtifacts.Contains(artifactDef);
-        public bool IsArtifactEnabled(ArtifactIndex index) => IsArtifactEnabled(ArtifactCatalog.GetArtifactDef(index));
         /// <summary>Switches an artifact for this run and tells the global listeners.</summary>
         public void SetArtifactEnabledServer(ArtifactDef artifactDef, bool newEnabled)
         {
@@ -111,7 +102,6 @@ namespace RoR2
         public static PreGameController instance { get; set; }
         public static event Action<PreGameController, RuleBook> onPreGameControllerSetRuleBookGlobal;
         public RuleBook readOnlyRuleBook { get; private set; } = new RuleBook();
-        public void SetRuleBook(RuleBook ruleBook) { readOnlyRuleBook = ruleBook; onPreGameControllerSetRuleBookGlobal?.Invoke(this, ruleBook); }
     }
 
     public partial class SpawnCard : ScriptableObject
@@ -132,7 +122,6 @@ namespace RoR2
     {
         public bool slightlyRandomizeOrientation, orientToFloor, skipSpawnWhenSacrificeArtifactEnabled;
         public int maxSpawnsPerStage = -1;
-        public float weightScalarWhenSacrificeArtifactEnabled = 1f;
     }
     public class CharacterSpawnCard : SpawnCard
     {
@@ -150,8 +139,6 @@ namespace RoR2
         public DirectorCore.MonsterSpawnDistance spawnDistance;
         public bool preventOverhead;
         public int minimumStageCompletions;
-        public string requiredUnlockable = "", forbiddenUnlockable = "";
-        public UnlockableDef requiredUnlockableDef, forbiddenUnlockableDef;
         public bool IsAvailable() => spawnCard && (Run.instance ? Run.instance.stageClearCount >= minimumStageCompletions : true);
     }
 
@@ -171,25 +158,16 @@ namespace RoR2
             HG.ArrayUtils.ArrayAppend(ref categories, ref c);
             return categories.Length - 1;
         }
-        public int AddCard(int categoryIndex, DirectorCard card)
-        {
-            HG.ArrayUtils.ArrayAppend(ref categories[categoryIndex].cards, ref card);
-            return categories[categoryIndex].cards.Length - 1;
-        }
-        public void Clear() => categories = new Category[0];
-        /// <summary>Every card of every category, as the director would draw from.</summary>
-        public IEnumerable<DirectorCard> AllCards => categories.SelectMany(c => c.cards ?? new DirectorCard[0]);
     }
 
     public class DccsPool : ScriptableObject
     {
-        [Serializable] public class PoolEntry { public DirectorCardCategorySelection dccs; public float weight = 1f; }
-        [Serializable] public class ConditionalPoolEntry : PoolEntry { public ExpansionDef[] requiredExpansions = new ExpansionDef[0]; }
+        [Serializable] public class PoolEntry { public DirectorCardCategorySelection dccs; }
+        [Serializable] public class ConditionalPoolEntry : PoolEntry { }
         [Serializable]
         public class Category
         {
             public string name;
-            public float categoryWeight = 1f;
             public PoolEntry[] alwaysIncluded = new PoolEntry[0];
             public ConditionalPoolEntry[] includedIfConditionsMet = new ConditionalPoolEntry[0];
             public PoolEntry[] includedIfNoConditionsMet = new PoolEntry[0];
@@ -274,7 +252,6 @@ namespace RoR2
         public readonly int value;
         public PickupIndex(int value) { this.value = value; }
         public static readonly PickupIndex none = new PickupIndex(-1);
-        public bool isValid => value >= 0;
         public bool Equals(PickupIndex other) => value == other.value;
         public override bool Equals(object o) => o is PickupIndex p && Equals(p);
         public override int GetHashCode() => value;
@@ -306,10 +283,7 @@ namespace RoR2
     public struct ConCommandArgs
     {
         public List<string> userArgs;
-        public NetworkUser sender;
-        public string commandName;
         public int Count => userArgs?.Count ?? 0;
-        public string this[int i] => userArgs[i];
     }
 
     /// <summary>The game's console: commands come from [ConCommand] methods of the assemblies handed to it.</summary>
@@ -325,26 +299,14 @@ namespace RoR2
                     foreach (var attr in m.GetCustomAttributes<ConCommandAttribute>())
                         concommandCatalog[attr.commandName.ToLowerInvariant()] = (Action<ConCommandArgs>)Delegate.CreateDelegate(typeof(Action<ConCommandArgs>), m);
         }
-        public bool SubmitCmd(NetworkUser sender, string cmd)
-        {
-            var parts = cmd.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (parts.Length == 0 || !concommandCatalog.TryGetValue(parts[0].ToLowerInvariant(), out var action)) return false;
-            action(new ConCommandArgs { sender = sender, commandName = parts[0], userArgs = parts.Skip(1).ToList() });
-            return true;
-        }
     }
 
     /// <summary>Language tokens: the game's own strings plus what mods add at run time.</summary>
     public class Language
     {
         public static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-        public static Language currentLanguage { get; } = new Language();
-        public static string currentLanguageName => "en";
         public static string GetString(string token) => token != null && strings.TryGetValue(token, out var s) ? s : token;
-        public static string GetString(string token, string language) => GetString(token);
         public static string GetStringFormatted(string token, params object[] args) => string.Format(GetString(token), args);
-        public static bool IsTokenInvalid(string token) => token == null || !strings.ContainsKey(token);
-        public void SetStringByToken(string token, string value) => strings[token] = value;
     }
 }
 
@@ -357,17 +319,8 @@ namespace RoR2.Navigation
     [Flags] public enum NodeFlags : byte { None = 0, NoCeiling = 1, TeleporterOK = 2, NoCharacterSpawn = 4, NoChestSpawn = 8, NoShrineSpawn = 16 }
 }
 
-namespace RoR2.ConVar
-{
-    /// <summary>A console variable: a named value the console can read and set.</summary>
-    public abstract class BaseConVar
-    {
-        public string name, helpText;
-        public ConVarFlags flags;
-        public abstract void SetString(string newValue);
-        public abstract string GetString();
-    }
-}
+// The mods name this namespace in using directives only.
+namespace RoR2.ConVar { public abstract class BaseConVar { } }
 
 namespace HG
 {
@@ -378,21 +331,11 @@ namespace HG
             Array.Resize(ref array, (array?.Length ?? 0) + 1);
             array[array.Length - 1] = value;
         }
-        public static void ArrayInsert<T>(ref T[] array, int position, in T value)
-        {
-            var list = array.ToList();
-            list.Insert(position, value);
-            array = list.ToArray();
-        }
         public static void ArrayRemoveAtAndResize<T>(ref T[] array, int position, int count = 1)
         {
             var list = array.ToList();
             list.RemoveRange(position, count);
             array = list.ToArray();
         }
-        public static T GetSafe<T>(T[] array, int index) => index >= 0 && index < array.Length ? array[index] : default;
-        public static bool IsInBounds<T>(T[] array, int index) => index >= 0 && index < array.Length;
-        public static void SetAll<T>(T[] array, in T value) { for (int i = 0; i < array.Length; i++) array[i] = value; }
-        public static T[] Clone<T>(T[] src) => (T[])src.Clone();
     }
 }

@@ -18,7 +18,6 @@ namespace RoR2
 
         /// <summary>The slot's own skill (the family's default unless a loadout chose another).</summary>
         public SkillDef baseSkill;
-        public bool hideInCharacterSelect;
         readonly List<SkillOverride> skillOverrides = new List<SkillOverride>();
         SkillDef currentSkillDef;
         bool assigned;
@@ -40,7 +39,6 @@ namespace RoR2
         public float rechargeStopwatch;
         public int maxStock => skillDef ? Math.Max(0, skillDef.GetMaxStock(this) + bonusStockFromBody) : 0;
         public int rechargeStock => skillDef ? skillDef.GetRechargeStock(this) : 1;
-        public int requiredStock => skillDef ? skillDef.requiredStock : 1;
         public int stockToConsume => skillDef ? skillDef.stockToConsume : 1;
         public float baseRechargeInterval => skillDef ? skillDef.GetRechargeInterval(this) : 0f;
         /// <summary>The recharge time after the body's cooldown scale and flat reduction (at least 0.5 s when there is one).</summary>
@@ -54,13 +52,9 @@ namespace RoR2
                 return Mathf.Max(0.5f, interval * (body ? body.cooldownScale : 1f) - (body ? body.cooldownReduction : 0f));
             }
         }
-        public float cooldownRemaining => stock >= maxStock ? 0f : Mathf.Max(0f, finalRechargeInterval - rechargeStopwatch);
         public bool beginSkillCooldownOnSkillEnd => skillDef && skillDef.beginSkillCooldownOnSkillEnd;
-        public bool isCombatSkill => skillDef && skillDef.isCombatSkill;
         public bool mustKeyPress => skillDef && skillDef.mustKeyPress;
-        public bool canceledFromSprinting => skillDef && skillDef.canceledFromSprinting;
         public bool cancelSprintingOnActivation => skillDef && skillDef.cancelSprintingOnActivation;
-        public bool forceSprintDuringState => skillDef && skillDef.forceSprintDuringState;
         public SerializableEntityStateType activationState => skillDef ? skillDef.activationState : default;
         public InterruptPriority interruptPriority => skillDef ? skillDef.interruptPriority : InterruptPriority.Any;
         public string skillNameToken => skillDef ? skillDef.skillNameToken : "";
@@ -109,7 +103,6 @@ namespace RoR2
             skillOverrides.RemoveAt(i);
             RefreshSkill();
         }
-        public bool HasSkillOverrideOfPriority(SkillOverridePriority priority) => skillOverrides.Any(o => o.priority == priority);
 
         public bool IsReady() => skillDef && skillDef.IsReady(this);
         public bool CanExecute() => skillDef && skillDef.CanExecute(this);
@@ -145,18 +138,13 @@ namespace RoR2
     public class SkillLocator : MonoBehaviour
     {
         public GenericSkill primary, secondary, utility, special;
-        public PassiveSkill passiveSkill;
         [Serializable]
         public struct PassiveSkill
         {
-            public bool enabled;
-            public string skillNameToken, skillDescriptionToken, keywordToken;
+            public string skillNameToken, skillDescriptionToken;
             public Sprite icon;
         }
 
-        public GenericSkill[] allSkills => GetComponents<GenericSkill>();
-        public int skillSlotCount => allSkills.Length;
-        public GenericSkill GetSkill(int index) { var all = allSkills; return index >= 0 && index < all.Length ? all[index] : null; }
         public GenericSkill GetSkill(SkillSlot skillSlot)
         {
             switch (skillSlot)
@@ -177,10 +165,6 @@ namespace RoR2
             if (skill == special) return SkillSlot.Special;
             return SkillSlot.None;
         }
-        public GenericSkill FindSkill(string skillName) => allSkills.FirstOrDefault(s => s.skillName == skillName);
-        public GenericSkill FindSkillByDef(SkillDef skillDef) => allSkills.FirstOrDefault(s => s.skillDef == skillDef);
-        public int GetSkillSlotIndex(GenericSkill skill) => Array.IndexOf(allSkills, skill);
-        public void ResetSkills() { foreach (var s in allSkills) s.Reset(); }
     }
 
     public partial class CharacterBody
@@ -190,7 +174,6 @@ namespace RoR2
         public CharacterMotor characterMotor => GetComponent<CharacterMotor>();
         public CharacterDirection characterDirection => GetComponent<CharacterDirection>();
         public bool isSprinting { get; set; }
-        public Vector3 aimOrigin => inputBank ? inputBank.aimOrigin : corePosition;
         /// <summary>The aim spread from recent shots (degrees, at most 5); it falls back to 0 over spreadBloomDecayTime.</summary>
         public float spreadBloomAngle
         {
@@ -203,7 +186,6 @@ namespace RoR2
         public event Action<GenericSkill> onSkillActivatedAuthority;
 
         public void AddSpreadBloom(float value) => spreadBloomAngle = spreadBloomAngle + value;
-        public void SetSpreadBloom(float value, bool canOnlyIncreaseBloom = true) => spreadBloomAngle = canOnlyIncreaseBloom ? Mathf.Max(spreadBloomAngle, value) : value;
 
         /// <summary>Tells the skill-use listeners that a skill of this body was just used.</summary>
         public void OnSkillActivated(GenericSkill skill)
@@ -267,8 +249,6 @@ namespace RoR2.Skills
     public class SteppedSkillDef : SkillDef
     {
         public int stepCount = 2;
-        public float stepGraceDuration = 0.1f;
-        public bool resetStepsOnIdle;
 
         public interface IStepSetter { void SetStep(int i); }
         public class InstanceData : BaseSkillInstanceData { public int step; }

@@ -29,7 +29,6 @@ namespace EntityStates
         public CharacterMotor characterMotor => GetComponent<CharacterMotor>();
         public CharacterDirection characterDirection => GetComponent<CharacterDirection>();
         public ModelLocator modelLocator => GetComponent<ModelLocator>();
-        public Rigidbody rigidbody => GetComponent<Rigidbody>();
 
         public virtual void OnEnter() { }
         public virtual void OnExit() { }
@@ -37,8 +36,6 @@ namespace EntityStates
         public virtual void Update() => age += Time.deltaTime;
         public virtual InterruptPriority GetMinimumInterruptPriority() => InterruptPriority.Any;
         public virtual void ModifyNextState(EntityState nextState) { }
-        public virtual void OnSerialize(NetworkWriter writer) { }
-        public virtual void OnDeserialize(NetworkReader reader) { }
 
         public T GetComponent<T>() => outer ? outer.GetComponent<T>() : default;
         public static void Destroy(UnityEngine.Object obj) => UnityEngine.Object.Destroy(obj);
@@ -52,8 +49,6 @@ namespace EntityStates
         // Animation is visual only: these hold nothing.
         public void PlayAnimation(string layerName, string animationStateName) { }
         public void PlayAnimation(string layerName, string animationStateName, string playbackRateParam, float duration, float transition = 0f) { }
-        public void PlayCrossfade(string layerName, string animationStateName, float crossfadeDuration) { }
-        public void PlayCrossfade(string layerName, string animationStateName, string playbackRateParam, float duration, float crossfadeDuration) { }
         public override string ToString() => GetType().FullName;
     }
 
@@ -81,16 +76,11 @@ namespace EntityStates
             return new Ray(transform.position, transform.forward);
         }
         public bool RollCrit() => Util.CheckRoll(critStat, characterBody ? characterBody.master : null);
-        public void StartAimMode(float duration = 2f, bool snap = false) => StartAimMode(GetAimRay(), duration, snap);
         public void StartAimMode(Ray aimRay, float duration = 2f, bool snap = false)
         {
             if (characterDirection) characterDirection.forward = aimRay.direction;
         }
         public void AddRecoil(float verticalMin, float verticalMax, float horizontalMin, float horizontalMax) { }
-        public void SmallHop(CharacterMotor motor, float verticalSpeed)
-        {
-            if (motor) motor.velocity = new Vector3(motor.velocity.x, Mathf.Max(motor.velocity.y, verticalSpeed), motor.velocity.z);
-        }
     }
 
     /// <summary>A state started by a skill; activatorSkillSlot is the skill that started it.</summary>
@@ -187,6 +177,7 @@ namespace EntityStates.LunarGolem
     }
 }
 namespace EntityStates.Captain.Weapon { public class FireCaptainShotgun : BaseSkillState { public override void OnEnter() => base.OnEnter(); } }
+// The mods name these namespaces in using directives only.
 namespace EntityStates.VoidJailer { public class Capture : BaseState { } }
 namespace EntityStates.VagrantMonster { public class ChargeMegaNova : BaseState { } }
 namespace EntityStates.BrotherMonster.Weapon { public class FireLunarShards : BaseSkillState { } }
@@ -207,7 +198,6 @@ namespace RoR2
         public EntityState state { get; private set; }
         public EntityState nextState;
         public NetworkStateMachine networker;
-        public NetworkIdentity networkIdentity => GetComponent<NetworkIdentity>();
         public bool hasAuthority => true;
         public bool destroying;
 
@@ -236,8 +226,6 @@ namespace RoR2
             SetNextState(newNextState);
             return true;
         }
-        public bool IsInMainState() => state != null && state.GetType() == mainStateType.stateType;
-        public bool IsInInitialState() => state != null && state.GetType() == initialStateType.stateType;
 
         /// <summary>Leaves the current state and enters the given one at once.</summary>
         public void SetState(EntityState newState)

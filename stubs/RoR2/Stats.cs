@@ -16,7 +16,7 @@ namespace R2API
             public float baseMoveSpeedAdd, moveSpeedMultAdd, moveSpeedReductionMultAdd;
             public float baseDamageAdd, damageMultAdd, baseAttackSpeedAdd, attackSpeedMultAdd;
             public float critAdd, critDamageMultAdd, armorAdd, cooldownMultAdd, cooldownReductionAdd;
-            public float baseJumpPowerAdd, jumpPowerMultAdd, levelHealthAdd, levelDamageAdd;
+            public float levelHealthAdd, levelDamageAdd;
         }
 
         internal static StatHookEventArgs Collect(CharacterBody body)

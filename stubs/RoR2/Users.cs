@@ -12,7 +12,6 @@ namespace RoR2
     public partial class NetworkUser : NetworkBehaviour
     {
         public static event Action<NetworkUser> onLoadoutChangedGlobal;
-        public static readonly List<NetworkUser> readOnlyInstancesList = new List<NetworkUser>();
         public string userName = "";
         public LocalUser localUser { get; set; }
         public CharacterMaster master { get; set; }
@@ -169,7 +168,6 @@ namespace RoR2.Achievements
         public string identifier, unlockableRewardIdentifier, prerequisiteAchievementIdentifier, nameToken, descriptionToken;
         public Type type, serverTrackerType;
         public Sprite achievedIcon;
-        public int index;
     }
 
     public abstract class BaseAchievement
@@ -201,7 +199,6 @@ namespace RoR2.Achievements
     public abstract class BaseServerAchievement
     {
         public bool granted { get; private set; }
-        public NetworkUser networkUser { get; set; }
         public virtual void OnInstall() { }
         public virtual void OnUninstall() { }
         public void Grant() => granted = true;

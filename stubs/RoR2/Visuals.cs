@@ -50,7 +50,6 @@ namespace RoR2
         public bool animateShaderAlpha, destroyComponentOnEnd, destroyObjectOnEnd;
         public AnimationCurve alphaCurve = AnimationCurve.Linear(0f, 1f, 1f, 0f);
         public CharacterModel inspectorCharacterModel;
-        public GameObject destroyEffectPrefab;
         public CharacterModel targetCharacterModel { get; private set; }
         public void Start() { if (inspectorCharacterModel && !targetCharacterModel) AddToCharacerModel(inspectorCharacterModel); }
         public void AddToCharacerModel(CharacterModel characterModel)
@@ -78,42 +77,10 @@ namespace RoR2
         public struct ParentedPrefabDisplay
         {
             public ItemIndex itemIndex;
-            public EquipmentIndex equipmentIndex;
             public GameObject instance;
-            public ItemDisplay itemDisplay;
         }
         public readonly List<ParentedPrefabDisplay> parentedPrefabDisplays = new List<ParentedPrefabDisplay>();
         public readonly List<TemporaryOverlay> temporaryOverlays = new List<TemporaryOverlay>();
-
-        /// <summary>Puts on the model a display of each held item that has ParentedPrefab rules in the model's
-        /// rule set (under the rule's ChildLocator child), and removes those of items no longer held.</summary>
-        public void UpdateItemDisplay(Inventory inventory)
-        {
-            for (int i = parentedPrefabDisplays.Count - 1; i >= 0; i--)
-            {
-                var display = parentedPrefabDisplays[i];
-                if (inventory && display.itemIndex != ItemIndex.None && inventory.GetItemCount(display.itemIndex) > 0) continue;
-                if (display.instance) Destroy(display.instance);
-                parentedPrefabDisplays.RemoveAt(i);
-            }
-            if (!inventory || !itemDisplayRuleSet) return;
-            var locator = GetComponent<ChildLocator>();
-            foreach (var item in ItemCatalog.itemDefs)
-            {
-                if (inventory.GetItemCount(item) <= 0 || parentedPrefabDisplays.Any(d => d.itemIndex == item.itemIndex)) continue;
-                var group = itemDisplayRuleSet.FindDisplayRuleGroup(item);
-                if (group.isEmpty) continue;
-                foreach (var rule in group.rules.Where(r => r.ruleType == ItemDisplayRuleType.ParentedPrefab && r.followerPrefab))
-                {
-                    var parent = (locator ? locator.FindChild(rule.childName) : null) ?? transform;
-                    var instance = Instantiate(rule.followerPrefab, parent);
-                    instance.transform.localPosition = rule.localPos;
-                    instance.transform.localRotation = Quaternion.Euler(rule.localAngles);
-                    instance.transform.localScale = rule.localScale;
-                    parentedPrefabDisplays.Add(new ParentedPrefabDisplay { itemIndex = item.itemIndex, equipmentIndex = EquipmentIndex.None, instance = instance, itemDisplay = instance.GetComponent<ItemDisplay>() });
-                }
-            }
-        }
     }
 
     /// <summary>On a display prefab: the renderers the character model takes over while it is shown.</summary>
@@ -175,22 +142,15 @@ namespace RoR2
     /// <summary>The sounds of a body: its living loop starts with it and stops when it goes.</summary>
     public class SfxLocator : MonoBehaviour
     {
-        public string deathSound = "", barkSound = "", openSound = "", landingSound = "", fallDamageSound = "", aliveLoopStart = "", aliveLoopStop = "", sprintLoopStart = "", sprintLoopStop = "";
+        public string barkSound = "", aliveLoopStart = "", aliveLoopStop = "";
         public void Start() { if (!string.IsNullOrEmpty(aliveLoopStart)) Util.PlaySound(aliveLoopStart, gameObject); }
         public void OnDestroy() { if (!string.IsNullOrEmpty(aliveLoopStop)) Util.PlaySound(aliveLoopStop, gameObject); }
     }
 
-    /// <summary>Plays its sound when its rigidbody hits something hard enough.</summary>
+    /// <summary>The sound of its rigidbody's impacts; the stand-in only holds it.</summary>
     public class RigidbodySoundOnImpact : MonoBehaviour
     {
-        public string impactSoundString = "";
         public NetworkSoundEventDef networkedSoundEvent;
-        public float minimumRelativeVelocityMagnitude = 1f;
-        public void OnCollisionEnter(Collision collision)
-        {
-            if (collision == null || collision.relativeVelocity.magnitude < minimumRelativeVelocityMagnitude) return;
-            Util.PlaySound(networkedSoundEvent ? networkedSoundEvent.eventName : impactSoundString, gameObject);
-        }
     }
 }
 
@@ -198,7 +158,6 @@ namespace RoR2
 public class DynamicBone : MonoBehaviour
 {
     public Transform m_Root;
-    public float m_UpdateRate = 60f, m_Damping = 0.1f, m_Elasticity = 0.1f, m_Stiffness = 0.1f, m_Inert, m_Radius;
-    public Vector3 m_Gravity, m_Force;
-    public List<Transform> m_Exclusions = new List<Transform>();
+    public float m_UpdateRate = 60f, m_Damping = 0.1f, m_Elasticity = 0.1f, m_Stiffness = 0.1f;
+    public Vector3 m_Gravity;
 }

@@ -31,7 +31,6 @@ namespace RoR2
         public static SceneInfo instance { get; private set; }
         public NodeGraph groundNodes;
         public NodeGraph airNodes;
-        public SceneDef sceneDef;
         public NodeGraph GetNodeGraph(MapNodeGroup.GraphType type) => type == MapNodeGroup.GraphType.Air ? airNodes : groundNodes;
         public void Awake() { instance = this; }
         public void OnDestroy() { if (instance == this) instance = null; }
@@ -56,7 +55,6 @@ namespace RoR2
         public Transform spawnOnTarget;
         public Vector3 position;
         public float minDistance, maxDistance;
-        public bool preventOverhead;
         public Vector3 targetPosition => spawnOnTarget ? spawnOnTarget.position : position;
     }
 
@@ -67,7 +65,6 @@ namespace RoR2
         public Xoroshiro128Plus rng;
         public GameObject summonerBodyObject;
         public TeamIndex? teamIndexOverride;
-        public bool ignoreTeamMemberLimit;
         public Action<SpawnCard.SpawnResult> onSpawnedServer;
         public DirectorSpawnRequest(SpawnCard spawnCard, DirectorPlacementRule placementRule, Xoroshiro128Plus rng)
         {
@@ -171,11 +168,6 @@ namespace RoR2
             public float costMultiplier = 1f;
             public Func<SpawnCard.EliteRules, bool> isAvailable = rules => true;
             public bool canSelectWithoutAvailableEliteDef;
-            public EliteDef GetRandomAvailableEliteDef(Xoroshiro128Plus rng)
-            {
-                var available = eliteTypes.Where(e => e && e.IsAvailable()).ToList();
-                return available.Count > 0 ? rng.NextElementUniform(available) : null;
-            }
         }
 
         public static EliteTierDef[] eliteTiers = new EliteTierDef[0];
@@ -232,9 +224,7 @@ namespace RoR2
         public enum ActivationState { Idle, IdleToCharging, Charging, Charged, Finished }
         public static TeleporterInteraction instance { get; private set; }
         public ActivationState activationState;
-        public float chargeFraction;
         public bool isCharging => activationState == ActivationState.Charging;
-        public bool isCharged => activationState >= ActivationState.Charged;
         public void Awake() { instance = this; }
         public void OnDestroy() { if (instance == this) instance = null; }
     }
@@ -251,7 +241,6 @@ namespace RoR2
         public static MusicController instance { get; private set; }
         public GameObject target;
         public readonly RtpcSetter rtpcPlayerHealthValue = new RtpcSetter("playerHealth");
-        public readonly RtpcSetter rtpcEnemyValue = new RtpcSetter("enemyValue");
         public readonly RtpcSetter rtpcTeleporterProximityValue = new RtpcSetter("teleporterProximity");
         public readonly RtpcSetter rtpcTeleporterDirectionValue = new RtpcSetter("teleporterDirection");
         public readonly RtpcSetter rtpcTeleporterPlayerStatus = new RtpcSetter("teleporterPlayerStatus");
@@ -354,7 +343,6 @@ namespace RoR2.Audio
         }
         static int nextId = 1;
         static readonly Dictionary<int, (GameObject owner, LoopSoundDef def)> playing = new Dictionary<int, (GameObject, LoopSoundDef)>();
-        public static IEnumerable<(GameObject owner, LoopSoundDef def)> playingLoops => playing.Values.Where(p => p.owner);
         public static SoundLoopPtr PlaySoundLoopLocal(GameObject gameObject, LoopSoundDef loopSoundDef)
         {
             if (!gameObject || !loopSoundDef) return default;
@@ -370,37 +358,9 @@ namespace RoR2.Audio
             if (loop.owner) Util.PlaySound(loop.def.stopSoundName, loop.owner);
         }
     }
-
-    public enum NetworkSoundEventIndex { Invalid = -1 }
 }
 
-namespace RoR2.Networking
-{
-    /// <summary>The game's network manager: in the one-process host it only names itself.</summary>
-    public class NetworkManagerSystem : MonoBehaviour
-    {
-        public static NetworkManagerSystem singleton { get; private set; }
-        public void Awake() => singleton = this;
-    }
-}
-
-namespace RoR2.Stats
-{
-    public class StatDef
-    {
-        public readonly string name;
-        public StatDef(string name) { this.name = name; }
-    }
-}
-
-namespace RoR2.Mecanim
-{
-    /// <summary>Sets an animator float each frame.</summary>
-    public class AnimatorParameterSetter : MonoBehaviour
-    {
-        public Animator animator;
-        public string parameterName = "";
-        public float value;
-        public void Update() { if (animator) animator.SetFloat(parameterName, value); }
-    }
-}
+// The mods name these namespaces in using directives only.
+namespace RoR2.Networking { public class NetworkManagerSystem : MonoBehaviour { } }
+namespace RoR2.Stats { public class StatDef { } }
+namespace RoR2.Mecanim { public class AnimatorParameterSetter : MonoBehaviour { } }
