@@ -483,7 +483,6 @@ namespace RoR2
     public class BlastAttack
     {
         public enum FalloffModel { None, Linear, SweetSpot }
-        public enum LoSType { None, NearestHit }
         public struct HitPoint { public HurtBox hurtBox; public Vector3 hitPosition, hitNormal; public float distanceSqr; }
         public struct Result { public int hitCount; public HitPoint[] hitPoints; }
 

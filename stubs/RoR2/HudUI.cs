@@ -413,11 +413,6 @@ namespace RoR2.UI
     {
         public GameObject visualizerPrefab;
     }
-
-    public class HUD : MonoBehaviour
-    {
-        public CameraRigController cameraRigController;
-    }
 }
 
 namespace RoR2.PostProcessing

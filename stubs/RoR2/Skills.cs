@@ -138,12 +138,6 @@ namespace RoR2
     public class SkillLocator : MonoBehaviour
     {
         public GenericSkill primary, secondary, utility, special;
-        [Serializable]
-        public struct PassiveSkill
-        {
-            public string skillNameToken, skillDescriptionToken;
-            public Sprite icon;
-        }
 
         public GenericSkill GetSkill(SkillSlot skillSlot)
         {
