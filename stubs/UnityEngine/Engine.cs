@@ -175,11 +175,7 @@ namespace UnityEngine
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float fixedTime { get; internal set; }
         public static float unscaledTime { get; internal set; }
-        public static float unscaledDeltaTime => deltaTime;
-        public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
-        public static float realtimeSinceStartup => time;
-        public static float timeSinceLevelLoad => time;
     }
 
     public static class Debug
@@ -191,24 +187,13 @@ namespace UnityEngine
             onLog?.Invoke(text);
         }
         public static void Log(object message) => Write("Info", message);
-        public static void LogFormat(string format, params object[] args) => Write("Info", string.Format(format, args));
         public static void LogWarning(object message) => Write("Warning", message);
-        public static void LogWarningFormat(string format, params object[] args) => Write("Warning", string.Format(format, args));
         public static void LogError(object message) => Write("Error", message);
-        public static void LogErrorFormat(string format, params object[] args) => Write("Error", string.Format(format, args));
         public static void LogException(Exception e) => Write("Error", e);
-        public static void DrawLine(Vector3 a, Vector3 b, Color c = default, float d = 0) { }
-        public static void DrawRay(Vector3 a, Vector3 b, Color c = default, float d = 0) { }
-        public static void Assert(bool condition) { }
     }
 
     public static class Application
     {
         public static bool isPlaying => true;
-        public static bool isEditor => false;
-        public static bool isBatchMode => true;
-        public static string version => "1.0";
-        public static string dataPath => System.AppContext.BaseDirectory;
-        public static event Action onBeforeRender;
     }
 }

@@ -16,12 +16,9 @@ namespace UnityEngine
 
 namespace UnityEngine.Serialization
 {
+    /// <summary>TalneLin names only this namespace (a using directive).</summary>
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public sealed class FormerlySerializedAsAttribute : Attribute
-    {
-        public string oldName { get; }
-        public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; }
-    }
+    public sealed class FormerlySerializedAsAttribute : Attribute { }
 }
 
 namespace UnityEngine.Rendering.PostProcessing
@@ -33,10 +30,6 @@ namespace UnityEngine.Rendering.PostProcessing
     public class ParameterOverride<T> : ParameterOverride
     {
         public T value;
-        public ParameterOverride() { }
-        public ParameterOverride(T value, bool overrideState = false) { this.value = value; this.overrideState = overrideState; }
-        public void Override(T x) { overrideState = true; value = x; }
-        public static implicit operator T(ParameterOverride<T> prop) => prop.value;
     }
     public sealed class FloatParameter : ParameterOverride<float> { }
     public sealed class BoolParameter : ParameterOverride<bool> { }
@@ -53,16 +46,6 @@ namespace UnityEngine.Rendering.PostProcessing
     {
         public List<PostProcessEffectSettings> settings = new List<PostProcessEffectSettings>();
         public bool isDirty = true;
-        public T AddSettings<T>() where T : PostProcessEffectSettings => (T)AddSettings(typeof(T));
-        public PostProcessEffectSettings AddSettings(Type type)
-        {
-            if (HasSettings(type)) throw new InvalidOperationException("An effect of type " + type.Name + " is already in the profile");
-            var effect = (PostProcessEffectSettings)CreateInstance(type);
-            effect.active = true;
-            settings.Add(effect);
-            isDirty = true;
-            return effect;
-        }
         public PostProcessEffectSettings AddSettings(PostProcessEffectSettings effect)
         {
             if (HasSettings(effect.GetType())) throw new InvalidOperationException("An effect of type " + effect.GetType().Name + " is already in the profile");
@@ -70,19 +53,13 @@ namespace UnityEngine.Rendering.PostProcessing
             isDirty = true;
             return effect;
         }
-        public void RemoveSettings<T>() where T : PostProcessEffectSettings { settings.RemoveAll(s => s is T); isDirty = true; }
-        public bool HasSettings<T>() where T : PostProcessEffectSettings => HasSettings(typeof(T));
         public bool HasSettings(Type type) => settings.Any(s => s && s.GetType() == type);
-        public T GetSetting<T>() where T : PostProcessEffectSettings => settings.OfType<T>().FirstOrDefault();
-        public bool TryGetSettings<T>(out T outSetting) where T : PostProcessEffectSettings { outSetting = GetSetting<T>(); return outSetting; }
     }
 
     public sealed class PostProcessVolume : MonoBehaviour
     {
         public PostProcessProfile sharedProfile;
         PostProcessProfile instanced;
-        public bool isGlobal;
-        public float blendDistance, weight = 1f, priority;
         /// <summary>Reading gives this volume its own copy of the shared profile, as in the engine.</summary>
         public PostProcessProfile profile
         {
@@ -99,13 +76,12 @@ namespace UnityEngine.Rendering.PostProcessing
             }
             set => instanced = value;
         }
-        public bool HasInstantiatedProfile() => instanced;
     }
 }
 
 namespace Unity.Collections
 {
-    /// <summary>Marks a job field as only read.</summary>
+    /// <summary>GarviRio names only this namespace (a using directive).</summary>
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Parameter)]
     public sealed class ReadOnlyAttribute : Attribute { }
 }

@@ -10,47 +10,27 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public PhysicMaterial sharedMaterial { get; set; }
         public PhysicMaterial material { get; set; }
         internal virtual float Radius => 0.5f * transform.lossyScale.x;
         public Bounds bounds => new Bounds(transform.position, Vector3.one * Radius * 2);
-        public Vector3 ClosestPoint(Vector3 p)
-        {
-            var d = p - transform.position;
-            return d.magnitude <= Radius ? p : transform.position + d.normalized * Radius;
-        }
     }
-    public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; public Vector3 center { get; set; } internal override float Radius => radius * transform.lossyScale.x; }
-    public class BoxCollider : Collider { public Vector3 size { get; set; } = Vector3.one; public Vector3 center { get; set; } internal override float Radius => size.magnitude * 0.5f * transform.lossyScale.x; }
+    public class SphereCollider : Collider { public float radius { get; set; } = 0.5f; internal override float Radius => radius * transform.lossyScale.x; }
+    public class BoxCollider : Collider { public Vector3 size { get; set; } = Vector3.one; internal override float Radius => size.magnitude * 0.5f * transform.lossyScale.x; }
     public class CapsuleCollider : Collider { public float radius { get; set; } = 0.5f; public float height { get; set; } = 2; public Vector3 center { get; set; } public int direction { get; set; } = 1; internal override float Radius => radius * transform.lossyScale.x; }
-    public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } public bool convex { get; set; } }
-    public class CharacterController : Collider { public float radius { get; set; } = 0.5f; public float height { get; set; } = 2; public bool isGrounded => true; }
-    public class PhysicMaterial : Object { public float bounciness { get; set; } public float dynamicFriction { get; set; } public float staticFriction { get; set; } }
+    public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } }
+    public class PhysicMaterial : Object { }
 
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public float mass { get; set; } = 1;
-        public float drag { get; set; }
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
-        public bool detectCollisions { get; set; } = true;
-        public RigidbodyInterpolation interpolation { get; set; }
-        public CollisionDetectionMode collisionDetectionMode { get; set; }
-        public RigidbodyConstraints constraints { get; set; }
         public Vector3 position { get => transform.position; set => transform.position = value; }
-        public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += mode == ForceMode.VelocityChange ? force : force / mass;
-        public void AddExplosionForce(float force, Vector3 position, float radius) { }
-        public void MovePosition(Vector3 p) => transform.position = p;
-        public void MoveRotation(Quaternion q) => transform.rotation = q;
     }
     public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }
-    public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-    public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic, ContinuousSpeculative }
-    [Flags] public enum RigidbodyConstraints { None = 0, FreezeRotation = 112, FreezeAll = 126 }
     public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
 
     public struct RaycastHit
@@ -60,24 +40,17 @@ namespace UnityEngine
         public float distance { get; set; }
         public Collider collider { get; set; }
         public Transform transform => collider ? collider.transform : null;
-        public Rigidbody rigidbody => collider ? collider.attachedRigidbody : null;
     }
 
     public class Collision
     {
         public GameObject gameObject { get; set; }
-        public Collider collider { get; set; }
         public Transform transform => gameObject ? gameObject.transform : null;
-        public Vector3 relativeVelocity { get; set; }
-        public ContactPoint[] contacts { get; set; } = new ContactPoint[0];
-        public ContactPoint GetContact(int i) => contacts[i];
     }
-    public struct ContactPoint { public Vector3 point { get; set; } public Vector3 normal { get; set; } }
 
     public static class Physics
     {
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
-        public const int DefaultRaycastLayers = -5;
         public const int AllLayers = -1;
 
         static IEnumerable<Collider> Colliders(int mask) =>
@@ -85,16 +58,8 @@ namespace UnityEngine
 
         public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) =>
             Colliders(layerMask).Where(c => (c.transform.position - position).magnitude <= radius + c.Radius).ToArray();
-        public static int OverlapSphereNonAlloc(Vector3 position, float radius, Collider[] results, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal)
-        {
-            var found = OverlapSphere(position, radius, layerMask);
-            int n = Math.Min(found.Length, results.Length);
-            Array.Copy(found, results, n);
-            return n;
-        }
         public static Collider[] OverlapBox(Vector3 center, Vector3 halfExtents, Quaternion orientation = default, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) =>
             OverlapSphere(center, halfExtents.magnitude, layerMask);
-        public static bool CheckSphere(Vector3 position, float radius, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => OverlapSphere(position, radius, layerMask).Length > 0;
 
         public static RaycastHit[] SphereCastAll(Vector3 origin, float radius, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal)
         {
@@ -111,23 +76,15 @@ namespace UnityEngine
             }
             return hits.OrderBy(h => h.distance).ToArray();
         }
-        public static RaycastHit[] SphereCastAll(Ray ray, float radius, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => SphereCastAll(ray.origin, radius, ray.direction, maxDistance, layerMask);
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => SphereCastAll(origin, 0, direction, maxDistance, layerMask);
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => RaycastAll(ray.origin, ray.direction, maxDistance, layerMask);
         public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal)
         {
             var hits = SphereCastAll(origin, radius, direction, maxDistance, layerMask);
             hitInfo = hits.FirstOrDefault();
             return hits.Length > 0;
         }
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => SphereCast(ray.origin, radius, ray.direction, out hitInfo, maxDistance, layerMask);
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => SphereCast(origin, 0, direction, out hitInfo, maxDistance, layerMask);
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => Raycast(ray.origin, ray.direction, out hitInfo, maxDistance, layerMask);
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => Raycast(origin, direction, out _, maxDistance, layerMask);
         public static bool Linecast(Vector3 start, Vector3 end, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => Raycast(start, end - start, (end - start).magnitude, layerMask);
-        public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = AllLayers, QueryTriggerInteraction q = QueryTriggerInteraction.UseGlobal) => Raycast(start, end - start, out hitInfo, (end - start).magnitude, layerMask);
-        public static void IgnoreCollision(Collider a, Collider b, bool ignore = true) { }
-        public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
-        public static bool GetIgnoreLayerCollision(int a, int b) => false;
     }
 }
