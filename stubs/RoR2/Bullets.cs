@@ -15,10 +15,8 @@ namespace RoR2
         public LayerMask mask => intVal >= 0 ? (LayerMask)(1 << intVal) : (LayerMask)0;
         LayerIndex(int value) { intVal = value; }
 
-        public static readonly LayerIndex ui = new LayerIndex(5);
         public static readonly LayerIndex world = new LayerIndex(11);
         public static readonly LayerIndex projectile = new LayerIndex(14);
-        public static readonly LayerIndex pickups = new LayerIndex(15);
         public static readonly LayerIndex entityPrecise = new LayerIndex(22);
     }
 

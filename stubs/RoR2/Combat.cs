@@ -571,9 +571,6 @@ namespace RoR2
     {
         public struct TrailPoint { public Vector3 position; public float localStartTime, localEndTime; public Transform segmentTransform; }
         public GameObject segmentPrefab;
-        public GameObject owner;
-        public float radius = 1f;
-        public bool active = true;
     }
 
     /// <summary>Hurts enemies touching the body's contact hit boxes, every damageInterval seconds.</summary>

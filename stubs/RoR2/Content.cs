@@ -63,7 +63,6 @@ namespace RoR2
         public bool canDrop = true, appearsInSinglePlayer = true, appearsInMultiPlayer = true, isLunar, isBoss;
         public ColorCatalogIndex colorIndex = ColorCatalogIndex.Equipment;
         public BuffDef passiveBuffDef;
-        public UnlockableDef unlockableDef;
         public ExpansionDef requiredExpansion;
     }
 
@@ -114,10 +113,10 @@ namespace RoR2
 
     public class NetworkSoundEventDef : ScriptableObject { public string eventName; }
     public class GameEndingDef : ScriptableObject { public string cachedName; }
-    public class MusicTrackDef : ScriptableObject { public string cachedName; }
+    public class MusicTrackDef : ScriptableObject { }
     public class SurfaceDef : ScriptableObject { }
-    public class SurvivorDef : ScriptableObject { public GameObject bodyPrefab; public string cachedName; }
-    public class MiscPickupDef : ScriptableObject { public string nameToken; }
+    public class SurvivorDef : ScriptableObject { }
+    public class MiscPickupDef : ScriptableObject { }
     public class EntityStateConfiguration : ScriptableObject { }
     public class ItemRelationshipType : ScriptableObject { }
     public class ItemRelationshipProvider : ScriptableObject
@@ -132,7 +131,6 @@ namespace RoR2
         public string cachedName;
         public string baseSceneNameOverride;
         public SceneType sceneType = SceneType.Stage;
-        public string nameToken;
         public string baseSceneName => string.IsNullOrEmpty(baseSceneNameOverride) ? cachedName : baseSceneNameOverride;
     }
 

@@ -189,8 +189,8 @@ namespace RoR2
 
         public static class Buffs
         {
-            public static BuffDef AffixBlue = Def<BuffDef>("BuffDefs/AffixBlue"), AffixRed = Def<BuffDef>("BuffDefs/AffixRed"), AffixPoison = Def<BuffDef>("BuffDefs/AffixPoison"),
-                Cloak = Def<BuffDef>("BuffDefs/Cloak"), CloakSpeed = Def<BuffDef>("BuffDefs/CloakSpeed"), CrocoRegen = Def<BuffDef>("BuffDefs/CrocoRegen"),
+            public static BuffDef AffixBlue = Def<BuffDef>("BuffDefs/AffixBlue"), Cloak = Def<BuffDef>("BuffDefs/Cloak"), CloakSpeed = Def<BuffDef>("BuffDefs/CloakSpeed"),
+                CrocoRegen = Def<BuffDef>("BuffDefs/CrocoRegen"),
                 VoidFogMild = Def<BuffDef>("BuffDefs/VoidFogMild"), Slow60 = Def<BuffDef>("BuffDefs/Slow60"), Slow80 = Def<BuffDef>("BuffDefs/Slow80"),
                 ClayGoo = Def<BuffDef>("BuffDefs/ClayGoo"), Cripple = Def<BuffDef>("BuffDefs/Cripple"), Bleeding = Def<BuffDef>("BuffDefs/Bleeding"),
                 OnFire = Def<BuffDef>("BuffDefs/OnFire"), Poisoned = Def<BuffDef>("BuffDefs/Poisoned"), Blight = Def<BuffDef>("BuffDefs/Blight"),

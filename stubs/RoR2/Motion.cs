@@ -11,7 +11,6 @@ namespace KinematicCharacterController
     /// <summary>Places the character; the stand-in has no collision solving.</summary>
     public class KinematicCharacterMotor : MonoBehaviour
     {
-        public void SetPosition(Vector3 position, bool bypassInterpolation = true) => transform.position = position;
         public void SetPositionAndRotation(Vector3 position, Quaternion rotation, bool bypassInterpolation = true)
         {
             transform.position = position;

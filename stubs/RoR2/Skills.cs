@@ -39,7 +39,6 @@ namespace RoR2
         public float rechargeStopwatch;
         public int maxStock => skillDef ? Math.Max(0, skillDef.GetMaxStock(this) + bonusStockFromBody) : 0;
         public int rechargeStock => skillDef ? skillDef.GetRechargeStock(this) : 1;
-        public int stockToConsume => skillDef ? skillDef.stockToConsume : 1;
         public float baseRechargeInterval => skillDef ? skillDef.GetRechargeInterval(this) : 0f;
         /// <summary>The recharge time after the body's cooldown scale and flat reduction (at least 0.5 s when there is one).</summary>
         public float finalRechargeInterval
@@ -54,12 +53,8 @@ namespace RoR2
         }
         public bool beginSkillCooldownOnSkillEnd => skillDef && skillDef.beginSkillCooldownOnSkillEnd;
         public bool mustKeyPress => skillDef && skillDef.mustKeyPress;
-        public bool cancelSprintingOnActivation => skillDef && skillDef.cancelSprintingOnActivation;
         public SerializableEntityStateType activationState => skillDef ? skillDef.activationState : default;
-        public InterruptPriority interruptPriority => skillDef ? skillDef.interruptPriority : InterruptPriority.Any;
         public string skillNameToken => skillDef ? skillDef.skillNameToken : "";
-        public string skillDescriptionToken => skillDef ? skillDef.skillDescriptionToken : "";
-        public Sprite icon => skillDef ? skillDef.icon : null;
 
         public void Awake()
         {

@@ -38,7 +38,6 @@ namespace UnityEngine.Rendering.PostProcessing
     /// <summary>One effect's settings; its parameters are the ParameterOverride fields of the type.</summary>
     public class PostProcessEffectSettings : ScriptableObject
     {
-        public bool active = true;
         public BoolParameter enabled = new BoolParameter { value = false, overrideState = true };
     }
 

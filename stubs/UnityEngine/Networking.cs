@@ -34,17 +34,11 @@ namespace UnityEngine.Networking
             if (identity.netId.IsEmpty()) identity.netId = new NetworkInstanceId(nextId++);
             objects[identity.netId] = obj;
         }
-        public static void Destroy(GameObject obj) { if (obj) { objects.Remove(obj.GetComponent<NetworkIdentity>()?.netId ?? default); Object.Destroy(obj); } }
         public static GameObject FindLocalObject(NetworkInstanceId id) => objects.TryGetValue(id, out var go) && go ? go : null;
     }
 
     public static class ClientScene
     {
-        public static Dictionary<NetworkInstanceId, NetworkIdentity> objects
-        {
-            get { var d = new Dictionary<NetworkInstanceId, NetworkIdentity>(); foreach (var p in NetworkServer.objects) if (p.Value) d[p.Key] = p.Value.GetComponent<NetworkIdentity>(); return d; }
-        }
-        public static bool ready => true;
         public static readonly List<GameObject> prefabs = new List<GameObject>();
         public static void RegisterPrefab(GameObject prefab) { if (prefab && !prefabs.Contains(prefab)) prefabs.Add(prefab); }
         public static void RegisterPrefab(GameObject prefab, NetworkHash128 newAssetId) => RegisterPrefab(prefab);
@@ -92,5 +86,5 @@ namespace UnityEngine.Networking
         public NetworkIdentity ReadNetworkIdentity() => ReadGameObject()?.GetComponent<NetworkIdentity>();
     }
 
-    [AttributeUsage(AttributeTargets.Field)] public sealed class SyncVarAttribute : Attribute { public string hook; }
+    [AttributeUsage(AttributeTargets.Field)] public sealed class SyncVarAttribute : Attribute { }
 }

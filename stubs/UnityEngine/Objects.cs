@@ -255,7 +255,6 @@ namespace UnityEngine
         public GameObject gameObject => gameObjectRef;
         public Transform transform => gameObjectRef?.transform;
         public override string name { get => gameObjectRef != null ? gameObjectRef.name : base.name; set { if (gameObjectRef != null) gameObjectRef.name = value; } }
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public T GetComponent<T>() => gameObject.GetComponent<T>();
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public bool TryGetComponent<T>(out T component) => gameObject.TryGetComponent(out component);
@@ -327,7 +326,6 @@ namespace UnityEngine
         Vector3 localScaleValue = Vector3.one;
 
         public Transform parent { get => parentRef; set => SetParent(value, true); }
-        public Transform root { get { var t = this; while (t.parentRef != null) t = t.parentRef; return t; } }
         public Transform GetChild(int index) => children[index];
         public void SetSiblingIndex(int index) { if (parentRef == null) return; parentRef.children.Remove(this); parentRef.children.Insert(Math.Min(index, parentRef.children.Count), this); }
         public void SetAsFirstSibling() => SetSiblingIndex(0);

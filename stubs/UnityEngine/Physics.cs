@@ -10,8 +10,6 @@ namespace UnityEngine
     {
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
-        public PhysicMaterial sharedMaterial { get; set; }
-        public PhysicMaterial material { get; set; }
         internal virtual float Radius => 0.5f * transform.lossyScale.x;
         public Bounds bounds => new Bounds(transform.position, Vector3.one * Radius * 2);
     }
@@ -19,7 +17,6 @@ namespace UnityEngine
     public class BoxCollider : Collider { public Vector3 size { get; set; } = Vector3.one; internal override float Radius => size.magnitude * 0.5f * transform.lossyScale.x; }
     public class CapsuleCollider : Collider { public float radius { get; set; } = 0.5f; public float height { get; set; } = 2; public Vector3 center { get; set; } public int direction { get; set; } = 1; internal override float Radius => radius * transform.lossyScale.x; }
     public class MeshCollider : Collider { public Mesh sharedMesh { get; set; } }
-    public class PhysicMaterial : Object { }
 
     public class Rigidbody : Component
     {
@@ -27,7 +24,6 @@ namespace UnityEngine
         public float mass { get; set; } = 1;
         public bool isKinematic { get; set; }
         public bool useGravity { get; set; } = true;
-        public Vector3 position { get => transform.position; set => transform.position = value; }
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += mode == ForceMode.VelocityChange ? force : force / mass;
     }
     public enum ForceMode { Force = 0, Acceleration = 5, Impulse = 1, VelocityChange = 2 }

@@ -97,7 +97,7 @@ namespace UnityEngine
         public void SetPropertyBlock(MaterialPropertyBlock source) => source.CopyTo(block);
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { public Transform[] bones { get; set; } = new Transform[0]; }
+    public class SkinnedMeshRenderer : Renderer { }
     public class SpriteRenderer : Renderer { public Sprite sprite { get; set; } public Color color { get; set; } = Color.white; }
     public class ParticleSystemRenderer : Renderer { public Mesh mesh { get; set; } public Material trailMaterial { get; set; } public float minParticleSize { get; set; } public float maxParticleSize { get; set; } = 0.5f; }
     public class LineRenderer : Renderer
@@ -124,12 +124,8 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public bool isStopped => !isPlaying;
         public MainModule main => new MainModule(this);
-        internal float duration = 1f, simulationSpeed = 1f;
+        internal float simulationSpeed = 1f;
         internal Color startColor = Color.white;
-        internal bool loop;
-        public void Stop() => isPlaying = false;
-        public void Stop(bool withChildren) => isPlaying = false;
-        public void Stop(bool withChildren, ParticleSystemStopBehavior stopBehavior) => isPlaying = false;
         public struct MinMaxGradient
         {
             public Color color;
@@ -140,14 +136,11 @@ namespace UnityEngine
         {
             readonly ParticleSystem ps;
             internal MainModule(ParticleSystem ps) { this.ps = ps; }
-            public float duration { get => ps.duration; set => ps.duration = value; }
-            public bool loop { get => ps.loop; set => ps.loop = value; }
             public MinMaxGradient startColor { get => ps.startColor; set => ps.startColor = value.color; }
             public float simulationSpeed { get => ps.simulationSpeed; set => ps.simulationSpeed = value; }
             public ParticleSystemScalingMode scalingMode { get; set; }
         }
     }
-    public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
     public enum ParticleSystemScalingMode { Hierarchy, Local, Shape }
 }
 

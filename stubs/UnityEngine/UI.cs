@@ -7,7 +7,6 @@ namespace UnityEngine.Events
 {
     public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
-    public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
     public abstract class UnityEventBase
     {
         /// <summary>The listeners saved with an asset: an object and the name of its method, called on Invoke.</summary>
@@ -65,7 +64,6 @@ namespace UnityEngine.UI
     public class Graphic : UIBehaviour
     {
         public Color color { get; set; } = Color.white;
-        public Material material { get; set; }
     }
     public class MaskableGraphic : Graphic { }
     public class Image : MaskableGraphic
@@ -80,7 +78,6 @@ namespace UnityEngine.UI
         public Graphic targetGraphic { get; set; }
     }
     public class Button : Selectable { }
-    public class Slider : Selectable { }
     public class LayoutGroup : UIBehaviour { }
     public class GridLayoutGroup : LayoutGroup { }
 }
