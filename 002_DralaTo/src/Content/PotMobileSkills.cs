@@ -128,8 +128,8 @@ namespace DralaTo.Content
         public class PotMobileJump : BaseState
         {
             /// <summary>
-            /// About two seconds in the air, covering some 20 units: the range at which the AI
-            /// jumps.
+            /// About two seconds in the air, time enough to steer onto a target within the 20
+            /// units at which the AI jumps.
             /// </summary>
             public static float upwardVelocity = 10f;
             public static float forwardVelocity = 10f;
