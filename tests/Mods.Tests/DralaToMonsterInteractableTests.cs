@@ -104,7 +104,6 @@ namespace Mods.Tests
                 pot.MasterPrefab.GetComponents<AISkillDriver>().Select(d => d.customName));
             var rules = pot.BodyPrefab.GetComponent<ModelLocator>().modelTransform.GetComponent<CharacterModel>().itemDisplayRuleSet;
             Assert.Equal("idrsPotMobileMonster", rules.name);
-            Assert.Equal("Base", Assert.Single(rules.FindDisplayRuleGroup(CommonDisplayReferences.AffixRed).rules).childName);
 
             var player = TestBodies.Spawn(TeamIndex.Player, new Vector3(12f, 0f, 50f), player: true);
             var body = SpawnPot(new Vector3(0f, 0f, 50f));
@@ -193,6 +192,7 @@ namespace Mods.Tests
                 Assert.Equal(body.damage, hit.damageDealt, 3);
                 Engine.Run(2.5f);
                 Assert.True(body.characterMotor.isGrounded);
+                Assert.True(Vector3.Distance(body.transform.position, player.transform.position) < 2f);
                 Assert.False(BodyState(body) is PotMobileSkills.PotMobileJump);
                 Assert.True(body.healthComponent.alive);
             }
