@@ -17,7 +17,6 @@ namespace MonoMod.Cil
         public static bool MatchCallvirt(this Instruction instr, Type type, string name) => instr.OpCode.Code == Code.Callvirt && IsMethod(instr.Operand, type, name);
 
         public static bool MatchLdsfld(this Instruction instr, FieldInfo field) => instr.OpCode.Code == Code.Ldsfld && IsField(instr.Operand, field.DeclaringType, field.Name);
-        public static bool MatchLdfld<T>(this Instruction instr, string name) => instr.OpCode.Code == Code.Ldfld && IsField(instr.Operand, typeof(T), name);
 
         public static bool MatchLdarg(this Instruction instr, int index) => instr.MatchLdarg(out int i) && i == index;
         public static bool MatchLdarg(this Instruction instr, out int index) => Slot(instr, Code.Ldarg_0, Code.Ldarg_S, Code.Ldarg, out index);

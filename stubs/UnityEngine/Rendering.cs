@@ -45,7 +45,6 @@ namespace UnityEngine
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public void SetFloat(int id, float v) => values[Shader.IdToName(id)] = v;
         public void SetTexture(int id, Texture v) => values[Shader.IdToName(id)] = v;
-        public Texture GetTexture(int id) => values.TryGetValue(Shader.IdToName(id), out var v) ? v as Texture : null;
         internal void CopyTo(MaterialPropertyBlock other) { other.values.Clear(); foreach (var p in values) other.values[p.Key] = p.Value; }
     }
 
