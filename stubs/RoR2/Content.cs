@@ -196,7 +196,6 @@ namespace RoR2
         public static int itemCount => itemDefs.Length;
         public static ItemDef GetItemDef(ItemIndex index) => index >= 0 && (int)index < itemDefs.Length ? itemDefs[(int)index] : null;
         public static ItemIndex FindItemIndex(string name) => itemDefs.FirstOrDefault(d => d.name == name)?.itemIndex ?? ItemIndex.None;
-        public static IEnumerable<ItemIndex> allItems => itemDefs.Select(d => d.itemIndex);
         public static Dictionary<ItemRelationshipType, ItemDef.Pair[]> itemRelationships = new Dictionary<ItemRelationshipType, ItemDef.Pair[]>();
         internal static void Set(IEnumerable<ItemDef> defs)
         {

@@ -35,7 +35,6 @@ namespace RoR2.Orbs
 
         public float time;
         readonly List<Orb> travelingOrbs = new List<Orb>();
-        public int travelingOrbCount => travelingOrbs.Count;
 
         public void OnEnable() { if (!current) current = this; }
         public void OnDisable() { if (current == this) current = null; }
@@ -58,13 +57,6 @@ namespace RoR2.Orbs
                 try { orb.OnArrival(); }
                 catch (System.Exception e) { Debug.LogException(e); }
             }
-        }
-
-        /// <summary>Lands the orb now.</summary>
-        public void ForceImmediateArrival(Orb orb)
-        {
-            travelingOrbs.Remove(orb);
-            orb.OnArrival();
         }
     }
 }

@@ -34,8 +34,6 @@ namespace RoR2
     public static class PickupCatalog
     {
         public static PickupDef[] entries = new PickupDef[0];
-        public static int pickupCount => entries.Length;
-        public static IEnumerable<PickupIndex> allPickupIndices => entries.Select(e => e.pickupIndex);
         static readonly Dictionary<string, PickupIndex> byName = new Dictionary<string, PickupIndex>();
         /// <summary>Lets mods add their own pickups to the list before it is numbered.</summary>
         public static event Action<List<PickupDef>> modifyPickups;
@@ -144,7 +142,6 @@ namespace RoR2
             public PickupIndex pickupIndex;
         }
         public PickupIndex pickupIndex = PickupIndex.none;
-        public PickupDisplay pickupDisplay;
         public float grabRadius = 1.5f;
         public bool consumed;
         public static event Action<CharacterMaster, PickupIndex> onPickupMessageSent;
