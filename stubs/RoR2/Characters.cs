@@ -319,7 +319,6 @@ namespace RoR2
         public Vector3 origin;
         public Quaternion rotation = Quaternion.identity;
         public float scale = 1f;
-        public Color32 color = Color.white;
         public GameObject rootObject;
         public float genericFloat;
         public EffectData Clone() => (EffectData)MemberwiseClone();

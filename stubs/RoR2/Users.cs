@@ -156,8 +156,6 @@ namespace RoR2
     public static partial class DLC1Content
     {
         public static class GameEndings { public static GameEndingDef VoidEnding = AssetCatalog.Find<GameEndingDef>("GameEndings/VoidEnding"); }
-        public static partial class Items { }
-        public static partial class Buffs { }
     }
 }
 

@@ -38,12 +38,6 @@ namespace UnityEngine
         public Transform transform => collider ? collider.transform : null;
     }
 
-    public class Collision
-    {
-        public GameObject gameObject { get; set; }
-        public Transform transform => gameObject ? gameObject.transform : null;
-    }
-
     public static class Physics
     {
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
