@@ -284,11 +284,7 @@ namespace RoR2
         public string helpText = "";
     }
 
-    public struct ConCommandArgs
-    {
-        public List<string> userArgs;
-        public int Count => userArgs?.Count ?? 0;
-    }
+    public struct ConCommandArgs { }
 
     /// <summary>The game's console: commands come from [ConCommand] methods of the assemblies handed to it.</summary>
     public class Console : MonoBehaviour

@@ -1,5 +1,5 @@
 // Stand-in for the Unity player loop: the host and the tests call Engine.Step to run frames
-// (Start, FixedUpdate, Update, LateUpdate, coroutines, Invoke and deferred Destroy) and Time follows.
+// (Start, FixedUpdate, Update, LateUpdate, coroutines and deferred Destroy) and Time follows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -82,14 +82,6 @@ namespace UnityEngine
                 if (!mb || !mb.isActiveAndEnabled) continue;
                 foreach (var routine in mb.coroutines.ToArray())
                     if (!Advance(routine)) mb.coroutines.Remove(routine);
-                for (int i = 0; i < mb.invokes.Count; i++)
-                {
-                    var inv = mb.invokes[i];
-                    if (inv.at > Time.time) continue;
-                    if (inv.repeat > 0) mb.invokes[i] = (inv.method, inv.at + inv.repeat, inv.repeat);
-                    else mb.invokes.RemoveAt(i--);
-                    CallMessage(mb, inv.method);
-                }
             }
             foreach (var d in pendingDestroys.Where(d => d.at <= Time.time).ToArray())
             {

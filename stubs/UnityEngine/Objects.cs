@@ -295,14 +295,12 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal readonly List<IEnumerator> coroutines = new List<IEnumerator>();
-        internal readonly List<(string method, float at, float repeat)> invokes = new List<(string, float, float)>();
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (Engine.Advance(routine)) coroutines.Add(routine);
             return new Coroutine(routine);
         }
-        public void Invoke(string methodName, float time) => invokes.Add((methodName, Time.time + time, -1f));
     }
 
     public sealed class Coroutine : YieldInstruction

@@ -115,7 +115,6 @@ namespace UnityEngine
     {
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         public void SetBool(string n, bool v) => bools[n] = v;
-        public void Update(float dt) { }
     }
 
     public class ParticleSystem : Component
