@@ -129,7 +129,7 @@ namespace Mods.Tests
             {
                 attacker.inventory.GiveItem(SunSword.instance.ItemDef);
                 GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = attacker.gameObject, damage = 1, procCoefficient = 0 }, victim.gameObject);
-                Assert.Empty(Object.FindObjectsOfType<EffectComponent>().Where(e => e.name == "SunSwordEffect(Clone)"));
+                Assert.DoesNotContain(Object.FindObjectsOfType<EffectComponent>(), e => e.name == "SunSwordEffect(Clone)");
                 GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = attacker.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
                 var effect = Object.FindObjectsOfType<EffectComponent>().Single(e => e.name == "SunSwordEffect(Clone)" && e.transform.position == attacker.corePosition);
                 Assert.Same(victim.mainHurtBox, effect.effectData.hurtBoxReference);
