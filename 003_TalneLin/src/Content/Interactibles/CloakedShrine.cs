@@ -46,22 +46,14 @@ namespace TalneLin.Content.Interactibles
             On.RoR2.GenericPickupController.AttemptGrant += GenericPickupController_AttemptGrant;
         }
 
-        /// <summary>The hidden pickup stays hidden until taken: then it is one of the run's tier-1 items.</summary>
+        /// <summary>The hidden pickup stays hidden until taken: then it becomes one of the run's tier-1 items, granted as any other.</summary>
         private void GenericPickupController_AttemptGrant(On.RoR2.GenericPickupController.orig_AttemptGrant orig, GenericPickupController self, CharacterBody body)
         {
-            if (self.pickupIndex != hiddenPickup.pickupIndex || self.consumed || !NetworkServer.active || !body || !body.inventory)
+            if (self.pickupIndex == hiddenPickup.pickupIndex && !self.consumed && NetworkServer.active && body && body.inventory)
             {
-                orig(self, body);
-                return;
+                self.pickupIndex = Run.instance.treasureRng.NextElementUniform(Run.instance.availableTier1DropList);
             }
-            PickupIndex pickupIndex = Run.instance.treasureRng.NextElementUniform(Run.instance.availableTier1DropList);
-            body.inventory.GiveItem(PickupCatalog.GetPickupDef(pickupIndex).itemIndex);
-            self.consumed = true;
-            if (body.master)
-            {
-                GenericPickupController.SendPickupMessage(body.master, pickupIndex);
-            }
-            Object.Destroy(self.gameObject);
+            orig(self, body);
         }
 
         public void ModifyPickups(List<PickupDef> pickupDefs)
