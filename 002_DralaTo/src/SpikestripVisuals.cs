@@ -124,13 +124,14 @@ namespace DralaTo
             }
         }
         /// <summary>
-        /// Walks the registry and the body's reference components in step. This relies on the
-        /// components being returned in the same index order as the registry.
+        /// Walks the registry and the body's reference components in step. The components are
+        /// sorted by index first, so they follow the registry's order.
         /// </summary>
         private static void CharacterBody_UpdateAllTemporaryVisualEffects(On.RoR2.CharacterBody.orig_UpdateAllTemporaryVisualEffects orig, RoR2.CharacterBody self)
         {
             orig(self);
             ActiveTempVFXReference[] activeTempVFXReferences = self.GetComponents<ActiveTempVFXReference>();
+            Array.Sort(activeTempVFXReferences, (a, b) => ((int)a.index).CompareTo((int)b.index));
             int num = 0;
             for (int i = 0; i < temporaryVFXCollection.Count; i++)
             {
@@ -156,7 +157,10 @@ namespace DralaTo
                     {
                         // Exit lets the effect play out on its own; only the tracking component is
                         // destroyed.
-                        tempVFXReference.tempEffectInstance.visualState = TemporaryVisualEffect.VisualState.Exit;
+                        if (tempVFXReference.tempEffectInstance)
+                        {
+                            tempVFXReference.tempEffectInstance.visualState = TemporaryVisualEffect.VisualState.Exit;
+                        }
                         Destroy(tempVFXReference);
                     }
                 }

@@ -680,6 +680,12 @@ namespace Mods.Tests
                 Assert.Equal(TemporaryVisualEffect.VisualState.Exit, effect.visualState);
                 Assert.Null(body.GetComponent<SpikestripVisuals.ActiveTempVFXReference>());
                 Object.Destroy(effect.gameObject);
+
+                // Effects that start out of registration order are tracked once each, however often the buffs change.
+                body.AddBuff(TalneLin.Content.Skills.DeepRot.scriptableObject.buffs[1]);
+                body.AddBuff(HuntressVoidPortal.voidPortalBuff);
+                body.AddBuff(HuntressVoidPortal.voidPortalBuff);
+                Assert.Equal(2, body.GetComponents<SpikestripVisuals.ActiveTempVFXReference>().Length);
             }
             finally
             {
