@@ -98,7 +98,7 @@ namespace TalneLin.Content.Monsters.States
                 base.characterMotor.velocity = Vector3.zero;
             }
 
-            if(stopwatch >= duration)
+            if(stopwatch >= duration && isAuthority)
             {
                 SetPosition(blinkDestination);
 
