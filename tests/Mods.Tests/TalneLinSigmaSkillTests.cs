@@ -599,9 +599,9 @@ namespace Mods.Tests
                 Engine.Run(1.1f);
                 Assert.Equal(3 * floor, Lost(victim) - before, 1);
 
-                // While it rots, hits only add stacks.
+                // While it rots, hits only refresh the stacks.
                 Bite(croco, victim);
-                Assert.Equal(6, victim.GetBuffCount(so.buffs[1]));
+                Assert.Equal(5, victim.GetBuffCount(so.buffs[1]));
                 Assert.Single(DotController.FindDotController(victim.gameObject).dotStackList);
             }
             finally { TestBodies.Remove(croco, victim); }

@@ -160,7 +160,7 @@ namespace TalneLin.Content.Skills
                     }
                     else
                     {
-                        body.AddTimedBuff(scriptableObject.buffs[1], 12);
+                        body.AddTimedBuff(scriptableObject.buffs[1], 12, body.GetBuffCount(scriptableObject.buffs[1]));
                         body.RecalculateStats();
                     }
                 }
