@@ -14,6 +14,7 @@ using RoR2.Projectile;
 using RoR2.Skills;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
+using UnityEngine.Networking;
 
 namespace TalneLin.Content.Skills.States
 {
@@ -78,8 +79,8 @@ namespace TalneLin.Content.Skills.States
             EffectManager.SimpleMuzzleFlash(MageChokeArea.muzzleFlashEffect, base.gameObject, "MuzzleRight", false);
             PlayAnimation("Gesture, Additive", "FireWall");
 
-            // Only the authority fires and adds the buff, so the projectile is not spawned twice
-            // on networked clients.
+            // Only the authority fires, so the projectile is not spawned twice
+            // on networked clients. The buff is added by the server.
             if (isAuthority)
             {
                 FireProjectileInfo projectile = new FireProjectileInfo
@@ -93,6 +94,9 @@ namespace TalneLin.Content.Skills.States
                     damageColorIndex = DamageColorIndex.Void
                 };
                 ProjectileManager.instance.FireProjectile(projectile);
+            }
+            if (NetworkServer.active)
+            {
                 characterBody.AddBuff(MageChokeArea.scriptableObject.buffs[0]);
             }
         }
