@@ -145,6 +145,12 @@ namespace Mods.Tests
                 Engine.Run(1.6f);
                 // The whole burn: the attacker's damage x 15 (sunSwordDamageMult), times the multiplier 15.
                 Assert.Equal(attacker.damage * 15f * 15f, victim.healthComponent.fullHealth - victim.healthComponent.health, 1);
+
+                // A sword whose target is gone on arrival burns nothing and raises no error.
+                GlobalEventManager.instance.OnHitEnemy(new DamageInfo { attacker = attacker.gameObject, damage = 1, procCoefficient = 1 }, victim.gameObject);
+                TestBodies.Remove(victim);
+                Engine.Run(1.1f);
+                Assert.DoesNotContain(TheGame.Started.Log, l => l.Contains(nameof(TalneLin.Misc.SunSwordOrb)));
             }
             finally { TestBodies.Remove(attacker, victim); }
         }

@@ -33,6 +33,10 @@ namespace TalneLin.Misc
         public override void OnArrival()
         {
             base.OnArrival();
+            if (!target || !target.healthComponent || !target.healthComponent.body)
+            {
+                return;
+            }
             InflictDotInfo inflictDotInfo = new InflictDotInfo
             {
                 victimObject = target.healthComponent.body.gameObject,
