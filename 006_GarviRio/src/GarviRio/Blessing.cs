@@ -84,14 +84,14 @@ namespace GarviRio
 
             args.attackSpeedMultAdd += 0.05f * count;
             args.moveSpeedMultAdd += 0.05f * count;
-            // Armor and crit are flat additions worth 5% of the body's current value per stack.
+            // Armor and crit are flat additions worth 5% of the body's level-scaled base value per stack.
             // Example: 40 armor and 2 stacks give +4 armor. A body with 0 armor or 0 crit gains
             // nothing.
-            args.armorAdd += sender.armor * 0.05f * count;
+            args.armorAdd += (sender.baseArmor + sender.levelArmor * (sender.level - 1f)) * 0.05f * count;
 
             args.damageMultAdd += 0.05f * count;
             args.regenMultAdd += 0.05f * count;
-            args.critAdd += sender.crit * 0.05f * count;
+            args.critAdd += (sender.baseCrit + sender.levelCrit * (sender.level - 1f)) * 0.05f * count;
         }
 
         #endregion
