@@ -103,7 +103,8 @@ namespace GarviRio
                     searchOrigin = victim2.corePosition,
                 };
 
-                List<HurtBox> results = (List<HurtBox>)bullseyeSearch.GetResults();
+                bullseyeSearch.RefreshCandidates();
+                List<HurtBox> results = new List<HurtBox>(bullseyeSearch.GetResults());
                 if (results.Count > 0)
                 {
                     // Random.Range with ints excludes the upper bound, so the last result is never
@@ -122,7 +123,7 @@ namespace GarviRio
                 }
             }
 
-            // Any hit on a chained victim forwards damage to every listed buddy. For example, a
+            // Any hit on a chained victim forwards damage to every listed buddy other than the victim itself. For example, a
             // 100-damage hit deals 50 to each buddy and also applies the original hit's force to
             // each.
             if (victim2.HasBuff(lanternIsWoolie))
@@ -135,6 +136,10 @@ namespace GarviRio
 
                 foreach (CharacterBody buddy in BlueStar.Buddies)
                 {
+                    if (buddy == victim2)
+                    {
+                        continue;
+                    }
                     buddy.healthComponent.TakeDamage(info2);
                     buddy.healthComponent.TakeDamageForce(damageInfo, false, true);
                 }
