@@ -156,9 +156,10 @@ Should I follow?
             if (stacks <= 0) return;
             //so shield is .4, .36, .324
             float shield = 0.4f * Mathf.Pow(0.9f, stacks - 1);
-            // With one stack and 110 max health, 44 is added as shield and 44 removed from health.
-            args.baseShieldAdd += sender.maxHealth * shield;
-            args.baseHealthAdd -= sender.maxHealth * shield;
+            // With one stack and 110 base max health, 44 is added as shield and 44 removed from health.
+            float baseHealth = sender.baseMaxHealth + sender.levelMaxHealth * (sender.level - 1f);
+            args.baseShieldAdd += baseHealth * shield;
+            args.baseHealthAdd -= baseHealth * shield;
         }
 
         private void HealthBar_UpdateHealthbar(On.RoR2.UI.HealthBar.orig_UpdateHealthbar orig, HealthBar self, float deltaTime)
