@@ -207,6 +207,8 @@ namespace GarviRio
             {
                 new ItemDisplayRule
                 {
+                    ruleType = ItemDisplayRuleType.ParentedPrefab,
+                    followerPrefab = ItemDisplayModel,
                     childName = "HeadCenter",
                     localPos = new Vector3(-0.0911f, 0.00289f, 0.2191f),
                     localAngles = new Vector3(353.7177f, 90.51432f, 104.3286f),
