@@ -313,10 +313,10 @@ namespace DralaTo
                     return;
                 }
                 GameObject networkObject = Util.FindNetworkObject(GameObjectID);
-                if ((bool)networkObject)
+                if (networkObject)
                 {
                     CharacterBody characterBody = networkObject.GetComponent<CharacterBody>();
-                    if ((bool)characterBody)
+                    if (characterBody)
                     {
                         // Index is a position in buffBehaviours, so client and server must
                         // register pairs in the same order.
@@ -366,7 +366,7 @@ namespace DralaTo
                 if (!buffBehaviours[i].serverOnly)
                 {
                     UnityEngine.Networking.NetworkIdentity componentInParent2 = self.GetComponent<UnityEngine.Networking.NetworkIdentity>();
-                    if ((bool)componentInParent2)
+                    if (componentInParent2)
                     {
                         new SyncUpdateBuffBehaviour(index: i, count: count, gameObjectID: componentInParent2.netId).Send(R2API.Networking.NetworkDestination.Clients);
                     }

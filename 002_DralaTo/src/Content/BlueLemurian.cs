@@ -241,7 +241,7 @@ namespace DralaTo.Content
             GameObject attacker = damageReport.attacker;
             // Only kills credited to an ally body (tagged by BlueLemurianController) drop a coin,
             // one per kill, launched upward from the victim.
-            if ((bool)attacker && (bool)attacker.GetComponent<BlueLemurianController>())
+            if (attacker && attacker.GetComponent<BlueLemurianController>())
             {
                 PickupDropletController.CreatePickupDroplet(PickupCatalog.FindPickupIndex("LunarCoin.Coin0"), damageReport.victim.transform.position, Vector3.up * 10);
             }
@@ -575,7 +575,7 @@ namespace DralaTo.Content
                 }
 
                 CharacterMaster blueLemurian = gameObject.GetComponent<CharacterMaster>();
-                if ((bool)blueLemurian)
+                if (blueLemurian)
                 {
                     // BoostDamage and BoostHp each give +10% per item, hence the factor of 10. The
                     // cast happens before the multiply, so fractional totals drop to the whole
@@ -588,7 +588,7 @@ namespace DralaTo.Content
                     // Only the most recently spawned ally is remembered; OnDestroy acts on that
                     // one.
                     deployableInstance = blueLemurian.GetComponent<Deployable>();
-                    if ((bool)deployableInstance)
+                    if (deployableInstance)
                     {
                         // A fresh UnityEvent holds exactly one listener. Undeploying, whether from
                         // the slot limit or from OnDestroy below, then TrueKills this ally's
@@ -606,7 +606,7 @@ namespace DralaTo.Content
             /// </summary>
             public void OnDestroy()
             {
-                if ((bool)deployableInstance)
+                if (deployableInstance)
                 {
                     deployableInstance.onUndeploy.Invoke();
                 }

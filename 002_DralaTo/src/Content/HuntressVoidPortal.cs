@@ -251,7 +251,7 @@ namespace DralaTo.Content
                         // (1 + 0.1 × fixedAge) × 0.25 of full combined health. At fixedAge 0 that
                         // is 0.5% per tick (2% per second); at 10 s it doubles to 1% per tick (4%
                         // per second).
-                        float damage = healthFractionPerSecond * (1f + (float)fixedAge * healthFractionRampCoefficientPerSecond) * tickPeriodSeconds * healthComponent.fullCombinedHealth;
+                        float damage = healthFractionPerSecond * (1f + fixedAge * healthFractionRampCoefficientPerSecond) * tickPeriodSeconds * healthComponent.fullCombinedHealth;
                         if (damage > 0f)
                         {
                             healthComponent.TakeDamage(new DamageInfo

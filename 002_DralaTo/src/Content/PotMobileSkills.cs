@@ -63,7 +63,7 @@ namespace DralaTo.Content
             for (int i = 0; i < skillDefs.Length; i++)
             {
                 SkillFamily skillFamily = ScriptableObject.CreateInstance<SkillFamily>();
-                (skillFamily as ScriptableObject).name = skillDefs[i].skillName + "_FAMILY";
+                skillFamily.name = skillDefs[i].skillName + "_FAMILY";
                 skillFamily.variants = new SkillFamily.Variant[]
                 {
                     new SkillFamily.Variant

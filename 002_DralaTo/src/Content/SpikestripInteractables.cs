@@ -152,7 +152,7 @@ namespace DralaTo.Content
                 // Stage.instance must exist, so this is only valid while a stage is running.
                 get
                 {
-                    return (float)baseMonsterCredit * Stage.instance.entryDifficultyCoefficient;
+                    return baseMonsterCredit * Stage.instance.entryDifficultyCoefficient;
                 }
             }
 
@@ -176,7 +176,7 @@ namespace DralaTo.Content
                 // another bomb and another credit grant.
                 purchaseInteraction.SetAvailable(false);
                 EntityStateMachine stateMachine = GetComponent<EntityStateMachine>();
-                if ((bool)stateMachine)
+                if (stateMachine)
                     stateMachine.SetNextState(new SingularityBombState());
 
                 // GetComponent depends on the CombatDirector carried over from the cloned combat
@@ -228,7 +228,7 @@ namespace DralaTo.Content
 
             private void FireVoidBombServer()
             {
-                if ((bool)modelTransform)
+                if (modelTransform)
                 {
                     // The entityPrecise layer returns hurtbox colliders, and several of them can
                     // belong to one body.
@@ -240,7 +240,7 @@ namespace DralaTo.Content
                         CharacterBody characterBody = Util.HurtBoxColliderToBody(colliders[i]);
                         // De-duplication makes each body appear once even when many of its
                         // hurtboxes overlap. bodyCount tracks the filled prefix of the array.
-                        if ((bool)characterBody && System.Array.IndexOf(bodies, characterBody, 0, bodyCount) == -1)
+                        if (characterBody && System.Array.IndexOf(bodies, characterBody, 0, bodyCount) == -1)
                         {
                             bodies[bodyCount++] = characterBody;
                         }
@@ -251,7 +251,7 @@ namespace DralaTo.Content
                     // null check skips them.
                     foreach (CharacterBody target in targets)
                     {
-                        if ((bool)target && (bool)target.healthComponent)
+                        if (target && target.healthComponent)
                         {
                             // VoidDeath kills outright regardless of team, so players and monsters
                             // inside the 15-unit radius all die, and the corpse is credited as the
