@@ -15,7 +15,7 @@ namespace DralaTo
         {
             // The game asks providers for content later. This only subscribes, so the provider is
             // not registered twice as long as Initialize runs once.
-            ContentManager.collectContentPackProviders += new ContentManager.CollectContentPackProvidersDelegate(ContentManager_collectContentPackProviders);
+            ContentManager.collectContentPackProviders += ContentManager_collectContentPackProviders;
         }
 
         private void ContentManager_collectContentPackProviders(ContentManager.AddContentPackProviderDelegate addContentPackProvider)
