@@ -133,9 +133,7 @@ namespace DralaTo
         /// </summary>
         public void AddItemBehavior(CharacterBody characterBody)
         {
-            var body = characterBody;
-
-            int stack = body.inventory.GetItemCount(ItemDef);
+            int stack = characterBody.inventory.GetItemCount(ItemDef);
             // GetComponent with a Type returns the first component of that type, so at most one
             // behaviour per item type is assumed on a body.
             CharacterBody.ItemBehavior behavior = (CharacterBody.ItemBehavior)characterBody.gameObject.GetComponent(ItemBehaviour);

@@ -64,7 +64,7 @@ namespace DralaTo.Content
             // component is what BlueLemurianBehaviourServer later adds to the owner's deployable
             // slot.
             blueLemurianMasterObject = PrefabAPI.InstantiateClone(LegacyResourcesAPI.Load<GameObject>("prefabs/charactermasters/LemurianMaster"), "BlueLemurianMaster", true);
-            Deployable deployable = blueLemurianMasterObject.AddComponent<Deployable>();
+            blueLemurianMasterObject.AddComponent<Deployable>();
 
             blueLemurianBodyObject = PrefabAPI.InstantiateClone(LegacyResourcesAPI.Load<GameObject>("prefabs/characterbodies/LemurianBody"), "BlueLemurianBody", true);
             // BlueLemurianController carries no logic; it only tags the body. The death handler

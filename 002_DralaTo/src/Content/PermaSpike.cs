@@ -160,7 +160,7 @@ namespace DralaTo.Content
             psdz.overlapProcCoefficient = 1f;
             psdz.resetFrequency = 10f;
 
-            InstantiatePermaSpikeVisual ipsv = projectilePrefab.AddComponent<InstantiatePermaSpikeVisual>();
+            projectilePrefab.AddComponent<InstantiatePermaSpikeVisual>();
 
             // add to projectile content manually i guess because the registration thing is double personhours of writing to clarify what is already clear
             projectilePrefabContent.Add(projectilePrefab);

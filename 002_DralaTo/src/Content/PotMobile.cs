@@ -274,8 +274,7 @@ namespace DralaTo.Content
                         // shrinks to zero as it expires. With radius 2 at half its life, the width
                         // is 1.
                         float alpha = Mathf.Clamp01(Mathf.InverseLerp(pointsList[i].localStartTime, pointsList[i].localEndTime, localTime));
-                        Vector3 a = new Vector3(radius * (1 - alpha), radius * (1 - alpha), normalized.magnitude);
-                        segmentTransform.localScale = a;
+                        segmentTransform.localScale = new Vector3(radius * (1 - alpha), radius * (1 - alpha), normalized.magnitude);
                         origin = pointsList[i].position;
                     }
                 }
@@ -535,7 +534,7 @@ namespace DralaTo.Content
             // sounds and stats are replaced below.
             BodyPrefab = PrefabAPI.InstantiateClone(LegacyResourcesAPI.Load<GameObject>("prefabs/characterbodies/LemurianBody"), "PotMobileMonsterBody", true);
             BodyPrefab.transform.Find("CameraPivot").localPosition = Vector3.zero;
-            var icrsdt = BodyPrefab.AddComponent<InstantiatePotMobileDamageTrail>();
+            BodyPrefab.AddComponent<InstantiatePotMobileDamageTrail>();
             var mainHurtbox = manualHurtboxTransform.GetComponent<HurtBox>();
             // The moved hurtbox has to point at the new body's HealthComponent, or hits on it do
             // nothing.

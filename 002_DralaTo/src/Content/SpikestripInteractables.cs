@@ -126,7 +126,7 @@ namespace DralaTo.Content
 
             LanguageAPI.Add(purchaseInteraction.displayNameToken, InteractableName);
             LanguageAPI.Add(purchaseInteraction.contextToken, "Examine Void Reaver Corpse");
-            VoidSingularityBehaviour voidSingularityBehaviorThing = InteractablePrefab.AddComponent<VoidSingularityBehaviour>();
+            InteractablePrefab.AddComponent<VoidSingularityBehaviour>();
         }
 
         /// <summary>
@@ -246,10 +246,9 @@ namespace DralaTo.Content
                         }
                     }
 
-                    CharacterBody[] targets = bodies;
                     // The array is sized to the collider count, so trailing slots stay null. The
                     // null check skips them.
-                    foreach (CharacterBody target in targets)
+                    foreach (CharacterBody target in bodies)
                     {
                         if (target && target.healthComponent)
                         {
