@@ -77,10 +77,10 @@ namespace DralaTo
             // stock death reward component is removed so it does not run a second time.
             UnityEngine.Object.DestroyImmediate(SpikestripContentRunBehaviourPrefab.GetComponent<GlobalDeathRewards>());
 
-            ExpansionRequirementComponent component = SpikestripContentRunBehaviourPrefab.GetComponent<ExpansionRequirementComponent>();
+            ExpansionRequirementComponent expansionRequirement = SpikestripContentRunBehaviourPrefab.GetComponent<ExpansionRequirementComponent>();
             // Ties the run behaviour, and so every helper component on it, to runs where this
             // expansion is enabled.
-            component.requiredExpansion = SpikestripContentExpansionDef;
+            expansionRequirement.requiredExpansion = SpikestripContentExpansionDef;
 
             // Add behaviour components
             SpikestripContentRunBehaviourPrefab.AddComponent<SpikestripVisuals>();
@@ -365,10 +365,10 @@ namespace DralaTo
                 UpdateBuffBehaviour(self, buffBehaviours[i], count);
                 if (!buffBehaviours[i].serverOnly)
                 {
-                    UnityEngine.Networking.NetworkIdentity componentInParent2 = self.GetComponent<UnityEngine.Networking.NetworkIdentity>();
-                    if (componentInParent2)
+                    UnityEngine.Networking.NetworkIdentity networkIdentity = self.GetComponent<UnityEngine.Networking.NetworkIdentity>();
+                    if (networkIdentity)
                     {
-                        new SyncUpdateBuffBehaviour(index: i, count: count, gameObjectID: componentInParent2.netId).Send(R2API.Networking.NetworkDestination.Clients);
+                        new SyncUpdateBuffBehaviour(index: i, count: count, gameObjectID: networkIdentity.netId).Send(R2API.Networking.NetworkDestination.Clients);
                     }
                 }
             }

@@ -119,7 +119,7 @@ namespace DralaTo
                 SkillFamily skillFamily = SkillFamilies[i];
                 // The viewable node takes its name from skillName, so it must come after skillName
                 // is set above.
-                SkillFamily.Variant skillDef = new SkillFamily.Variant()
+                SkillFamily.Variant variant = new SkillFamily.Variant()
                 {
                     skillDef = SkillDef,
                     unlockableDef = UnlockableDef,
@@ -127,7 +127,7 @@ namespace DralaTo
                 };
                 // The skill is appended after the existing variants, so variant indices and the
                 // family's defaultVariantIndex stay where they were.
-                HG.ArrayUtils.ArrayAppend(ref skillFamily.variants, ref skillDef);
+                HG.ArrayUtils.ArrayAppend(ref skillFamily.variants, ref variant);
             }
 
             for (Int32 i = 0; i < EntityStateTypes.Length; i++)
@@ -256,10 +256,10 @@ namespace DralaTo
 
             // The position i of each GenericSkill is used as the slot index. A body with two slots
             // sharing one family records one entry per slot.
-            GenericSkill[] componentsInChildren = OwnerBodyPrefab.GetComponents<GenericSkill>();
-            for (Int32 i = 0; i < componentsInChildren.Length; i++)
+            GenericSkill[] genericSkills = OwnerBodyPrefab.GetComponents<GenericSkill>();
+            for (Int32 i = 0; i < genericSkills.Length; i++)
             {
-                GenericSkill genericSkill = componentsInChildren[i];
+                GenericSkill genericSkill = genericSkills[i];
 
                 for (Int32 j = 0; j < SkillFamilies.Length; j++)
                 {

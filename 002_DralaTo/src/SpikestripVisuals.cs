@@ -132,16 +132,16 @@ namespace DralaTo
             orig(self);
             ActiveTempVFXReference[] activeTempVFXReferences = self.GetComponents<ActiveTempVFXReference>();
             Array.Sort(activeTempVFXReferences, (a, b) => ((int)a.index).CompareTo((int)b.index));
-            int num = 0;
+            int referenceIndex = 0;
             for (int i = 0; i < temporaryVFXCollection.Count; i++)
             {
                 TemporaryVFX item = temporaryVFXCollection[i];
                 bool condition = item.activeCondition(self);
-                ActiveTempVFXReference tempVFXReference = (num < activeTempVFXReferences.Length) ? activeTempVFXReferences[num] : null;
-                // A match means this effect is already live on the body; num only advances on
-                // matches, keeping the two lists aligned.
-                bool flag = tempVFXReference && tempVFXReference.index == item.index;
-                if (!flag)
+                ActiveTempVFXReference tempVFXReference = (referenceIndex < activeTempVFXReferences.Length) ? activeTempVFXReferences[referenceIndex] : null;
+                // A match means this effect is already live on the body; referenceIndex only advances
+                // on matches, keeping the two lists aligned.
+                bool alreadyLive = tempVFXReference && tempVFXReference.index == item.index;
+                if (!alreadyLive)
                 {
                     if (condition)
                     {
@@ -152,7 +152,7 @@ namespace DralaTo
                 }
                 else
                 {
-                    num++;
+                    referenceIndex++;
                     if (!condition)
                     {
                         // Exit lets the effect play out on its own; only the tracking component is
@@ -173,17 +173,17 @@ namespace DralaTo
             {
                 return null;
             }
-            GameObject gameObject = Instantiate(temporaryVFX.tempEffectPrefab, body.corePosition, Quaternion.identity);
+            GameObject effectInstance = Instantiate(temporaryVFX.tempEffectPrefab, body.corePosition, Quaternion.identity);
 
-            TemporaryVisualEffect component = gameObject.GetComponent<TemporaryVisualEffect>();
-            component.parentTransform = body.coreTransform;
-            component.visualState = TemporaryVisualEffect.VisualState.Enter;
-            component.healthComponent = body.healthComponent;
-            component.radius = temporaryVFX.radius(body);
-            LocalCameraEffect component2 = gameObject.GetComponent<LocalCameraEffect>();
-            if (component2)
+            TemporaryVisualEffect temporaryVisualEffect = effectInstance.GetComponent<TemporaryVisualEffect>();
+            temporaryVisualEffect.parentTransform = body.coreTransform;
+            temporaryVisualEffect.visualState = TemporaryVisualEffect.VisualState.Enter;
+            temporaryVisualEffect.healthComponent = body.healthComponent;
+            temporaryVisualEffect.radius = temporaryVFX.radius(body);
+            LocalCameraEffect localCameraEffect = effectInstance.GetComponent<LocalCameraEffect>();
+            if (localCameraEffect)
             {
-                component2.targetCharacter = body.gameObject;
+                localCameraEffect.targetCharacter = body.gameObject;
             }
             // A named child in the model replaces the core transform as parent; if it is not
             // found, the effect stays on the core.
@@ -193,14 +193,14 @@ namespace DralaTo
                 ChildLocator childLocator = (modelLocator && modelLocator.modelTransform) ? modelLocator.modelTransform.GetComponent<ChildLocator>() : null;
                 if (childLocator)
                 {
-                    Transform transform = childLocator.FindChild(temporaryVFX.childLocatorOverride);
-                    if (transform)
+                    Transform childTransform = childLocator.FindChild(temporaryVFX.childLocatorOverride);
+                    if (childTransform)
                     {
-                        component.parentTransform = transform;
+                        temporaryVisualEffect.parentTransform = childTransform;
                     }
                 }
             }
-            return component;
+            return temporaryVisualEffect;
         }
     }
 }

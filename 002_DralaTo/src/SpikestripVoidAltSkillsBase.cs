@@ -175,16 +175,16 @@ namespace DralaTo
 
             for (int i = 0; i < self.skillStripAllocator.elements.Count; i++)
             {
-                RectTransform transform = self.skillStripAllocator.elements[i];
-                if (transform)
+                RectTransform skillStrip = self.skillStripAllocator.elements[i];
+                if (skillStrip)
                 {
                     // Found by text, since the strip holds no skill reference: a row is tinted
                     // only when both its name and description match this skill's translated text.
-                    HGTextMeshProUGUI textLabel = transform.Find("Inner/SkillDescriptionPanel/SkillName").GetComponent<HGTextMeshProUGUI>();
-                    HGTextMeshProUGUI text = transform.Find("Inner/SkillDescriptionPanel/SkillDescription").GetComponent<HGTextMeshProUGUI>();
-                    if (textLabel.text == Language.GetString(SkillDef.skillNameToken) && text.text == Language.GetString(SkillDef.skillDescriptionToken))
+                    HGTextMeshProUGUI nameLabel = skillStrip.Find("Inner/SkillDescriptionPanel/SkillName").GetComponent<HGTextMeshProUGUI>();
+                    HGTextMeshProUGUI descriptionLabel = skillStrip.Find("Inner/SkillDescriptionPanel/SkillDescription").GetComponent<HGTextMeshProUGUI>();
+                    if (nameLabel.text == Language.GetString(SkillDef.skillNameToken) && descriptionLabel.text == Language.GetString(SkillDef.skillDescriptionToken))
                     {
-                        textLabel.color = voidSkillColor;
+                        nameLabel.color = voidSkillColor;
                     }
                 }
             }

@@ -39,13 +39,13 @@ namespace DralaTo
             Log($"(TRAILER MODE) Spawn interactables set to: {ShouldGenerateInteractables}");
         }
 
-        private void SceneDirector_onPrePopulateSceneServer(RoR2.SceneDirector obj)
+        private void SceneDirector_onPrePopulateSceneServer(RoR2.SceneDirector sceneDirector)
         {
             if (!ShouldGenerateInteractables)
             {
-                Log($"{obj}: placing no interactables! (TRAILER MODE)");
+                Log($"{sceneDirector}: placing no interactables! (TRAILER MODE)");
                 // Zero credit leaves the director nothing to spend on interactables this stage.
-                obj.interactableCredit = 0;
+                sceneDirector.interactableCredit = 0;
             }
         }
 
