@@ -98,13 +98,13 @@ namespace DralaTo.Content
         public override void AssignItemModels()
         {
             ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelPickup.prefab"));
-            Transform plat = ItemPickupModel.transform.Find("SatchelPickupGlass");
+            Transform pickupGlass = ItemPickupModel.transform.Find("SatchelPickupGlass");
             // The glass part uses the shared glass material in place of the bundle's material.
-            plat.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
+            pickupGlass.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
 
             ItemDisplayModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("ArsonistsSatchelDisplay.prefab"));
-            Transform plat2 = ItemDisplayModel.transform.Find("SatchelDisplay2Glass");
-            plat2.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
+            Transform displayGlass = ItemDisplayModel.transform.Find("SatchelDisplay2Glass");
+            displayGlass.GetComponent<MeshRenderer>().material = infusionGlassMaterial;
 
             ItemDisplay display = ItemDisplayModel.AddComponent<ItemDisplay>();
             // Renderer infos are built after the material swap so the display picks up the glass

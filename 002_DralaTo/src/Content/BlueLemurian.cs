@@ -260,23 +260,23 @@ namespace DralaTo.Content
             cometMaterial.color = ColorRGB(101, 104, 137);
             cometMaterial.DisableKeyword("SPLATMAP");
 
-            GameObject coinPS = UnityEngine.Object.Instantiate(LegacyResourcesAPI.Load<GameObject>("prefabs/pickupmodels/PickupLunarCoin").transform.Find("Coin5Mesh/Particle System").gameObject, ItemPickupModel.transform);
-            ParticleSystem coinPSPS = coinPS.GetComponent<ParticleSystem>();
-            ParticleSystem.MainModule coinMM = coinPSPS.main;
+            GameObject coinEmitter = UnityEngine.Object.Instantiate(LegacyResourcesAPI.Load<GameObject>("prefabs/pickupmodels/PickupLunarCoin").transform.Find("Coin5Mesh/Particle System").gameObject, ItemPickupModel.transform);
+            ParticleSystem coinParticleSystem = coinEmitter.GetComponent<ParticleSystem>();
+            ParticleSystem.MainModule coinMain = coinParticleSystem.main;
             // Hierarchy scaling makes the copied particle systems follow the scale set in coin()
             // and the scale of the pickup model they are parented to.
-            coinMM.scalingMode = ParticleSystemScalingMode.Hierarchy;
-            coin(coinPS);
-            GameObject coinPS2 = UnityEngine.Object.Instantiate(LegacyResourcesAPI.Load<GameObject>("prefabs/pickupmodels/PickupLunarCoin").transform.Find("Coin5Mesh/Particle System").gameObject, ItemPickupModel.transform);
-            ParticleSystem coinPSPS2 = coinPS2.GetComponent<ParticleSystem>();
-            ParticleSystem.MainModule coinMM2 = coinPSPS2.main;
-            coinMM2.scalingMode = ParticleSystemScalingMode.Hierarchy;
-            coin(coinPS2);
+            coinMain.scalingMode = ParticleSystemScalingMode.Hierarchy;
+            coin(coinEmitter);
+            GameObject secondCoinEmitter = UnityEngine.Object.Instantiate(LegacyResourcesAPI.Load<GameObject>("prefabs/pickupmodels/PickupLunarCoin").transform.Find("Coin5Mesh/Particle System").gameObject, ItemPickupModel.transform);
+            ParticleSystem secondCoinParticleSystem = secondCoinEmitter.GetComponent<ParticleSystem>();
+            ParticleSystem.MainModule secondCoinMain = secondCoinParticleSystem.main;
+            secondCoinMain.scalingMode = ParticleSystemScalingMode.Hierarchy;
+            coin(secondCoinEmitter);
 
             // The second coin emitter uses the sawmerang ghost's second shared material. It is
             // assigned, not copied, so the ghost's material is shared.
             Material meltMaterial = LegacyResourcesAPI.Load<GameObject>("prefabs/projectileghosts/SawmerangGhost").transform.Find("Mesh/mdlVFXDonut2").gameObject.GetComponent<MeshRenderer>().sharedMaterials[1];
-            coinPS2.GetComponent<ParticleSystemRenderer>().material = meltMaterial;
+            secondCoinEmitter.GetComponent<ParticleSystemRenderer>().material = meltMaterial;
 
             orbRenderer.material = cometMaterial;
 
@@ -568,13 +568,13 @@ namespace DralaTo.Content
 
             private void ModifiySpawnedBlueLemurian(SpawnCard.SpawnResult spawnResult)
             {
-                GameObject gameObject = spawnResult.spawnedInstance;
-                if (!gameObject)
+                GameObject spawnedInstance = spawnResult.spawnedInstance;
+                if (!spawnedInstance)
                 {
                     return;
                 }
 
-                CharacterMaster blueLemurian = gameObject.GetComponent<CharacterMaster>();
+                CharacterMaster blueLemurian = spawnedInstance.GetComponent<CharacterMaster>();
                 if (blueLemurian)
                 {
                     // BoostDamage and BoostHp each give +10% per item, hence the factor of 10. The

@@ -75,8 +75,8 @@ namespace DralaTo.Content
             // spawned.
             effectComponent.soundName = "Play_lunar_golem_attack1_explode";
 
-            var vfxAttribtues = impactEffect.GetComponent<VFXAttributes>();
-            vfxAttribtues.vfxPriority = VFXAttributes.VFXPriority.Medium;
+            var vfxAttributes = impactEffect.GetComponent<VFXAttributes>();
+            vfxAttributes.vfxPriority = VFXAttributes.VFXPriority.Medium;
 
             // The effect has to be registered as an EffectDef before EffectManager can spawn it.
             SpikestripContentBase.effectDefContent.Add(new EffectDef(impactEffect));
@@ -86,13 +86,13 @@ namespace DralaTo.Content
         {
             // Bodies without the item have no behaviour component, so they get no bonus from this
             // hook.
-            var behave = sender.GetComponent<BraceletBehaviourServer>();
-            if (behave)
+            var braceletBehaviour = sender.GetComponent<BraceletBehaviourServer>();
+            if (braceletBehaviour)
             {
                 // Each stored hit adds 10% crit damage per stack. For example, 5 stored hits with
                 // 2 stacks gives 5 * 2 * 0.10 = +1.0 to the crit damage multiplier. The bonus
                 // grows with no cap until a crit resets the count.
-                args.critDamageMultAdd += (((float)behave.StoredHitAmount) * behave.stack) * 0.10f;
+                args.critDamageMultAdd += (((float)braceletBehaviour.StoredHitAmount) * braceletBehaviour.stack) * 0.10f;
             }
         }
 
@@ -101,13 +101,13 @@ namespace DralaTo.Content
             // The pickup model is loaded and shader-converted once. The same object is then used
             // for the held display.
             ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("Bracelet.prefab"), true);
-            var mr = ItemPickupModel.GetComponentInChildren<MeshRenderer>();
+            var meshRenderer = ItemPickupModel.GetComponentInChildren<MeshRenderer>();
 
             // The keyword is set on the renderer's material instance, not on the asset's shared
             // material.
-            mr.material.EnableKeyword("FORCE_SPEC");
+            meshRenderer.material.EnableKeyword("FORCE_SPEC");
 
-            mr.transform.Rotate(Vector3.forward + Vector3.right, 30);
+            meshRenderer.transform.Rotate(Vector3.forward + Vector3.right, 30);
 
             // Pickup and display share one GameObject. The ItemDisplay added below therefore also
             // sits on the pickup model.

@@ -41,22 +41,22 @@ namespace DralaTo.Content
 
                 // There is one stored mask per DoT type per controller, not per stack. All stacks
                 // of one type share the mask used by their ticks.
-                ref var tempProcChainMask = ref storedProcChainMask[(int)dotStack.dotIndex];
-                CompoundOrResetMask(ref tempProcChainMask, dotController, dotStack);
+                ref var dotTypeMask = ref storedProcChainMask[(int)dotStack.dotIndex];
+                CompoundOrResetMask(ref dotTypeMask, dotController, dotStack);
                 if (dotStack.dotIndex == DotController.DotIndex.Bleed)
                 {
-                    tempProcChainMask.AddProc((ProcType)5);
+                    dotTypeMask.AddProc((ProcType)5);
                 }
                 // Marking ticks of this DoT with its own proc type makes TryApplyOrangeDot refuse
                 // them. That check stops the orange DoT from re-applying itself from its own
                 // ticks.
                 if (dotStack.dotIndex == bloodOrangeDotIndex)
                 {
-                    tempProcChainMask.AddProc(bloodOrangeProcType);
+                    dotTypeMask.AddProc(bloodOrangeProcType);
                 }
                 if (dotStack.dotIndex == DotController.DotIndex.Fracture)
                 {
-                    tempProcChainMask.AddProc((ProcType)19);
+                    dotTypeMask.AddProc((ProcType)19);
                 }
             }
 
@@ -70,8 +70,8 @@ namespace DralaTo.Content
             {
                 for (int i = 0; i < dotController.dotStackList.Count; i++)
                 {
-                    DotController.DotStack dotStack2 = dotController.dotStackList[i];
-                    if (dotStack2.dotIndex == dotStack.dotIndex && dotStack2 != dotStack)
+                    DotController.DotStack otherStack = dotController.dotStackList[i];
+                    if (otherStack.dotIndex == dotStack.dotIndex && otherStack != dotStack)
                     {
                         procChainMask.mask |= DotProcs.globalServerTrackedProcChainMask.mask;
                         return;
@@ -179,7 +179,7 @@ namespace DralaTo.Content
         /// </summary>
         private void HealthComponent_TakeDamage(On.RoR2.HealthComponent.orig_TakeDamage orig, HealthComponent self, DamageInfo damageInfo)
         {
-            bool flag = false;
+            bool triggerOnHit = false;
             if (damageInfo.dotIndex != DotController.DotIndex.None && damageInfo.attacker)
             {
                 CharacterBody attackerbody = damageInfo.attacker.GetComponent<CharacterBody>();
@@ -206,7 +206,7 @@ namespace DralaTo.Content
                             scale = self.GetComponent<CharacterBody>() ? self.GetComponent<CharacterBody>().radius : 1f
                         };
                         EffectManager.SpawnEffect(dotProcImpactEffect, effectData, true);
-                        flag = true;
+                        triggerOnHit = true;
                     }
                 }
             }
@@ -224,7 +224,7 @@ namespace DralaTo.Content
                 DotProcs.globalServerTrackedProcChainMask = default;
                 // On-hit and on-hit-all run only after the original damage is applied. This order
                 // lets them see the tick's raised coefficient, rolled crit and restored mask.
-                if (flag)
+                if (triggerOnHit)
                 {
                     GlobalEventManager.instance.OnHitEnemy(damageInfo, self.gameObject);
                     GlobalEventManager.instance.OnHitAll(damageInfo, self.gameObject);
@@ -293,12 +293,12 @@ namespace DralaTo.Content
         private void DotController_OnDotStackAddedServer(On.RoR2.DotController.orig_OnDotStackAddedServer orig, DotController self, object dotStack)
         {
             orig(self, dotStack);
-            DotController.DotStack dotStack2 = (DotController.DotStack)dotStack;
+            DotController.DotStack addedStack = (DotController.DotStack)dotStack;
             // A null or destroyed attacker object yields no behaviour, so no mask is stored.
-            DotProcsBehaviourServer bloodOrangeBehaviour = !dotStack2.attackerObject ? null : dotStack2.attackerObject.GetComponent<DotProcsBehaviourServer>();
+            DotProcsBehaviourServer bloodOrangeBehaviour = !addedStack.attackerObject ? null : addedStack.attackerObject.GetComponent<DotProcsBehaviourServer>();
             if (bloodOrangeBehaviour)
             {
-                bloodOrangeBehaviour.AddProcChainMask(self, dotStack2);
+                bloodOrangeBehaviour.AddProcChainMask(self, addedStack);
             }
         }
 

@@ -104,23 +104,23 @@ namespace DralaTo.Content
                 return;
             }
 
-            DoubledItemsInventoryServer[] tempComps = other.GetComponents<DoubledItemsInventoryServer>();
-            if (tempComps.Length == 0)
+            DoubledItemsInventoryServer[] trackers = other.GetComponents<DoubledItemsInventoryServer>();
+            if (trackers.Length == 0)
             {
                 return;
             }
-            for (int j = 0; j < tempComps.Length; j++)
+            for (int j = 0; j < trackers.Length; j++)
             {
-                DoubledItemsInventoryServer tempInv = tempComps[j];
-                if (!tempInv)
+                DoubledItemsInventoryServer tracker = trackers[j];
+                if (!tracker)
                 {
                     continue;
                 }
                 // The tracker is itself an Inventory, so itemStacks is indexed by ItemIndex and
                 // has the same layout as the source inventory.
-                for (ItemIndex i = (ItemIndex)0; i < (ItemIndex)tempInv.itemStacks.Length; i++)
+                for (ItemIndex i = (ItemIndex)0; i < (ItemIndex)tracker.itemStacks.Length; i++)
                 {
-                    int itemCount = tempInv.itemStacks[(int)i];
+                    int itemCount = tracker.itemStacks[(int)i];
                     if (itemCount != 0 && filter(i))
                     {
                         self.RemoveItem(i, itemCount);
@@ -162,16 +162,16 @@ namespace DralaTo.Content
                 return;
             }
 
-            Inventory inv = itemInventoryDisplay.inventory;
+            Inventory inventory = itemInventoryDisplay.inventory;
 
-            if (!inv)
+            if (!inventory)
             {
                 return;
             }
 
-            CharacterMaster cm = inv.GetComponent<CharacterMaster>();
+            CharacterMaster master = inventory.GetComponent<CharacterMaster>();
 
-            CharacterBody cb = cm ? cm.GetBody() : null;
+            CharacterBody body = master ? master.GetBody() : null;
 
             // Instantiate names clones with a "(Clone)" suffix. This lookup finds the background
             // added by an earlier call, so each icon gets at most one.
@@ -181,7 +181,7 @@ namespace DralaTo.Content
 
             // The background and coloured count are shown only while the owning body currently has
             // the buff. Otherwise any earlier background is removed.
-            if (cb && cb.HasBuff(buff))
+            if (body && body.HasBuff(buff))
             {
                 if (self.stackText)
                 {
@@ -235,16 +235,16 @@ namespace DralaTo.Content
             // One tracker component is added per application of the buff. canStack is true, so
             // several can exist on the same inventory at once, and each one records only its own
             // batch of extra copies.
-            DoubledItemsInventoryServer tempInv = self.inventory.gameObject.AddComponent<DoubledItemsInventoryServer>();
+            DoubledItemsInventoryServer tracker = self.inventory.gameObject.AddComponent<DoubledItemsInventoryServer>();
 
-            tempInv.trackedBody = self;
-            tempInv.trackedInventory = self.inventory;
+            tracker.trackedBody = self;
+            tracker.trackedInventory = self.inventory;
 
             // The tracker must snapshot the counts before the inventory is doubled. Example: with
             // 3 of an item, the tracker records 3 and the inventory goes to 6. When the tracker
             // goes away it removes 3. If these two lines were swapped, the tracker would record 6
             // and the originals would be removed as well.
-            tempInv.AddItemsFrom(self.inventory, DoubledItemsFilter);
+            tracker.AddItemsFrom(self.inventory, DoubledItemsFilter);
 
             // A second activation while the first is still running doubles the already doubled
             // stacks. Example: 6 becomes 12, and the new tracker records 6.
@@ -270,23 +270,23 @@ namespace DralaTo.Content
                 return;
             }
 
-            DoubledItemsInventoryServer[] tempComps = self.inventory.GetComponents<DoubledItemsInventoryServer>();
+            DoubledItemsInventoryServer[] trackers = self.inventory.GetComponents<DoubledItemsInventoryServer>();
 
-            if (tempComps.Length == 0)
+            if (trackers.Length == 0)
             {
                 return;
             }
 
             // The newest tracker is taken, one per buff stack removed. Its OnDestroy is what
             // strips that batch of extra copies from the inventory.
-            DoubledItemsInventoryServer tempInv = tempComps[tempComps.Length - 1];
+            DoubledItemsInventoryServer tracker = trackers[trackers.Length - 1];
 
-            if (tempInv)
+            if (tracker)
             {
                 // DestroyImmediate makes the copies disappear within this call rather than at the
                 // end of the frame. Code running later in the same frame therefore sees the
                 // restored counts.
-                DestroyImmediate(tempInv);
+                DestroyImmediate(tracker);
             }
         }
 

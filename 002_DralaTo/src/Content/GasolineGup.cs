@@ -152,14 +152,14 @@ namespace DralaTo.Content
                         var characterModel = modelTransform.GetComponent<CharacterModel>();
                         if (characterModel)
                         {
-                            var tempolvl = gameObject.AddComponent<TemporaryOverlay>();
-                            tempolvl.duration = 0.6f;
-                            tempolvl.animateShaderAlpha = true;
+                            var fadeOverlay = gameObject.AddComponent<TemporaryOverlay>();
+                            fadeOverlay.duration = 0.6f;
+                            fadeOverlay.animateShaderAlpha = true;
                             // Alpha goes from 1 to 0 over the overlay's whole duration.
-                            tempolvl.alphaCurve = AnimationCurve.EaseInOut(0f, 1f, 1f, 0f);
-                            tempolvl.destroyComponentOnEnd = true;
-                            tempolvl.originalMaterial = overlayMaterial;
-                            tempolvl.AddToCharacerModel(characterModel);
+                            fadeOverlay.alphaCurve = AnimationCurve.EaseInOut(0f, 1f, 1f, 0f);
+                            fadeOverlay.destroyComponentOnEnd = true;
+                            fadeOverlay.originalMaterial = overlayMaterial;
+                            fadeOverlay.AddToCharacerModel(characterModel);
                         }
                     }
 

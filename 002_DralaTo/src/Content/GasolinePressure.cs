@@ -84,8 +84,8 @@ namespace DralaTo.Content
             DestroyImmediate(GasolineEffectPrefab.GetComponent<ParticleSystem>());
             DestroyImmediate(GasolineEffectPrefab.GetComponent<DestroyOnParticleEnd>());
             // With no particles left, this timer is what ends the effect's lifetime.
-            var dot = GasolineEffectPrefab.AddComponent<DestroyOnTimer>();
-            dot.duration = 0.2f;
+            var destroyTimer = GasolineEffectPrefab.AddComponent<DestroyOnTimer>();
+            destroyTimer.duration = 0.2f;
             // The ring is parented at zero offset and unit scale, so it sits on the effect and
             // scales with it.
             bubbleRing.transform.SetParent(GasolineEffectPrefab.transform);

@@ -49,18 +49,18 @@ namespace DralaTo.Content
             ItemPickupModel = UpdateGameObjectShader(Base.GroovyAssetBundle.LoadAsset<GameObject>("Smoothie.prefab"), true);
 
             //prefabs/pickupmodels/PickupBauble -> BaubleSand material
-            Transform luqtTransform = ItemPickupModel.transform.Find("mdlSmoothie");
+            Transform smoothieTransform = ItemPickupModel.transform.Find("mdlSmoothie");
             Material baubleMaterial = LegacyResourcesAPI.Load<GameObject>("prefabs/pickupmodels/PickupBauble").transform.Find("BaubleSand").GetComponent<MeshRenderer>().material;
 
-            MeshRenderer luqtMesh = luqtTransform.GetComponent<MeshRenderer>();
+            MeshRenderer smoothieMesh = smoothieTransform.GetComponent<MeshRenderer>();
             // The bauble material is copied so changing its texture, colour and keywords does not
             // alter the original pickup's shared material.
-            luqtMesh.material = UnityEngine.Object.Instantiate(baubleMaterial);
-            luqtMesh.material.mainTexture = null;
-            luqtMesh.material.color = ColorRGB(94, 94, 62);
+            smoothieMesh.material = UnityEngine.Object.Instantiate(baubleMaterial);
+            smoothieMesh.material.mainTexture = null;
+            smoothieMesh.material.color = ColorRGB(94, 94, 62);
             // Turning off FLOWMAP keeps the copied material from using the source effect's flowing
             // texture.
-            luqtMesh.material.DisableKeyword("FLOWMAP");
+            smoothieMesh.material.DisableKeyword("FLOWMAP");
 
             Transform glassTransform = ItemPickupModel.transform.Find("Glass");
             MeshRenderer glassMesh = glassTransform.GetComponent<MeshRenderer>();
@@ -346,8 +346,8 @@ namespace DralaTo.Content
                     {
                         // One watcher is added per activation, and each removes itself after
                         // healing once or when its skill goes away.
-                        WaitForHealAuthority healAuthw8r = body.gameObject.AddComponent<WaitForHealAuthority>();
-                        healAuthw8r.trackedSkill = genericSkill;
+                        WaitForHealAuthority healWaiter = body.gameObject.AddComponent<WaitForHealAuthority>();
+                        healWaiter.trackedSkill = genericSkill;
                     }
                 }
             }
@@ -377,10 +377,10 @@ namespace DralaTo.Content
                     {
                         // The item behaviour may have been removed while waiting, for example if
                         // the stack dropped to zero, so it is looked up again here.
-                        HealOnSkillUseBehaviour spikeBehav = base.GetComponent<HealOnSkillUseBehaviour>();
-                        if (spikeBehav)
+                        HealOnSkillUseBehaviour healBehaviour = base.GetComponent<HealOnSkillUseBehaviour>();
+                        if (healBehaviour)
                         {
-                            spikeBehav.HealFromSkillAuthority(trackedSkill);
+                            healBehaviour.HealFromSkillAuthority(trackedSkill);
                         }
 
                         sentHeal = true;

@@ -64,14 +64,14 @@ namespace DralaTo.Content
             // codex impact.
             var daggerPrefab = SpikestripContentBase.LegacyLoad<GameObject>("Prefabs/Effects/ImpactEffects/ImpactRailgunLight").transform.Find("Daggers").gameObject;
             var dagger = PrefabAPI.InstantiateClone(daggerPrefab, "CodexDaggers", false);
-            var particleSystemRenderer2 = dagger.GetComponent<ParticleSystemRenderer>();
+            var daggerRenderer = dagger.GetComponent<ParticleSystemRenderer>();
             // Copies the material before changing its remap texture, tint and boost, so the source
             // prefab keeps its look.
-            var material2 = GameObject.Instantiate(particleSystemRenderer2.material);
-            material2.SetTexture("_RemapTex", SpikestripContentBase.AddressablesLoad<Texture>("2574f290f1aba294f9e6879c37bd1350"));
-            material2.SetColor("_TintColor", effectTint);
-            material2.SetFloat("_Boost", 5f);
-            particleSystemRenderer2.material = material2;
+            var daggerMaterial = GameObject.Instantiate(daggerRenderer.material);
+            daggerMaterial.SetTexture("_RemapTex", SpikestripContentBase.AddressablesLoad<Texture>("2574f290f1aba294f9e6879c37bd1350"));
+            daggerMaterial.SetColor("_TintColor", effectTint);
+            daggerMaterial.SetFloat("_Boost", 5f);
+            daggerRenderer.material = daggerMaterial;
             dagger.transform.SetParent(impactEffect.transform);
             dagger.transform.localPosition = Vector3.zero;
             // The rotation is applied in world space on top of the clone's existing orientation.

@@ -169,19 +169,19 @@ namespace DralaTo.Content
         public override void AssignItemModels()
         {
             ItemPickupModel = GroovyAssetBundle.LoadAsset<GameObject>("PainBox.prefab");
-            Material testMat = AddressablesLoad<Material>("f79c2b0bd0a1fff4aa5bd546ba199545");
-            Material newPainBoxMaterial = GameObject.Instantiate(testMat);
+            Material sourceMaterial = AddressablesLoad<Material>("f79c2b0bd0a1fff4aa5bd546ba199545");
+            Material newPainBoxMaterial = GameObject.Instantiate(sourceMaterial);
             newPainBoxMaterial.color = ColorRGB(31, 57, 47);
             newPainBoxMaterial.EnableKeyword("DITHER");
             Transform model = ItemPickupModel.transform.Find("mdlPainBox");
             model.GetComponent<MeshRenderer>().material = newPainBoxMaterial;
             // The shadow object is re-parented under the model so it follows the model's rotation.
-            Transform shishupakoda = ItemPickupModel.transform.Find("shadow");
-            shishupakoda.parent = model;
+            Transform shadowTransform = ItemPickupModel.transform.Find("shadow");
+            shadowTransform.parent = model;
             model.localRotation = Util.QuaternionSafeLookRotation(Vector3.forward);
             //add shadow effect to the model
             Shader shaderNeeded = LegacyLoad<Shader>("Shaders/Deferred/HGWavyCloth"); 
-            MeshRenderer shadowRenderer = shishupakoda.GetComponent<MeshRenderer>();
+            MeshRenderer shadowRenderer = shadowTransform.GetComponent<MeshRenderer>();
             // Reading .material gives this renderer its own material instance before the shader
             // and colour change.
             Material shadowMaterial = shadowRenderer.material;
@@ -204,13 +204,13 @@ namespace DralaTo.Content
             mesh.material = daggerMat;
             // Cloned from the pickup model after its material is set, so it shares that look; the
             // shadow child is removed from the copy.
-            GameObject displayRenderer = PrefabAPI.InstantiateClone(model.gameObject, "mdlDisplayPainBox", false);
-            DestroyImmediate(displayRenderer.transform.Find("shadow").gameObject);
-            displayRenderer.transform.parent = ItemDisplayModel.transform.Find("mdlDaggerDisplay/DaggerArmature/upper_arm.r/lower_arm.r/hand.r/dagger");
-            displayRenderer.transform.localPosition = Vector3.zero;
-            displayRenderer.transform.localScale = Vector3.one * 0.045f;
-            displayRenderer.transform.Rotate(Vector3.up, 150, Space.Self);
-            displayRenderer.transform.Rotate(Vector3.forward, 50, Space.Self);
+            GameObject displayBox = PrefabAPI.InstantiateClone(model.gameObject, "mdlDisplayPainBox", false);
+            DestroyImmediate(displayBox.transform.Find("shadow").gameObject);
+            displayBox.transform.parent = ItemDisplayModel.transform.Find("mdlDaggerDisplay/DaggerArmature/upper_arm.r/lower_arm.r/hand.r/dagger");
+            displayBox.transform.localPosition = Vector3.zero;
+            displayBox.transform.localScale = Vector3.one * 0.045f;
+            displayBox.transform.Rotate(Vector3.up, 150, Space.Self);
+            displayBox.transform.Rotate(Vector3.forward, 50, Space.Self);
             ItemDisplay display = ItemDisplayModel.GetComponent<ItemDisplay>();
             // Renderer infos are generated after all meshes are added or removed, so they list the
             // final renderers.
