@@ -369,13 +369,13 @@ namespace DralaTo.Content
                 {
                     return;
                 }
-                GameObject gameObject = Util.FindNetworkObject(GameObjectID);
-                if (gameObject)
+                GameObject bodyObject = Util.FindNetworkObject(GameObjectID);
+                if (bodyObject)
                 {
-                    CharacterBody component = gameObject.GetComponent<CharacterBody>();
-                    if (component)
+                    CharacterBody body = bodyObject.GetComponent<CharacterBody>();
+                    if (body)
                     {
-                        AddVoidOverlay(component);
+                        AddVoidOverlay(body);
                     }
                 }
             }
@@ -401,24 +401,24 @@ namespace DralaTo.Content
 
         public override SkillDef GetSkillDef()
         {
-            SkillDef dieCakeSkillDef = ScriptableObject.CreateInstance<SkillDef>();
-            dieCakeSkillDef.activationState = new SerializableEntityStateType(typeof(InVoidPortal));
+            SkillDef voidPortalSkillDef = ScriptableObject.CreateInstance<SkillDef>();
+            voidPortalSkillDef.activationState = new SerializableEntityStateType(typeof(InVoidPortal));
             // Runs on its own state machine so entering the void does not interrupt the body or
             // weapon machines.
-            dieCakeSkillDef.activationStateMachineName = "SpikestripVoid";
-            dieCakeSkillDef.baseMaxStock = 1;
-            dieCakeSkillDef.baseRechargeInterval = 7f;
-            dieCakeSkillDef.cancelSprintingOnActivation = false;
-            dieCakeSkillDef.interruptPriority = InterruptPriority.Any;
-            dieCakeSkillDef.isCombatSkill = false;
+            voidPortalSkillDef.activationStateMachineName = "SpikestripVoid";
+            voidPortalSkillDef.baseMaxStock = 1;
+            voidPortalSkillDef.baseRechargeInterval = 7f;
+            voidPortalSkillDef.cancelSprintingOnActivation = false;
+            voidPortalSkillDef.interruptPriority = InterruptPriority.Any;
+            voidPortalSkillDef.isCombatSkill = false;
             // The 7 s cooldown starts only after leaving the void, so staying in longer never
             // shortens the wait.
-            dieCakeSkillDef.beginSkillCooldownOnSkillEnd = true;
-            dieCakeSkillDef.mustKeyPress = true;
-            dieCakeSkillDef.resetCooldownTimerOnUse = true;
-            dieCakeSkillDef.fullRestockOnAssign = false;
+            voidPortalSkillDef.beginSkillCooldownOnSkillEnd = true;
+            voidPortalSkillDef.mustKeyPress = true;
+            voidPortalSkillDef.resetCooldownTimerOnUse = true;
+            voidPortalSkillDef.fullRestockOnAssign = false;
 
-            return dieCakeSkillDef;
+            return voidPortalSkillDef;
         }
 
         public override void Init()

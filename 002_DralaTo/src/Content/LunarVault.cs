@@ -297,8 +297,8 @@ namespace DralaTo.Content
 
             public void Awake()
             {
-                PurchaseInteraction thisIndicator = GetComponent<PurchaseInteraction>();
-                thisIndicator.onPurchase.AddListener(OnUse);
+                PurchaseInteraction purchaseInteraction = GetComponent<PurchaseInteraction>();
+                purchaseInteraction.onPurchase.AddListener(OnUse);
             }
 
 
@@ -311,10 +311,10 @@ namespace DralaTo.Content
                 // Availability is cleared before the state change so the interaction is disabled
                 // from the same frame the vault starts activating.
                 SetNewAvailable(false);
-                EntityStateMachine behavior = GetComponent<EntityStateMachine>();
-                if (behavior)
+                EntityStateMachine stateMachine = GetComponent<EntityStateMachine>();
+                if (stateMachine)
                 {
-                    behavior.SetNextState(new LunarVaultActivation());
+                    stateMachine.SetNextState(new LunarVaultActivation());
                 }
             }
 
@@ -417,9 +417,9 @@ namespace DralaTo.Content
                 openingIndicator.GetComponent<LunarVaultOpeningIndicatorController>().trackedLunarVaultBehaviour = base.GetComponent<LunarVaultBehaviour>();
             }
 
-            private void ObjectivePanelController_collectObjectiveSources(CharacterMaster master, List<ObjectivePanelController.ObjectiveSourceDescriptor> list)
+            private void ObjectivePanelController_collectObjectiveSources(CharacterMaster master, List<ObjectivePanelController.ObjectiveSourceDescriptor> objectiveSources)
             {
-                list.Add(new ObjectivePanelController.ObjectiveSourceDescriptor
+                objectiveSources.Add(new ObjectivePanelController.ObjectiveSourceDescriptor
                 {
                     master = master,
                     objectiveType = typeof(OpenLunarVaultObjective),
@@ -456,19 +456,19 @@ namespace DralaTo.Content
             public override void Update()
             {
                 base.Update();
-                float num = Mathf.Clamp01(this.chargingAge / duration);
+                float chargeFraction = Mathf.Clamp01(this.chargingAge / duration);
 
                 if (this.materialInstance)
                 {
                     // Up to 95% of the charge the dome alpha eases from 1 down to minAlpha; after
                     // that it flickers between minAlpha and 0 as the vault nears completion.
-                    float externalAlpha = (num <= LunarVaultOpening.flashAlphaFraction) ? LunarVaultOpening.alphaCurve.Evaluate(num) : this.GetFlashingAlpha();
+                    float externalAlpha = (chargeFraction <= LunarVaultOpening.flashAlphaFraction) ? LunarVaultOpening.alphaCurve.Evaluate(chargeFraction) : this.GetFlashingAlpha();
                     this.materialInstance.SetFloat("_ExternalAlpha", externalAlpha);
                 }
 
                 if (this.pickupDisplay)
                 {
-                    this.pickupDisplay.spinSpeed = Mathf.Lerp(30, 90, num);
+                    this.pickupDisplay.spinSpeed = Mathf.Lerp(30, 90, chargeFraction);
                 }
             }
 
@@ -685,10 +685,10 @@ namespace DralaTo.Content
                 {
                     return;
                 }
-                GameObject gameObject = Util.FindNetworkObject(GameObjectID);
-                if (gameObject)
+                GameObject vaultObject = Util.FindNetworkObject(GameObjectID);
+                if (vaultObject)
                 {
-                    LunarVaultBehaviour lunarVaultBehaviour = gameObject.GetComponent<LunarVaultBehaviour>();
+                    LunarVaultBehaviour lunarVaultBehaviour = vaultObject.GetComponent<LunarVaultBehaviour>();
                     if (lunarVaultBehaviour)
                     {
                         lunarVaultBehaviour.available = this.NewAvailable;

@@ -268,13 +268,13 @@ namespace DralaTo.Content
                     {
                         Transform segmentTransform = pointsList[i].segmentTransform;
                         segmentTransform.LookAt(origin, Vector3.up);
-                        Vector3 normalized = pointsList[i].position - origin;
-                        segmentTransform.position = origin + normalized * 0.5f;
+                        Vector3 toPoint = pointsList[i].position - origin;
+                        segmentTransform.position = origin + toPoint * 0.5f;
                         // Alpha rises from 0 to 1 over the point's lifetime, so the segment width
                         // shrinks to zero as it expires. With radius 2 at half its life, the width
                         // is 1.
                         float alpha = Mathf.Clamp01(Mathf.InverseLerp(pointsList[i].localStartTime, pointsList[i].localEndTime, localTime));
-                        segmentTransform.localScale = new Vector3(radius * (1 - alpha), radius * (1 - alpha), normalized.magnitude);
+                        segmentTransform.localScale = new Vector3(radius * (1 - alpha), radius * (1 - alpha), toPoint.magnitude);
                         origin = pointsList[i].position;
                     }
                 }
@@ -324,13 +324,13 @@ namespace DralaTo.Content
 
                 // Damage per tick is damagePerSecond times the interval. For example, 36 times 0.2
                 // gives 7.2.
-                float x = damagePerSecond * damageUpdateInterval;
+                float damagePerTick = damagePerSecond * damageUpdateInterval;
                 DamageInfo damageInfo = new DamageInfo()
                 {
                     attacker = owner,
                     inflictor = base.gameObject,
                     crit = false,
-                    damage = x,
+                    damage = damagePerTick,
                     damageColorIndex = DamageColorIndex.Default,
                     damageType = DamageType.ClayGoo,
                     force = Vector3.zero,
@@ -346,26 +346,26 @@ namespace DralaTo.Content
                     Vector3 center = Vector3.Lerp(position, end, 0.5f);
                     Quaternion orientation = Util.QuaternionSafeLookRotation(direction);
 
-                    Collider[] array = Physics.OverlapBox(center, halfExtents, orientation, RoR2.LayerIndex.entityPrecise.mask, QueryTriggerInteraction.UseGlobal);
-                    for (int i = 0; i < array.Length; i++)
+                    Collider[] colliders = Physics.OverlapBox(center, halfExtents, orientation, RoR2.LayerIndex.entityPrecise.mask, QueryTriggerInteraction.UseGlobal);
+                    for (int i = 0; i < colliders.Length; i++)
                     {
-                        HurtBox component = array[i].GetComponent<HurtBox>();
-                        if (!component)
+                        HurtBox hurtBox = colliders[i].GetComponent<HurtBox>();
+                        if (!hurtBox)
                         {
                             continue;
                         }
-                        HealthComponent healthComponent = component.healthComponent;
+                        HealthComponent healthComponent = hurtBox.healthComponent;
                         if (healthComponent)
                         {
-                            GameObject gameObject = healthComponent.gameObject;
-                            if (!processed.Contains(gameObject))
+                            GameObject victim = healthComponent.gameObject;
+                            if (!processed.Contains(victim))
                             {
-                                processed.Add(gameObject);
+                                processed.Add(victim);
                                 // This applies the usual team and friendly-fire rules before any
                                 // damage is dealt.
                                 if (FriendlyFireManager.ShouldSplashHitProceed(healthComponent, this.attackerTeamIndex))
                                 {
-                                    damageInfo.position = array[i].transform.position;
+                                    damageInfo.position = colliders[i].transform.position;
                                     healthComponent.TakeDamage(damageInfo);
                                 }
                             }
@@ -386,7 +386,7 @@ namespace DralaTo.Content
 
             private void AddPoint()
             {
-                DamageTrail.TrailPoint item = new DamageTrail.TrailPoint
+                DamageTrail.TrailPoint point = new DamageTrail.TrailPoint
                 {
                     position = lastGroundedPosition,
                     localStartTime = localTime,
@@ -394,9 +394,9 @@ namespace DralaTo.Content
                 };
                 if (segmentPrefab)
                 {
-                    item.segmentTransform = UnityEngine.Object.Instantiate<GameObject>(segmentPrefab, base.transform).transform;
+                    point.segmentTransform = UnityEngine.Object.Instantiate<GameObject>(segmentPrefab, base.transform).transform;
                 }
-                pointsList.Add(item);
+                pointsList.Add(point);
             }
 
             /// <summary>
@@ -444,10 +444,10 @@ namespace DralaTo.Content
             gooTrailSegmentRenderer.minParticleSize = 0f;
             gooTrailSegmentRenderer.maxParticleSize = 3f;
             ParticleSystem gooTrailSegmentParticleSystem = GooTrailSegment.GetComponent<ParticleSystem>();
-            ParticleSystem.MainModule main4 = gooTrailSegmentParticleSystem.main;
+            ParticleSystem.MainModule segmentMain = gooTrailSegmentParticleSystem.main;
             // Particles play three times slower and the segment lives three times longer, so the
             // visual matches the longer goo point lifetime.
-            main4.simulationSpeed /= 3f;
+            segmentMain.simulationSpeed /= 3f;
             GooTrailSegment.GetComponent<DestroyOnTimer>().duration *= 3;
 
             // GooTrailSegment has to exist before this prefab is set up, because it becomes the
@@ -500,8 +500,8 @@ namespace DralaTo.Content
             var characterModel = model.GetComponent<CharacterModel>();
             characterModel.baseRendererInfos = GenerateRendererInfos(model);
             characterModel.itemDisplayRuleSet = PotMobileIDRS.GetIDRS();
-            var ChildLocator = model.GetComponent<ChildLocator>();
-            ChildLocator.transformPairs = new ChildLocator.NameTransformPair[]
+            var childLocator = model.GetComponent<ChildLocator>();
+            childLocator.transformPairs = new ChildLocator.NameTransformPair[]
             {
                 new ChildLocator.NameTransformPair
                 {
@@ -577,10 +577,10 @@ namespace DralaTo.Content
             BodyPrefab.GetComponent<SfxLocator>().barkSound = "Play_clayBruiser_attack2_shoot";
 
             var modelLocator = BodyPrefab.GetComponent<ModelLocator>();
-            Transform menswear_dst_jr_aren_armature_protoguy_pant = modelLocator.modelTransform;
+            Transform lemurianModelTransform = modelLocator.modelTransform;
             // The Lemurian model is destroyed before the pot model takes its place in the
             // ModelLocator.
-            DestroyImmediate(menswear_dst_jr_aren_armature_protoguy_pant.gameObject);
+            DestroyImmediate(lemurianModelTransform.gameObject);
 
             model.transform.SetParent(modelLocator.modelBaseTransform);
             modelLocator.modelTransform = model.transform;

@@ -57,35 +57,35 @@ namespace DralaTo.Content
             jump.buttonPressType = AISkillDriver.ButtonPressType.Hold;
             jump.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
 
-            var premotion = masterPrefab.AddComponent<AISkillDriver>();
-            premotion.customName = "ChaseIgnoreNodeGraph";
-            premotion.skillSlot = SkillSlot.None;
-            premotion.aimType = AISkillDriver.AimType.AtMoveTarget;
+            var chaseUpClose = masterPrefab.AddComponent<AISkillDriver>();
+            chaseUpClose.customName = "ChaseIgnoreNodeGraph";
+            chaseUpClose.skillSlot = SkillSlot.None;
+            chaseUpClose.aimType = AISkillDriver.AimType.AtMoveTarget;
             // Within 15 units the pot sprints straight at the target, ignoring the node graph.
-            premotion.maxDistance = 15f;
-            premotion.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
-            premotion.shouldSprint = true;
-            premotion.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
-            premotion.ignoreNodeGraph = true;
+            chaseUpClose.maxDistance = 15f;
+            chaseUpClose.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
+            chaseUpClose.shouldSprint = true;
+            chaseUpClose.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
+            chaseUpClose.ignoreNodeGraph = true;
 
-            var pmotion = masterPrefab.AddComponent<AISkillDriver>();
-            pmotion.customName = "SpeedUpMidRange";
-            pmotion.skillSlot = SkillSlot.None;
-            pmotion.aimType = AISkillDriver.AimType.AtMoveTarget;
+            var speedUpMidRange = masterPrefab.AddComponent<AISkillDriver>();
+            speedUpMidRange.customName = "SpeedUpMidRange";
+            speedUpMidRange.skillSlot = SkillSlot.None;
+            speedUpMidRange.aimType = AISkillDriver.AimType.AtMoveTarget;
             // Within 35 units the pot sprints along the node graph.
-            pmotion.maxDistance = 35f;
-            pmotion.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
-            pmotion.shouldSprint = true;
-            pmotion.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
+            speedUpMidRange.maxDistance = 35f;
+            speedUpMidRange.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
+            speedUpMidRange.shouldSprint = true;
+            speedUpMidRange.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
 
             // This fallback has no distance limit, so the pot always has a driver that chases its
             // current enemy.
-            var motion = masterPrefab.AddComponent<AISkillDriver>();
-            motion.customName = "PathFromAfar";
-            motion.skillSlot = SkillSlot.None;
-            motion.aimType = AISkillDriver.AimType.AtMoveTarget;
-            motion.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
-            motion.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
+            var pathFromAfar = masterPrefab.AddComponent<AISkillDriver>();
+            pathFromAfar.customName = "PathFromAfar";
+            pathFromAfar.skillSlot = SkillSlot.None;
+            pathFromAfar.aimType = AISkillDriver.AimType.AtMoveTarget;
+            pathFromAfar.movementType = AISkillDriver.MovementType.ChaseMoveTarget;
+            pathFromAfar.moveTargetType = AISkillDriver.TargetType.CurrentEnemy;
         }
     }
 }

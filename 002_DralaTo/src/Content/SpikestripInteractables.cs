@@ -62,31 +62,31 @@ namespace DralaTo.Content
             // the creature rather than a live body.
             GameObject arenaMolt = RoR2.LegacyResourcesAPI.Load<GameObject>("prefabs/stagedisplay/ArenaDioramaDisplay").transform.Find("Props/ArenaNullifierMolt").gameObject;
 
-            GameObject modelTransform = PrefabAPI.InstantiateClone(arenaMolt, "mdlDeadNullifier", false);
+            GameObject corpseModel = PrefabAPI.InstantiateClone(arenaMolt, "mdlDeadNullifier", false);
 
             // Moving NullifierMesh first means GetComponentInChildren below returns this renderer
             // for the highlight, not the armor mesh.
-            modelTransform.transform.Find("NullifierMesh").SetAsFirstSibling();
+            corpseModel.transform.Find("NullifierMesh").SetAsFirstSibling();
 
-            SkinnedMeshRenderer meshRender = modelTransform.GetComponentInChildren<SkinnedMeshRenderer>();
+            SkinnedMeshRenderer meshRender = corpseModel.GetComponentInChildren<SkinnedMeshRenderer>();
 
             // EntityLocator lets a hit on the model's collider resolve to the prefab root, where
             // PurchaseInteraction lives, so interacting with the model reaches the shrine.
-            EntityLocator locator = modelTransform.AddComponent<EntityLocator>();
+            EntityLocator locator = corpseModel.AddComponent<EntityLocator>();
             locator.entity = InteractablePrefab;
 
             // The trigger capsule is what the interactor detects. It is wide (radius 5) but short
             // (height 1.5) along Y, and because the height is below twice the radius Unity treats
             // it as a sphere of radius 5. It also serves as the DitherModel bounds.
-            CapsuleCollider capsuleCollider = modelTransform.AddComponent<CapsuleCollider>();
+            CapsuleCollider capsuleCollider = corpseModel.AddComponent<CapsuleCollider>();
             capsuleCollider.isTrigger = true;
             capsuleCollider.direction = 1;
             capsuleCollider.center = Vector3.zero;
             capsuleCollider.radius = 5f;
             capsuleCollider.height = 1.5f;
 
-            modelTransform.transform.SetParent(InteractablePrefab.transform);
-            modelTransform.transform.localPosition = new Vector3(0,0,0);
+            corpseModel.transform.SetParent(InteractablePrefab.transform);
+            corpseModel.transform.localPosition = new Vector3(0,0,0);
 
             InteractablePrefab.GetComponent<Highlight>().targetRenderer = meshRender;
 
@@ -113,8 +113,8 @@ namespace DralaTo.Content
             newDitherModel.bounds = capsuleCollider;
             newDitherModel.renderers = new Renderer[]
             {
-                    modelTransform.transform.Find("NullifierArmorMesh").GetComponent<SkinnedMeshRenderer>(),
-                    modelTransform.transform.Find("NullifierMesh").GetComponent<SkinnedMeshRenderer>(),
+                    corpseModel.transform.Find("NullifierArmorMesh").GetComponent<SkinnedMeshRenderer>(),
+                    corpseModel.transform.Find("NullifierMesh").GetComponent<SkinnedMeshRenderer>(),
             };
 
             PurchaseInteraction purchaseInteraction = InteractablePrefab.GetComponent<PurchaseInteraction>();
@@ -354,17 +354,17 @@ namespace DralaTo.Content
 
             // The material is instanced so the variants don't edit the shared shrine material. The
             // dull copy becomes the unavailable look, and the emissive copy the available look.
-            Material material = UnityEngine.Object.Instantiate(meshRenderer.material);
-            material.shader = hopoothegames;
-            material.EnableKeyword("FORCE_SPEC");
-            material.color = ColorRGB(252, 200, 194, 1);
+            Material dullMaterial = UnityEngine.Object.Instantiate(meshRenderer.material);
+            dullMaterial.shader = hopoothegames;
+            dullMaterial.EnableKeyword("FORCE_SPEC");
+            dullMaterial.color = ColorRGB(252, 200, 194, 1);
 
-            Material material2 = UnityEngine.Object.Instantiate(material);
-            material2.SetTexture("_EmTex", Base.GroovyAssetBundle.LoadAsset<Texture>("ShrineAegisEmissive.png"));
-            material2.SetFloat("_EmPower", 5);
-            material2.SetColor("_EmColor", Color.red);
+            Material emissiveMaterial = UnityEngine.Object.Instantiate(dullMaterial);
+            emissiveMaterial.SetTexture("_EmTex", Base.GroovyAssetBundle.LoadAsset<Texture>("ShrineAegisEmissive.png"));
+            emissiveMaterial.SetFloat("_EmPower", 5);
+            emissiveMaterial.SetColor("_EmColor", Color.red);
 
-            meshRenderer.material = material2;
+            meshRenderer.material = emissiveMaterial;
 
             MeshRenderer symbol = interactablePrefab.transform.Find("Symbol").GetComponent<MeshRenderer>();
             symbol.material = matShrineAegisSymbol;
@@ -390,8 +390,8 @@ namespace DralaTo.Content
             ShrineAegisVisuals shrineAegisVisuals = interactablePrefab.AddComponent<ShrineAegisVisuals>();
             shrineAegisVisuals.flashEffect = FlashEffect.gameObject;
             shrineAegisVisuals.shrineRenderer = meshRenderer;
-            shrineAegisVisuals.emissiveMat = material2;
-            shrineAegisVisuals.dullMat = material;
+            shrineAegisVisuals.emissiveMat = emissiveMaterial;
+            shrineAegisVisuals.dullMat = dullMaterial;
 
             isc = ScriptableObject.CreateInstance<InteractableSpawnCard>();
             isc.name = "isc" + name;
