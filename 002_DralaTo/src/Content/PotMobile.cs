@@ -487,8 +487,8 @@ namespace DralaTo.Content
             DestroyImmediate(model.transform.Find("BackWheel.R").gameObject);
             DestroyImmediate(model.transform.Find("Collider").gameObject);
 
-            Animator animator = model.AddComponent<Animator>();
-            var cleanupOnAway = model.AddComponent<DestroyOnUnseen>();
+            model.AddComponent<Animator>();
+            model.AddComponent<DestroyOnUnseen>();
 
             Transform mainTransform = model.transform.Find("PotMobileBaseMesh");
             // The base mesh is flipped 180 degrees and raised, and the hurtbox is moved to match
@@ -625,8 +625,6 @@ namespace DralaTo.Content
             atk.doBlastAttackInstead = false;
             atk.pushForcePerSecond = 4000f;
             atk.hitBoxGroup = atkHitbox;
-
-            var sosh = BodyPrefab.GetComponent<SetStateOnHurt>();
 
             // The master is a networked copy of the Lemurian master, pointed at the new body. Its
             // AI is rebuilt in CreateAI.
