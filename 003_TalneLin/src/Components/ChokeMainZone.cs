@@ -249,42 +249,42 @@ namespace TalneLin.Components
         {
             PlasmaLog.Log("SortHurtBoxByDistance: Starting sort", true);
             System.Collections.Generic.List<HurtBox> returnedList = new System.Collections.Generic.List<HurtBox>();
-            foreach (HurtBox thisboy in hurtBoxes)
+            foreach (HurtBox hurtBox in hurtBoxes)
             {
                 // First check
                 if (returnedList.Count == 0)
                 {
-                    returnedList.Add(thisboy);
+                    returnedList.Add(hurtBox);
                     continue;
                 }
                 for (int j = 0; j < returnedList.Count; j++)
                 {
                     // Catch duplicates
-                    if (returnedList[j] == thisboy)
+                    if (returnedList[j] == hurtBox)
                     {
                         // A hurtbox already in the output list is not added again.
                         break;
                     }
                     // A target closer than the first entry goes in front.
-                    if (j == 0 && (transform.position - thisboy.transform.position).magnitude < (transform.position - returnedList[0].transform.position).magnitude)
+                    if (j == 0 && (transform.position - hurtBox.transform.position).magnitude < (transform.position - returnedList[0].transform.position).magnitude)
                     {
-                        returnedList.Insert(0, thisboy);
+                        returnedList.Insert(0, hurtBox);
                         break;
                     }
                     // If this is the last value we have to check and we didn't find anything to insert before, just insert at end.
                     if (j == returnedList.Count - 1)
                     {
-                        returnedList.Add(thisboy);
+                        returnedList.Add(hurtBox);
                         break;
                     }
                     // Is this target further away than the target we're iterating?
-                    if ((transform.position - thisboy.transform.position).magnitude > (transform.position - returnedList[j].transform.position).magnitude)
+                    if ((transform.position - hurtBox.transform.position).magnitude > (transform.position - returnedList[j].transform.position).magnitude)
                     {
                         // Is it closer than the next value, or would the next value be the end of the list?
-                        if ((transform.position - thisboy.transform.position).magnitude < (transform.position - returnedList[j + 1].transform.position).magnitude)
+                        if ((transform.position - hurtBox.transform.position).magnitude < (transform.position - returnedList[j + 1].transform.position).magnitude)
                         {
                             // If so, insert after it
-                            returnedList.Insert(j + 1, thisboy);
+                            returnedList.Insert(j + 1, hurtBox);
                             break;
                         }
                     }
@@ -293,9 +293,9 @@ namespace TalneLin.Components
             if (PlasmaLog.debugAll)
             {
                 PlasmaLog.Log("SortHurtBoxByDistance: Outputting results of sort", true);
-                foreach (HurtBox thisboy in returnedList)
+                foreach (HurtBox hurtBox in returnedList)
                 {
-                    PlasmaLog.Log(thisboy.gameObject.name + " for HealthComponent of " + thisboy.healthComponent.gameObject.name + " at distance: " + (transform.position - thisboy.transform.position).magnitude, true);
+                    PlasmaLog.Log(hurtBox.gameObject.name + " for HealthComponent of " + hurtBox.healthComponent.gameObject.name + " at distance: " + (transform.position - hurtBox.transform.position).magnitude, true);
                 }
                 PlasmaLog.Log("SortHurtBoxByDistance: Done.", true);
             }

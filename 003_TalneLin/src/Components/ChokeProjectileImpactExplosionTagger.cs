@@ -20,11 +20,11 @@ namespace TalneLin.Components
             ProjectileController controller = base.GetComponent<ProjectileController>();
 
             ChokeMainZone chokeMainZone = null;
-            foreach (ChokeMainZone i in ChokeMainZone.instances)
+            foreach (ChokeMainZone zone in ChokeMainZone.instances)
             {
                 // The first zone whose attacker is the owner wins. A null owner never matches, so
                 // no zone is found.
-                if (i.attackerBody && i.attackerBody.gameObject == controller.owner) { chokeMainZone = i; break; }
+                if (zone.attackerBody && zone.attackerBody.gameObject == controller.owner) { chokeMainZone = zone; break; }
             }
 
             if (chokeMainZone)
@@ -33,10 +33,10 @@ namespace TalneLin.Components
                 // passes through here once per collider.
                 foreach (Collider collider in Physics.OverlapSphere(base.gameObject.transform.position, radius, LayerIndex.entityPrecise.mask))
                 {
-                    HurtBox component = collider.GetComponent<HurtBox>();
-                    if (component)
+                    HurtBox hurtBox = collider.GetComponent<HurtBox>();
+                    if (hurtBox)
                     {
-                        HealthComponent healthComponent = component.healthComponent;
+                        HealthComponent healthComponent = hurtBox.healthComponent;
                         if (healthComponent)
                         {
                             // The owner is always added, whatever the friendly-fire splash check

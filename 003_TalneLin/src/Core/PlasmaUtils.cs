@@ -24,18 +24,18 @@ namespace TalneLin.Core
             float randomRadius = UnityEngine.Random.Range(0, radius);
             float randomTheta = UnityEngine.Random.Range(0, 2 * Mathf.PI);
 
-            Vector3 result = new Vector3(position.x + Mathf.Sin(randomTheta) * randomRadius, position.y + topOfCylinderHeight, position.z + Mathf.Cos(randomTheta) * randomRadius);
+            Vector3 uncheckedPoint = new Vector3(position.x + Mathf.Sin(randomTheta) * randomRadius, position.y + topOfCylinderHeight, position.z + Mathf.Cos(randomTheta) * randomRadius);
 
             // The ray starts topOfCylinderHeight above position and runs three times that
             // distance. It can therefore reach ground up to twice the height below position. It
             // tests world layers only and ignores triggers.
-            Ray ray = new Ray(result, Vector3.down);
+            Ray ray = new Ray(uncheckedPoint, Vector3.down);
             RaycastHit hit = new RaycastHit();
             if (Physics.Raycast(ray, out hit, topOfCylinderHeight * 3f, LayerIndex.world.mask, QueryTriggerInteraction.Ignore))
             {
                 return hit.point;
             }
-            return result + Vector3.down * topOfCylinderHeight * 3f;
+            return uncheckedPoint + Vector3.down * topOfCylinderHeight * 3f;
         }
 
         /// <summary>

@@ -159,7 +159,7 @@ namespace TalneLin.Core
             {
                 PlasmaLog.LogError("No SkillLocator or Body", false);
             }
-            float num2 = float.PositiveInfinity;
+            float separationSqrMagnitude = float.PositiveInfinity;
             if (aiSkillDriver.noRepeat && currentSkillDriverEvaluation.dominantSkillDriver == aiSkillDriver)
             {
                 PlasmaLog.LogError("Cannot repeat driver", false);
@@ -169,7 +169,7 @@ namespace TalneLin.Core
             {
                 PlasmaLog.LogError("Exceeded max times selected", false);
             }
-            RoR2.CharacterAI.BaseAI.Target target = null;
+            RoR2.CharacterAI.BaseAI.Target moveTarget = null;
             if (aiSkillDriver.requireEquipmentReady && self.body.equipmentSlot.stock <= 0)
             {
                 PlasmaLog.LogError("Equipment not ready", false);
@@ -198,9 +198,9 @@ namespace TalneLin.Core
             switch (aiSkillDriver.moveTargetType)
             {
                 case RoR2.CharacterAI.AISkillDriver.TargetType.CurrentEnemy:
-                    if (self.GameObjectPassesSkillDriverFilters(self.currentEnemy, aiSkillDriver, out num2))
+                    if (self.GameObjectPassesSkillDriverFilters(self.currentEnemy, aiSkillDriver, out separationSqrMagnitude))
                     {
-                        target = self.currentEnemy;
+                        moveTarget = self.currentEnemy;
                     }
                     break;
                 case RoR2.CharacterAI.AISkillDriver.TargetType.ClosestFriendlyInSkillRange:
@@ -232,52 +232,52 @@ namespace TalneLin.Core
                             self.buddy.gameObject = hurtBox.healthComponent.gameObject;
                             self.buddy.bestHurtBox = hurtBox;
                         }
-                        if (self.GameObjectPassesSkillDriverFilters(self.buddy, aiSkillDriver, out num2))
+                        if (self.GameObjectPassesSkillDriverFilters(self.buddy, aiSkillDriver, out separationSqrMagnitude))
                         {
-                            target = self.buddy;
+                            moveTarget = self.buddy;
                         }
                     }
                     break;
                 case RoR2.CharacterAI.AISkillDriver.TargetType.CurrentLeader:
-                    if (self.GameObjectPassesSkillDriverFilters(self.leader, aiSkillDriver, out num2))
+                    if (self.GameObjectPassesSkillDriverFilters(self.leader, aiSkillDriver, out separationSqrMagnitude))
                     {
-                        target = self.leader;
+                        moveTarget = self.leader;
                     }
                     break;
                 case RoR2.CharacterAI.AISkillDriver.TargetType.Custom:
-                    if (self.GameObjectPassesSkillDriverFilters(self.customTarget, aiSkillDriver, out num2))
+                    if (self.GameObjectPassesSkillDriverFilters(self.customTarget, aiSkillDriver, out separationSqrMagnitude))
                     {
-                        target = self.customTarget;
+                        moveTarget = self.customTarget;
                     }
                     break;
             }
             // A missing move target is only logged here; orig makes the actual decision.
-            if (target == null)
+            if (moveTarget == null)
             {
                 PlasmaLog.LogError("No movetarget", false);
             }
-            RoR2.CharacterAI.BaseAI.Target target2 = null;
+            RoR2.CharacterAI.BaseAI.Target aimTarget = null;
             if (aiSkillDriver.aimType != RoR2.CharacterAI.AISkillDriver.AimType.None)
             {
                 // Only the three aim types below can require an aim target; any other type clears
                 // the requirement.
-                bool flag2 = aiSkillDriver.selectionRequiresAimTarget;
+                bool requiresAimTarget = aiSkillDriver.selectionRequiresAimTarget;
                 switch (aiSkillDriver.aimType)
                 {
                     case RoR2.CharacterAI.AISkillDriver.AimType.AtMoveTarget:
-                        target2 = target;
+                        aimTarget = moveTarget;
                         break;
                     case RoR2.CharacterAI.AISkillDriver.AimType.AtCurrentEnemy:
-                        target2 = self.currentEnemy;
+                        aimTarget = self.currentEnemy;
                         break;
                     case RoR2.CharacterAI.AISkillDriver.AimType.AtCurrentLeader:
-                        target2 = self.leader;
+                        aimTarget = self.leader;
                         break;
                     default:
-                        flag2 = false;
+                        requiresAimTarget = false;
                         break;
                 }
-                if (flag2 && (target2 == null || !target2.gameObject))
+                if (requiresAimTarget && (aimTarget == null || !aimTarget.gameObject))
                 {
                     PlasmaLog.LogError("No aimtarget", false);
                 }

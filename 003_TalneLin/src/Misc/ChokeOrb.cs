@@ -68,14 +68,14 @@ namespace TalneLin.Misc
 
                     if (FriendlyFireManager.ShouldDirectHitProceed(target.healthComponent, chokeMainZone.attackerBody.teamComponent.teamIndex))
                     {
-                        Vector3 result = chokeMainZone.transform.position - target.healthComponent.gameObject.transform.position;
+                        Vector3 toZone = chokeMainZone.transform.position - target.healthComponent.gameObject.transform.position;
                         DamageInfo damageInfo = new DamageInfo
                         {
                             damage = chokeMainZone.attackerBody.damage * damageCoef * (1 + (multiChokeBonus * 0.25f)),
                             crit = chokeMainZone.attackerBody.RollCrit(),
                             inflictor = chokeMainZone.attackerBody.gameObject,
                             attacker = chokeMainZone.attackerBody.gameObject,
-                            force = result.normalized * (Mathf.Min(result.magnitude, 20f) * baseForce * (mass * massForceBonusMult)),
+                            force = toZone.normalized * (Mathf.Min(toZone.magnitude, 20f) * baseForce * (mass * massForceBonusMult)),
                             position = target.transform.position,
                             procCoefficient = 1f,
                             damageType = DamageType.Generic,
@@ -89,8 +89,8 @@ namespace TalneLin.Misc
                     else if(target.healthComponent.body.HasBuff(Content.Skills.MageChokeArea.scriptableObject.buffs[0]))
                     {
                         target.healthComponent.body.RemoveBuff(Content.Skills.MageChokeArea.scriptableObject.buffs[0]);
-                        Vector3 result = chokeMainZone.transform.position - target.healthComponent.gameObject.transform.position;
-                        target.healthComponent.TakeDamageForce(result.normalized * (Mathf.Min(result.magnitude, 20f) * baseForce * (mass * massForceBonusMult)), true, false);
+                        Vector3 toZone = chokeMainZone.transform.position - target.healthComponent.gameObject.transform.position;
+                        target.healthComponent.TakeDamageForce(toZone.normalized * (Mathf.Min(toZone.magnitude, 20f) * baseForce * (mass * massForceBonusMult)), true, false);
                     }
 
                     Util.PlaySound("Play_item_proc_novaonheal_spawn", target.gameObject);

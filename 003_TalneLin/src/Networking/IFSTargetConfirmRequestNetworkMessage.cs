@@ -46,9 +46,9 @@ namespace TalneLin.Networking
         {
             if (NetworkServer.active && targeterInstance != null && targeterInstance.GetComponent<ImpulseFrostTargeter>())
             {
-                ImpulseFrostTargeter IFT = targeterInstance.GetComponent<ImpulseFrostTargeter>();
-                IFT.targetIsValid = isValid;
-                IFT.forceTargetIsValid = isValid;
+                ImpulseFrostTargeter targeter = targeterInstance.GetComponent<ImpulseFrostTargeter>();
+                targeter.targetIsValid = isValid;
+                targeter.forceTargetIsValid = isValid;
                 targeterInstance.GetComponent<EquipmentSlot>().ExecuteIfReady();
             }
         }

@@ -72,9 +72,9 @@ namespace TalneLin.Content.Artifacts
         {
             SceneDirector.onPostPopulateSceneServer -= SceneDirector_onPostPopulateSceneServer;
         }
-        public void SceneDirector_onPostPopulateSceneServer(SceneDirector obj)
+        public void SceneDirector_onPostPopulateSceneServer(SceneDirector sceneDirector)
         {
-            obj.gameObject.AddComponent<WrathMeteorController>();
+            sceneDirector.gameObject.AddComponent<WrathMeteorController>();
         }
     }
 }

@@ -135,14 +135,14 @@ namespace TalneLin.Content.Equipment
             if (self.equipmentIndex == EquipmentDef.equipmentIndex)
             {
                 // This assumes every slot holding this equipment also carries an
-                // ImpulseFrostTargeter. If it does not, instance is null and the read below
+                // ImpulseFrostTargeter. If it does not, targeter is null and the read below
                 // throws.
-                ImpulseFrostTargeter instance = self.GetComponent<ImpulseFrostTargeter>();
+                ImpulseFrostTargeter targeter = self.GetComponent<ImpulseFrostTargeter>();
 
                 new IFSACtivateEquipmentNetworkMessage
                 {
                     targeterInstance = self.gameObject.GetComponent<NetworkIdentity>(),
-                    isValid = instance.targetIsValid
+                    isValid = targeter.targetIsValid
                 }.Send(NetworkDestination.Server);
             }
             else
@@ -158,8 +158,8 @@ namespace TalneLin.Content.Equipment
 
         public override bool OnActivationServer(EquipmentSlot equipmentSlot)
         {
-            ImpulseFrostTargeter instance = equipmentSlot.GetComponent<ImpulseFrostTargeter>();
-            HurtBox hurtBox = instance.currentTarget.hurtBox;
+            ImpulseFrostTargeter targeter = equipmentSlot.GetComponent<ImpulseFrostTargeter>();
+            HurtBox hurtBox = targeter.currentTarget.hurtBox;
 
             if (hurtBox && hurtBox.healthComponent)
             {
@@ -171,11 +171,11 @@ namespace TalneLin.Content.Equipment
                     float outOfCombatStopwatch = healthComponent.body.GetFieldValue<float>("outOfCombatStopwatch");
 
                     // we intentionally passed this to the server!
-                    if (instance.targetIsValid || instance.forceTargetIsValid)
+                    if (targeter.targetIsValid || targeter.forceTargetIsValid)
                     {
                         // The forced flag is consumed here, so one forced validation covers
                         // exactly one activation.
-                        instance.forceTargetIsValid = false;
+                        targeter.forceTargetIsValid = false;
 
                         // The state machines are looked up by the names "Body" and "Weapon".
                         // Bodies without them skip that step instead of failing.

@@ -29,25 +29,25 @@ namespace TalneLin.Content.Monsters
             LanguageAPI.Add("CHARACTER_SIGMACONSTRUCT_SUBTITLE", "Horde of Many");
             LanguageAPI.Add("CHARACTER_SIGMACONSTRUCT_LORE", "========================================\r\n<style=cMono>====   MyBabel Machine Translator   ====\r\n====    [Version 12.45.1.009 ]   ======\r\n========================================\r\nTraining… <100000000 cycles>\r\nTraining… <100000000 cycles>\r\nTraining... <100000000 cycles>\r\nTraining... <104819 cycles>\r\nComplete!\r\nDisplay result? Y/N\r\nY\r\n========================================</style>\r\n\r\nDETECTING LOW ENERGY SIGNAL FROM NEARBY QUADRANT.\r\n\r\nDETECTING UHF COMMUNICATIONS FROM NEARBY QUADRANT.\r\n\r\nOPENING LINE. UNITS UNKNOWN\r\n\r\nMAKING NOTE OF POTENTIAL HOSTILE.\r\n\r\nLISTENING\r\n\r\nVERIFYING HISTORY SLATES\r\n\r\nUNBELIEVABLE\r\n\r\nDESERVED\r\n\r\nLINE CLOSED");
             LanguageAPI.Add("UNLOCKABLE_LOG_SIGMACONSTRUCT", "Monster Log: Sigma Construct");
-            foreach (SkillFamily i in scriptableObject.SkillFamilies)
+            foreach (SkillFamily skillFamily in scriptableObject.SkillFamilies)
             {
-                skillFamilyContent.Add(i);
+                skillFamilyContent.Add(skillFamily);
             }
-            foreach (SkillDef i in scriptableObject.Skills)
+            foreach (SkillDef skillDef in scriptableObject.Skills)
             {
-                skillDefContent.Add(i);
+                skillDefContent.Add(skillDef);
             }
-            foreach (GameObject i in scriptableObject.Effects)
+            foreach (GameObject effect in scriptableObject.Effects)
             {
-                effectDefContent.Add(new EffectDef(i));
+                effectDefContent.Add(new EffectDef(effect));
             }
-            foreach (GameObject i in scriptableObject.Projectiles)
+            foreach (GameObject projectile in scriptableObject.Projectiles)
             {
-                projectilePrefabContent.Add(i);
+                projectilePrefabContent.Add(projectile);
             }
-            foreach (BuffDef i in scriptableObject.Buffs)
+            foreach (BuffDef buffDef in scriptableObject.Buffs)
             {
-                buffDefContent.Add(i);
+                buffDefContent.Add(buffDef);
             }
             unlockableDefContent.Add(scriptableObject.logUnlock);
             entityStateTypeContent.Add(typeof(SigmaBeam));

@@ -137,8 +137,8 @@ namespace TalneLin.Content.Skills
             // carrying both flags are handled here.
             if ((damageInfo.damageType & (DamageType.WeakOnHit | DamageType.AOE)) == (DamageType.WeakOnHit | DamageType.AOE) && damageInfo.procCoefficient > 0f && !damageInfo.rejected && damageInfo.attacker && victim.GetComponent<CharacterBody>())
             {
-                CrocoDamageTypeController component = damageInfo.attacker.GetComponent<CrocoDamageTypeController>();
-                if (component && component.passiveSkillSlot.skillNameToken == "SPIKESTRIPSKILL_DEEPROT_NAME")
+                CrocoDamageTypeController damageTypeController = damageInfo.attacker.GetComponent<CrocoDamageTypeController>();
+                if (damageTypeController && damageTypeController.passiveSkillSlot.skillNameToken == "SPIKESTRIPSKILL_DEEPROT_NAME")
                 {
                     // The marker flags are stripped before orig runs, so the hit is not also
                     // treated as weakening or area damage.

@@ -42,23 +42,23 @@ namespace TalneLin.Content.Skills
             // If SkillName has no entry, scriptableObject stays null and the first loop throws, so
             // SkillName must match the dictionary key exactly.
             SyneRelPlugin.skillBaseScriptableObjects.TryGetValue(SkillName, out scriptableObject);
-			foreach (SkillDef i in scriptableObject.MiscSkillDefs)
+			foreach (SkillDef skillDef in scriptableObject.MiscSkillDefs)
 			{
-				skillDefContent.Add(i);
+				skillDefContent.Add(skillDef);
 			}
-			foreach (GameObject i in scriptableObject.Effects)
+			foreach (GameObject effect in scriptableObject.Effects)
 			{
-				effectDefContent.Add(new EffectDef(i));
+				effectDefContent.Add(new EffectDef(effect));
 			}
-			foreach (GameObject i in scriptableObject.Projectiles)
+			foreach (GameObject projectile in scriptableObject.Projectiles)
 			{
-				projectilePrefabContent.Add(i);
+				projectilePrefabContent.Add(projectile);
                 // Projectiles also get network registration so their spawns can be replicated.
-                PlasmaUtils.RegisterNetworkPrefab(i);
+                PlasmaUtils.RegisterNetworkPrefab(projectile);
 			}
-			foreach (BuffDef i in scriptableObject.buffs)
+			foreach (BuffDef buffDef in scriptableObject.buffs)
 			{
-				buffDefContent.Add(i);
+				buffDefContent.Add(buffDef);
 			}
 			base.Init();
 			R2API.LanguageAPI.Add("MAGE_OVERRIDE_VOIDBOLTS_NAME", "「Void Bolts」");
@@ -69,38 +69,38 @@ namespace TalneLin.Content.Skills
 			muzzleFlashEffect = R2API.PrefabAPI.InstantiateClone(LegacyLoad<GameObject>("Prefabs/Effects/MuzzleFlashes/MuzzleflashMageLightningLarge"), "MuzzleflashMageVoidLarge", false);
 			// Indices 0 to 3 follow the child order of the lightning muzzle flash, so that prefab
 			// needs at least four particle renderers in this order.
-			ParticleSystemRenderer[] array = muzzleFlashEffect.GetComponentsInChildren<ParticleSystemRenderer>();
+			ParticleSystemRenderer[] particleRenderers = muzzleFlashEffect.GetComponentsInChildren<ParticleSystemRenderer>();
 			// Each renderer gets its own material copy before its remap texture changes, so the
 			// edits stay on this clone.
-			array[0].material = UnityEngine.Object.Instantiate<Material>(array[0].material);
-			array[0].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[2]);
-			R2API.Utils.Reflection.SetPropertyValue<Color>(array[1].GetComponent<ParticleSystem>().main.startColor, "color", new Color32(249, 23, 255, 255));
-			array[2].material = UnityEngine.Object.Instantiate<Material>(array[2].material);
-			array[2].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[1]);
-			array[3].material = UnityEngine.Object.Instantiate<Material>(array[3].material);
-			array[3].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[0]);
-			array[3].material.SetFloat("_Boost", 1);
-			array[3].material.SetFloat("_AlphaBoost", 3);
+			particleRenderers[0].material = UnityEngine.Object.Instantiate<Material>(particleRenderers[0].material);
+			particleRenderers[0].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[2]);
+			R2API.Utils.Reflection.SetPropertyValue<Color>(particleRenderers[1].GetComponent<ParticleSystem>().main.startColor, "color", new Color32(249, 23, 255, 255));
+			particleRenderers[2].material = UnityEngine.Object.Instantiate<Material>(particleRenderers[2].material);
+			particleRenderers[2].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[1]);
+			particleRenderers[3].material = UnityEngine.Object.Instantiate<Material>(particleRenderers[3].material);
+			particleRenderers[3].material.SetTexture("_RemapTex", scriptableObject.MiscTextures[0]);
+			particleRenderers[3].material.SetFloat("_Boost", 1);
+			particleRenderers[3].material.SetFloat("_AlphaBoost", 3);
 			// The light colour matches the particle start colour set above.
 			muzzleFlashEffect.GetComponentInChildren<Light>().color = new Color32(249, 23, 255, 255);
 			effectDefContent.Add(new EffectDef(muzzleFlashEffect));
-			GameObject instance = scriptableObject.Projectiles[0].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab;
-			instance = scriptableObject.Effects[3];
+			GameObject areaEffect = scriptableObject.Projectiles[0].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab;
+			areaEffect = scriptableObject.Effects[3];
 			// The child indices depend on the hierarchy of Effects[3]; reordering its children
 			// breaks these lookups.
-			instance.transform.GetChild(2).GetComponent<ParticleSystemRenderer>().material = AddressablesLoad<Material>("cc20cbe750bfc654e871cd6df71758df");
-			instance.transform.GetChild(0).GetComponent<MeshRenderer>().materials = new Material[]
+			areaEffect.transform.GetChild(2).GetComponent<ParticleSystemRenderer>().material = AddressablesLoad<Material>("cc20cbe750bfc654e871cd6df71758df");
+			areaEffect.transform.GetChild(0).GetComponent<MeshRenderer>().materials = new Material[]
 			{
 				AddressablesLoad<Material>("1501cfe00570370439ba4b8b88565b12")
 			};
-			instance.transform.GetComponentInChildren<PostProcessVolume>().profile = AddressablesLoad<PostProcessProfile>("de37d74cae517ba4ca557bf528fd331f");
-			// array[3].material keeps its _Boost and _AlphaBoost settings, and the same copy is
+			areaEffect.transform.GetComponentInChildren<PostProcessVolume>().profile = AddressablesLoad<PostProcessProfile>("de37d74cae517ba4ca557bf528fd331f");
+			// particleRenderers[3].material keeps its _Boost and _AlphaBoost settings, and the same copy is
 			// shared with the projectile ghosts and Effects[4] so they all look alike.
-			instance.transform.GetChild(5).GetComponent<ParticleSystemRenderer>().material = array[3].material;
-			scriptableObject.Projectiles[1].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab.transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = array[3].material;
-			scriptableObject.Projectiles[2].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab.transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = array[3].material;
+			areaEffect.transform.GetChild(5).GetComponent<ParticleSystemRenderer>().material = particleRenderers[3].material;
+			scriptableObject.Projectiles[1].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab.transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = particleRenderers[3].material;
+			scriptableObject.Projectiles[2].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab.transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = particleRenderers[3].material;
 			scriptableObject.Effects[2].transform.GetChild(0).GetChild(3).GetComponent<MeshRenderer>().material = AddressablesLoad<Material>("1501cfe00570370439ba4b8b88565b12");
-			scriptableObject.Effects[4].transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = array[3].material;
+			scriptableObject.Effects[4].transform.GetChild(1).GetComponent<ParticleSystemRenderer>().material = particleRenderers[3].material;
 		}
     }
 }

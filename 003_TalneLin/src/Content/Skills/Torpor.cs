@@ -100,18 +100,18 @@ namespace TalneLin.Content.Skills
             }
         }
 
-        public void CharacterBody_onSkillActivatedAuthority([NotNull] GenericSkill obj)
+        public void CharacterBody_onSkillActivatedAuthority([NotNull] GenericSkill activatedSkill)
         {
-            SkillLocator component = obj.GetComponent<SkillLocator>();
+            SkillLocator skillLocator = activatedSkill.GetComponent<SkillLocator>();
             // Applies only while the secondary slot holds this skill.
-            if (component && component.secondary && component.secondary.skillDef.skillName == this.SkillDef.skillName)
+            if (skillLocator && skillLocator.secondary && skillLocator.secondary.skillDef.skillName == this.SkillDef.skillName)
             {
-                InputBankTest inputBank = obj.GetComponent<InputBankTest>();
+                InputBankTest inputBank = activatedSkill.GetComponent<InputBankTest>();
                 // Holding the secondary button skips the refund, so the scope's own activations do
                 // not shorten its cooldown.
                 if (!inputBank || !inputBank.skill2.down)
                 {
-                    component.secondary.RunRecharge(1.5f);
+                    skillLocator.secondary.RunRecharge(1.5f);
                 }
             }
         }

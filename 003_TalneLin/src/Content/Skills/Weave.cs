@@ -42,9 +42,9 @@ namespace TalneLin.Content.Skills
 
             // Each prefab in Effects is wrapped in an EffectDef so it can be spawned through
             // EffectManager.
-            foreach (GameObject effectdef in scriptableObject.Effects)
+            foreach (GameObject effect in scriptableObject.Effects)
             {
-                SpikestripContentBase.effectDefContent.Add(new EffectDef(effectdef));
+                SpikestripContentBase.effectDefContent.Add(new EffectDef(effect));
             }
 
             // Only buffs[0] is registered; adding more buffs to the asset needs more entries here.

@@ -75,10 +75,10 @@ namespace TalneLin.Content.Monsters.States
             base.OnEnter();
 
             //Prevents all further "hide spam"
-            EntityStateMachine finder = EntityStateMachine.FindByCustomName(base.outer.gameObject, "Hiding");
+            EntityStateMachine hidingStateMachine = EntityStateMachine.FindByCustomName(base.outer.gameObject, "Hiding");
             // Forces the "Hiding" machine open for the attack, which makes Closed.OnExit drop the
             // buff and hide the shield. Needs a machine with that custom name on this object.
-            finder.SetNextState(new Opened());
+            hidingStateMachine.SetNextState(new Opened());
 
             base.PlayAnimation(animationLayer, animationState);
 
@@ -105,10 +105,10 @@ namespace TalneLin.Content.Monsters.States
             Transform modelTransform = base.GetModelTransform();
             if (modelTransform)
             {
-                ChildLocator component = modelTransform.GetComponent<ChildLocator>();
-                if (component && laserEffect)
+                ChildLocator childLocator = modelTransform.GetComponent<ChildLocator>();
+                if (childLocator && laserEffect)
                 {
-                    this.muzzle1 = component.FindChild("Muzzle1");
+                    this.muzzle1 = childLocator.FindChild("Muzzle1");
                     if (this.muzzle1)
                     {
                         if (muzzleFlashEffect)
@@ -121,7 +121,7 @@ namespace TalneLin.Content.Monsters.States
                         laserEffectInstance1.transform.position = muzzle1.transform.position;
                         laserEffectInstance1.transform.rotation = muzzle1.transform.rotation;
                     }
-                    this.muzzle2 = component.FindChild("Muzzle2");
+                    this.muzzle2 = childLocator.FindChild("Muzzle2");
                     if (this.muzzle2)
                     {
                         if (muzzleFlashEffect)
@@ -132,7 +132,7 @@ namespace TalneLin.Content.Monsters.States
                         laserEffectInstance2.transform.position = muzzle2.transform.position;
                         laserEffectInstance2.transform.rotation = muzzle2.transform.rotation;
                     }
-                    this.muzzle3 = component.FindChild("Muzzle3");
+                    this.muzzle3 = childLocator.FindChild("Muzzle3");
                     if (this.muzzle3)
                     {
                         if (muzzleFlashEffect)

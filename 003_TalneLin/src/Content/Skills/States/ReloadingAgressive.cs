@@ -119,10 +119,10 @@ namespace TalneLin.Content.Skills.States
             pushedButton = true;
             if (this.IsInBoostWindow())
             {
-               var target = EntityStateMachine.FindByCustomName(base.outer.gameObject, "Weapon");
+               var weaponStateMachine = EntityStateMachine.FindByCustomName(base.outer.gameObject, "Weapon");
 
                 // A hit fires the high-priority snipe on the weapon machine.
-                target.SetNextState(new FireSnipeTorpor(true));
+                weaponStateMachine.SetNextState(new FireSnipeTorpor(true));
                 return true;
             }
                  base.skillLocator.primary.RemoveAllStocks();
