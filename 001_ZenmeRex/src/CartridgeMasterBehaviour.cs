@@ -47,20 +47,20 @@ namespace ZenmeRex
             // The original runs first so the item count read below reflects the updated inventory.
             orig(self);
             var stack = self.inventory.GetItemCount(DralaTo.SpikestripContentBase<GarviRio.Voiditem>.instance.ItemDef);
-            var comp = self.GetComponent<CartridgeMasterBehaviour>();
+            var behaviour = self.GetComponent<CartridgeMasterBehaviour>();
             // Any stack count above zero gets exactly one component; extra stacks do not add more.
             if(stack > 0)
             {
-                if(!comp)
+                if(!behaviour)
                 {
-                    comp = self.gameObject.AddComponent<CartridgeMasterBehaviour>();
-                    comp.master = self;
-                    comp.enabled = true;
+                    behaviour = self.gameObject.AddComponent<CartridgeMasterBehaviour>();
+                    behaviour.master = self;
+                    behaviour.enabled = true;
                 }
             }
-            else if(comp)
+            else if(behaviour)
             {
-                GameObject.Destroy(comp);
+                GameObject.Destroy(behaviour);
             }
         }
 
@@ -92,9 +92,9 @@ namespace ZenmeRex
         {
             // Only buffs flagged as debuffs are absorbed; null buff, body or master falls through
             // to the normal buff path.
-            if (buffDef && buffDef.isDebuff && body && body.master && body.master.TryGetComponent<CartridgeMasterBehaviour>(out var comp))
+            if (buffDef && buffDef.isDebuff && body && body.master && body.master.TryGetComponent<CartridgeMasterBehaviour>(out var behaviour))
             {
-                comp.OnDebuffConsumed();
+                behaviour.OnDebuffConsumed();
                 return true;
             }
             return false;
@@ -104,9 +104,9 @@ namespace ZenmeRex
         {
                 // A victim without a CharacterBody, or a missing victim object, is never absorbed.
                 var victimBody = inflictDotInfo.victimObject ? inflictDotInfo.victimObject.GetComponent<CharacterBody>() : null;
-                if(victimBody && victimBody.master && victimBody.master.TryGetComponent<CartridgeMasterBehaviour>(out var comp))
+                if(victimBody && victimBody.master && victimBody.master.TryGetComponent<CartridgeMasterBehaviour>(out var behaviour))
                 {
-                    comp.OnDebuffConsumed();
+                    behaviour.OnDebuffConsumed();
                     return true;
                 }
             return false;

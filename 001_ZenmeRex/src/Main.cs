@@ -254,18 +254,18 @@ namespace ZenmeRex
                 var spheres = ghostGo.transform.Find("Spheres");
                 if (spheres)
                 {
-                    var tai = spheres.gameObject.AddComponent<TeamAreaIndicator>();
+                    var areaIndicator = spheres.gameObject.AddComponent<TeamAreaIndicator>();
 
                     // The area indicator picks its material from the projectile's team filter:
                     // player or monster.
-                    tai.teamFilter = projectileController.GetComponent<TeamFilter>();
+                    areaIndicator.teamFilter = projectileController.GetComponent<TeamFilter>();
 
                     // The null-conditional only guards the Find. If "Timer Sphere" is absent,
                     // timerSphere is null and the next line throws.
                     var timerSphere = spheres.Find("Timer Sphere")?.GetComponent<Renderer>();
                     timerSphere.material = Addressables.LoadAssetAsync<Material>("RoR2/Base/Common/matTeamAreaIndicatorIntersectionMonster.mat").WaitForCompletion();
-                    tai.areaIndicatorRenderers = new Renderer[] { timerSphere };
-                    tai.teamMaterialPairs = new TeamAreaIndicator.TeamMaterialPair[]
+                    areaIndicator.areaIndicatorRenderers = new Renderer[] { timerSphere };
+                    areaIndicator.teamMaterialPairs = new TeamAreaIndicator.TeamMaterialPair[]
                     {
                         new TeamAreaIndicator.TeamMaterialPair { teamIndex = TeamIndex.Player, sharedMaterial = Addressables.LoadAssetAsync<Material>("RoR2/Base/Common/matTeamAreaIndicatorIntersectionPlayer.mat").WaitForCompletion() },
                         new TeamAreaIndicator.TeamMaterialPair { teamIndex = TeamIndex.Monster, sharedMaterial = Addressables.LoadAssetAsync<Material>("RoR2/Base/Common/matTeamAreaIndicatorIntersectionMonster.mat").WaitForCompletion() }

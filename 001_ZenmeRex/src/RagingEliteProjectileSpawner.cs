@@ -33,16 +33,16 @@ namespace ZenmeRex {
         }
 
         public static Vector3 RandomTerrainPositionInCylinder(Vector3 position, float minRadius, float maxRadius, float topOfCylinderHeight) {
-			float num = UnityEngine.Random.Range(minRadius, maxRadius);
-			float num2 = UnityEngine.Random.Range(0f, Mathf.PI * 2f);
-			Vector3 vector = new Vector3(position.x + Mathf.Sin(num2) * num, position.y + topOfCylinderHeight, position.z + Mathf.Cos(num2) * num);
-			Ray ray = new Ray(vector, Vector3.down);
+			float randomRadius = UnityEngine.Random.Range(minRadius, maxRadius);
+			float randomAngle = UnityEngine.Random.Range(0f, Mathf.PI * 2f);
+			Vector3 uncheckedPoint = new Vector3(position.x + Mathf.Sin(randomAngle) * randomRadius, position.y + topOfCylinderHeight, position.z + Mathf.Cos(randomAngle) * randomRadius);
+			Ray ray = new Ray(uncheckedPoint, Vector3.down);
 			if (Physics.Raycast(ray, out var hitInfo, topOfCylinderHeight * 3f, LayerIndex.world.mask, QueryTriggerInteraction.Ignore)) {
 				return hitInfo.point;
 			}
 			// On a miss the point is moved up, not down, since subtracting Vector3.down adds
 			// height: a top of 10 returns 40 above the source.
-			return vector - Vector3.down * topOfCylinderHeight * 3f;
+			return uncheckedPoint - Vector3.down * topOfCylinderHeight * 3f;
 		}
 
 		private static void RageAffixBuffBehaviourServer_OnKilledServer(On.TalneLin.Content.Elites.RagingElite.RageAffixBuffBehaviourServer.orig_OnKilledServer orig, RagingElite.RageAffixBuffBehaviourServer self, DamageReport damageReport) {
@@ -55,11 +55,11 @@ namespace ZenmeRex {
 				return;
 			}
 			// Centres on the killer when one exists, otherwise on the dead elite.
-			GameObject gameObject = UnityEngine.Object.Instantiate(projectileSpawnerPrefab, damageReport.attackerBody ? damageReport.attackerBody.corePosition : self.body.corePosition, Quaternion.identity);
-			gameObject.GetComponent<RagingEliteProjectileSpawner>().isCrit = self.body.RollCrit();
-			gameObject.GetComponent<RagingEliteProjectileSpawner>().targetBody = damageReport.attackerBody;
-			gameObject.GetComponent<RagingEliteProjectileSpawner>().owner = self.gameObject;
-			gameObject.GetComponent<RagingEliteProjectileSpawner>().ownerBodyDamage = self.body.damage;
+			GameObject spawnerObject = UnityEngine.Object.Instantiate(projectileSpawnerPrefab, damageReport.attackerBody ? damageReport.attackerBody.corePosition : self.body.corePosition, Quaternion.identity);
+			spawnerObject.GetComponent<RagingEliteProjectileSpawner>().isCrit = self.body.RollCrit();
+			spawnerObject.GetComponent<RagingEliteProjectileSpawner>().targetBody = damageReport.attackerBody;
+			spawnerObject.GetComponent<RagingEliteProjectileSpawner>().owner = self.gameObject;
+			spawnerObject.GetComponent<RagingEliteProjectileSpawner>().ownerBodyDamage = self.body.damage;
 			self.body.AddTimedBuff(RagingElite.scriptableObject.MiscBuffs[1], 2.02f);
 		}
 

@@ -45,10 +45,10 @@ namespace ZenmeRex {
 			}
 			Transform modelTransform = GetModelTransform();
 			if (modelTransform) {
-				ChildLocator component = modelTransform.GetComponent<ChildLocator>();
-				if ((bool)component && (bool)states.SigmaBeam.laserEffect) {
+				ChildLocator childLocator = modelTransform.GetComponent<ChildLocator>();
+				if ((bool)childLocator && (bool)states.SigmaBeam.laserEffect) {
                     {
-						muzzle1 = component.FindChild("Muzzle1");
+						muzzle1 = childLocator.FindChild("Muzzle1");
 						if ((bool)muzzle1) {
 							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle1", transmit: false);
@@ -57,7 +57,7 @@ namespace ZenmeRex {
 							laserEffectInstance1.transform.position = muzzle1.transform.position;
 							laserEffectInstance1.transform.rotation = muzzle1.transform.rotation;
 						}
-						muzzle2 = component.FindChild("Muzzle2");
+						muzzle2 = childLocator.FindChild("Muzzle2");
 						if ((bool)muzzle2) {
 							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle2", transmit: false);
@@ -66,7 +66,7 @@ namespace ZenmeRex {
 							laserEffectInstance2.transform.position = muzzle2.transform.position;
 							laserEffectInstance2.transform.rotation = muzzle2.transform.rotation;
 						}
-						muzzle3 = component.FindChild("Muzzle3");
+						muzzle3 = childLocator.FindChild("Muzzle3");
 						if ((bool)muzzle3) {
 							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle3", transmit: false);
@@ -87,7 +87,7 @@ namespace ZenmeRex {
 		/// </summary>
 		public override void FixedUpdate() {
 			base.FixedUpdate();
-			bool holdUp = false;
+			bool shouldFire = false;
 			stopwatch += Time.fixedDeltaTime;
 			// Each use counts its fire cadence from 0.
 			fireStopwatch += Time.fixedDeltaTime;
@@ -120,7 +120,7 @@ namespace ZenmeRex {
 			// fires per tick even if several periods have elapsed.
 			if (isAuthority && fireStopwatch > states.SigmaBeam.fireDuration) {
 				fireStopwatch -= states.SigmaBeam.fireDuration;
-				holdUp = true;
+				shouldFire = true;
 			}
 
 			// Beams track their muzzles every tick while active, so the visuals follow the
@@ -129,7 +129,7 @@ namespace ZenmeRex {
 				if (muzzle1) {
 					// The beam travels along the muzzle's local up axis, not its forward axis.
 					Ray ray = new Ray(muzzle1.position, muzzle1.up);
-					if (holdUp) {
+					if (shouldFire) {
 						FireBullet(muzzle1, ray, "Muzzle1");
 					}
 					if (laserEffectInstance1) {
@@ -143,7 +143,7 @@ namespace ZenmeRex {
 				}
 				if (muzzle2) {
 					Ray ray = new Ray(muzzle2.position, muzzle2.up);
-					if (holdUp) {
+					if (shouldFire) {
 						FireBullet(muzzle2, ray, "Muzzle2");
 					}
 					if (laserEffectInstance2) {
@@ -154,7 +154,7 @@ namespace ZenmeRex {
 				}
 				if (muzzle3) {
 					Ray ray = new Ray(muzzle3.position, muzzle3.up);
-					if (holdUp) {
+					if (shouldFire) {
 						FireBullet(muzzle3, ray, "Muzzle3");
 					}
 					if (laserEffectInstance3) {
