@@ -46,11 +46,11 @@ namespace ZenmeRex {
 			Transform modelTransform = GetModelTransform();
 			if (modelTransform) {
 				ChildLocator childLocator = modelTransform.GetComponent<ChildLocator>();
-				if ((bool)childLocator && (bool)states.SigmaBeam.laserEffect) {
+				if (childLocator && states.SigmaBeam.laserEffect) {
                     {
 						muzzle1 = childLocator.FindChild("Muzzle1");
-						if ((bool)muzzle1) {
-							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
+						if (muzzle1) {
+							if (states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle1", transmit: false);
 							}
 							laserEffectInstance1 = Object.Instantiate(states.SigmaBeam.laserEffect, Vector3.zero, Quaternion.identity);
@@ -58,8 +58,8 @@ namespace ZenmeRex {
 							laserEffectInstance1.transform.rotation = muzzle1.transform.rotation;
 						}
 						muzzle2 = childLocator.FindChild("Muzzle2");
-						if ((bool)muzzle2) {
-							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
+						if (muzzle2) {
+							if (states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle2", transmit: false);
 							}
 							laserEffectInstance2 = Object.Instantiate(states.SigmaBeam.laserEffect, Vector3.zero, Quaternion.identity);
@@ -67,8 +67,8 @@ namespace ZenmeRex {
 							laserEffectInstance2.transform.rotation = muzzle2.transform.rotation;
 						}
 						muzzle3 = childLocator.FindChild("Muzzle3");
-						if ((bool)muzzle3) {
-							if ((bool)states.SigmaBeam.muzzleFlashEffect) {
+						if (muzzle3) {
+							if (states.SigmaBeam.muzzleFlashEffect) {
 								EffectManager.SimpleMuzzleFlash(states.SigmaBeam.muzzleFlashEffect, gameObject, "Muzzle3", transmit: false);
 							}
 							laserEffectInstance3 = Object.Instantiate(states.SigmaBeam.laserEffect, Vector3.zero, Quaternion.identity);

@@ -53,7 +53,7 @@ namespace TalneLin.Components
             }
             var rigidbody = GetComponent<Rigidbody>();
             // Freezes the zone where it landed so it doesn't drift while ticking.
-            if ((bool)rigidbody)
+            if (rigidbody)
             {
                 rigidbody.velocity = Vector3.zero;
                 rigidbody.useGravity = false;
@@ -80,7 +80,7 @@ namespace TalneLin.Components
 
             // Only the attacker's authoritative instance spawns the return orb, so it is added
             // once rather than on every client.
-            if ((bool)attackerBody && attackerBody.hasAuthority)
+            if (attackerBody && attackerBody.hasAuthority)
             {
                 RoR2.Orbs.OrbManager.instance.AddOrb(new Misc.ChokeReturnOrb
                 {
@@ -97,7 +97,7 @@ namespace TalneLin.Components
             // stopwatch.
             if ((impactServer && NetworkServer.active))
             {
-                if (!impactLocal && (bool)effectPrefab)
+                if (!impactLocal && effectPrefab)
                 {
                     // Set before spawning so the impact effect is sent only once.
                     impactLocal = true;
@@ -115,7 +115,7 @@ namespace TalneLin.Components
                     FireTendrils();
                     if (ticksFired >= maxTicks)
                     {
-                        if ((bool)destroyEffect)
+                        if (destroyEffect)
                         {
                             var data = new EffectData
                             {
@@ -146,7 +146,7 @@ namespace TalneLin.Components
             {
                 var hurtBox = collider.GetComponent<HurtBox>();
 
-                if ((bool)hurtBox && (bool)hurtBox.healthComponent)
+                if (hurtBox && hurtBox.healthComponent)
                 {
                     bool dupeFound = false;
 
@@ -197,7 +197,7 @@ namespace TalneLin.Components
             {
                 // A force target is requeued only while it still has the second buff, and one
                 // stack is used per tick, so requeues are limited by its stack count.
-                if ((bool)healthComponent.body.mainHurtBox && healthComponent.body.HasBuff(MageChokeArea.scriptableObject.buffs[1]))
+                if (healthComponent.body.mainHurtBox && healthComponent.body.HasBuff(MageChokeArea.scriptableObject.buffs[1]))
                 {
                     allHurtBoxes.Add(healthComponent.body.mainHurtBox);
                     allCharacters.Add(healthComponent);

@@ -42,7 +42,7 @@ namespace TalneLin.Components
             if (pickupIndex != PickupIndex.none)
             {
                 PlasmaLog.Log("CreateCustomPickup - Creating pickup with index " + pickupIndex, true);
-                PickupDropletController.CreatePickupDroplet(pickupIndex, (bool)dropPoint ? dropPoint.position : transform.position, transform.TransformVector(dropForce));
+                PickupDropletController.CreatePickupDroplet(pickupIndex, dropPoint ? dropPoint.position : transform.position, transform.TransformVector(dropForce));
             }
             else
             {

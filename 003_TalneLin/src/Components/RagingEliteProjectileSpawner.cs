@@ -44,7 +44,7 @@ namespace TalneLin.Components
                 for(int i = 0; i < projectilesPerWave; i++)
                 {
                     // spawn pos
-                    Vector3 spawnPos = RandomTerrainPositionInCylinder((bool)targetBody ? targetBody.corePosition : transform.position, 10, 40, 10);
+                    Vector3 spawnPos = RandomTerrainPositionInCylinder(targetBody ? targetBody.corePosition : transform.position, 10, 40, 10);
 
                     // create projectile info
                     FireProjectileInfo fireProjectileInfo = new FireProjectileInfo

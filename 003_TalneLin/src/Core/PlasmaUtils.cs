@@ -82,7 +82,7 @@ namespace TalneLin.Core
         /// </summary>
         public static void RegisterNetworkPrefab(GameObject gameObject)
         {
-            NetworkIdentity networkIdentity = gameObject.GetComponent<NetworkIdentity>() as NetworkIdentity;
+            NetworkIdentity networkIdentity = gameObject.GetComponent<NetworkIdentity>();
             if (!networkIdentity)
             {
                 PlasmaLog.LogWarn("RegisterNetworkPrefab: Adding NetworkID to prefab " + gameObject.name + ", as it has none.", false);
@@ -98,7 +98,7 @@ namespace TalneLin.Core
                 }
 
                 MethodBase method = new StackFrame(2).GetMethod();
-                ClientScene.RegisterPrefab(gameObject, NetworkHash128.Parse(PrefabAPIMakeHash(gameObject.name + ((MemberInfo)method).DeclaringType.AssemblyQualifiedName + ((MemberInfo)method).Name)));
+                ClientScene.RegisterPrefab(gameObject, NetworkHash128.Parse(PrefabAPIMakeHash(gameObject.name + method.DeclaringType.AssemblyQualifiedName + method.Name)));
             }
         }
 

@@ -41,7 +41,7 @@ namespace TalneLin.Misc
             {
                 victimObject = target.healthComponent.body.gameObject,
                 attackerObject = attackerBody.gameObject,
-                totalDamage = new float?(1f * attackerBody.damage * sunSwordDamageMult),
+                totalDamage = attackerBody.damage * sunSwordDamageMult,
                 dotIndex = DotController.DotIndex.StrongerBurn,
                 damageMultiplier = 15f,
                 duration = 1.5f

@@ -296,7 +296,7 @@ namespace TalneLin.Content.Monsters.States
             Vector3 endPosition = new Vector3(0, maxRange, 0);
 
             RaycastHit raycastHit;
-            if (Physics.SphereCast(ray.origin, width, ray.direction, out raycastHit, maxRange, (int)LayerIndex.world.mask | (int)LayerIndex.entityPrecise.mask))
+            if (Physics.SphereCast(ray.origin, width, ray.direction, out raycastHit, maxRange, LayerIndex.world.mask | LayerIndex.entityPrecise.mask))
             {
                 endPosition.y = raycastHit.distance * beamEffectDistanceMult;
             }
@@ -309,7 +309,7 @@ namespace TalneLin.Content.Monsters.States
             Vector3 endPosition = ray.GetPoint(maxRange);
 
             RaycastHit raycastHit;
-            if (Physics.SphereCast(ray.origin, width, ray.direction, out raycastHit, maxRange, (int)LayerIndex.world.mask | (int)LayerIndex.entityPrecise.mask))
+            if (Physics.SphereCast(ray.origin, width, ray.direction, out raycastHit, maxRange, LayerIndex.world.mask | LayerIndex.entityPrecise.mask))
             {
                 endPosition = raycastHit.point;
             }

@@ -42,14 +42,14 @@ namespace TalneLin.Content.Skills.States
             this.boostGracePeriod = 0.015f;
             this.baseDuration = 1f;
             crosshairOverridePrefab = Torpor.overrideCrosshair;
-            if ((bool)base.skillLocator.primary)
+            if (base.skillLocator.primary)
             {
                 // Removes the scoped primary set by the scope state, so primary input now drives
                 // the reload attempt.
                 base.skillLocator.primary.UnsetSkillOverride(this, Torpor.scriptableObject.MiscSkillDefs[0], GenericSkill.SkillOverridePriority.Contextual);
             }
             base.OnEnter();
-            if ((bool)crosshairOverridePrefab)
+            if (crosshairOverridePrefab)
             {
                 crosshairOverrideRequest = CrosshairUtils.RequestOverrideForBody(base.characterBody, crosshairOverridePrefab, CrosshairUtils.OverridePriority.Skill);
             }
