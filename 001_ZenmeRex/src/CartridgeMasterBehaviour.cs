@@ -68,8 +68,7 @@ namespace ZenmeRex
         {
             // A blocked effect never reaches the original method, so no damage-over-time is
             // applied and each blocked attempt counts once.
-            var blocked = TryConsumeDot(inflictDotInfo);
-            if (blocked) return;
+            if (TryConsumeDot(inflictDotInfo)) return;
             orig(ref inflictDotInfo);
         }
 

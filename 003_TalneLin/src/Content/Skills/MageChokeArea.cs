@@ -84,8 +84,7 @@ namespace TalneLin.Content.Skills
 			// The light colour matches the particle start colour set above.
 			muzzleFlashEffect.GetComponentInChildren<Light>().color = new Color32(249, 23, 255, 255);
 			effectDefContent.Add(new EffectDef(muzzleFlashEffect));
-			GameObject areaEffect = scriptableObject.Projectiles[0].GetComponent<RoR2.Projectile.ProjectileController>().ghostPrefab;
-			areaEffect = scriptableObject.Effects[3];
+			GameObject areaEffect = scriptableObject.Effects[3];
 			// The child indices depend on the hierarchy of Effects[3]; reordering its children
 			// breaks these lookups.
 			areaEffect.transform.GetChild(2).GetComponent<ParticleSystemRenderer>().material = AddressablesLoad<Material>("cc20cbe750bfc654e871cd6df71758df");

@@ -48,8 +48,7 @@ namespace TalneLin.Content.Skills.States
             {
                 LoopSoundManager.StopSoundLoopLocal(loopPtr);
             }
-            SkillLocator skillLocator = base.skillLocator;
-            GenericSkill genericSkill = ((skillLocator != null) ? skillLocator.primary : null);
+            GenericSkill genericSkill = base.skillLocator != null ? base.skillLocator.primary : null;
             if (genericSkill)
             {
                 // Unsubscribe so a later primary change cannot re-apply the override after the
@@ -69,10 +68,9 @@ namespace TalneLin.Content.Skills.States
                 modelAnimator.SetBool(BaseScopeState.mecanimBoolName, false);
             }
             base.RemoveOverlay(0f);
-            CrosshairUtils.OverrideRequest overrideRequest = crosshairOverrideRequest;
-            if (overrideRequest != null)
+            if (crosshairOverrideRequest != null)
             {
-                overrideRequest.Dispose();
+                crosshairOverrideRequest.Dispose();
             }
         }
     }

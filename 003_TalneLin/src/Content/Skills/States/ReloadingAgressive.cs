@@ -99,10 +99,9 @@ namespace TalneLin.Content.Skills.States
 
         public override void OnExit()
         {
-            CrosshairUtils.OverrideRequest req = crosshairOverrideRequest;
-            if (req != null)
+            if (crosshairOverrideRequest != null)
             {
-                req.Dispose();
+                crosshairOverrideRequest.Dispose();
             }
             // Without any press the reload leaves both skills empty.
             if (!pushedButton)
