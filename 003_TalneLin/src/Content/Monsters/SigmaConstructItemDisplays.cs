@@ -17,7 +17,7 @@ namespace TalneLin.Content.Monsters
         /// Static, so it outlives a single call: every RegisterDisplays run appends its groups to
         /// whatever is already here, and the array made at the end holds all of them.
         /// </summary>
-        public static List<ItemDisplayRuleSet.KeyAssetRuleGroup> list = new List<ItemDisplayRuleSet.KeyAssetRuleGroup>();
+        public static List<ItemDisplayRuleSet.KeyAssetRuleGroup> ruleGroups = new List<ItemDisplayRuleSet.KeyAssetRuleGroup>();
 
         /// <summary>
         /// Returns a new rule set on each call. Its groups come from the shared list as it stands
@@ -36,7 +36,7 @@ namespace TalneLin.Content.Monsters
                     // Red horn on each of the three emitters. The three rules differ only in
                     // childName, so a change to pose or scale has to be made three times to keep
                     // them alike.
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixRed,
                         displayRuleGroup = new DisplayRuleGroup
@@ -87,7 +87,7 @@ namespace TalneLin.Content.Monsters
                 {
                     // Blue horns go on the same three emitters, with their own offset and flip and
                     // a larger scale than the red ones.
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixBlue,
                         displayRuleGroup = new DisplayRuleGroup
@@ -132,7 +132,7 @@ namespace TalneLin.Content.Monsters
                 {
                     // White, Poison and Haunted each put one crown on "Head" instead of one per
                     // emitter. Each has its own height and scale.
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixWhite,
                         displayRuleGroup = new DisplayRuleGroup
@@ -155,7 +155,7 @@ namespace TalneLin.Content.Monsters
                 }
                 //Poison
                 {
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixPoison,
                         displayRuleGroup = new DisplayRuleGroup
@@ -178,7 +178,7 @@ namespace TalneLin.Content.Monsters
                 }
                 //Haunted
                 {
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixHaunted,
                         displayRuleGroup = new DisplayRuleGroup
@@ -201,7 +201,7 @@ namespace TalneLin.Content.Monsters
                 }
                 //Void
                 {
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixVoid,
                         displayRuleGroup = new DisplayRuleGroup
@@ -228,7 +228,7 @@ namespace TalneLin.Content.Monsters
                 //Earth
                 {
                     // Earth antlers again go on all three emitters, one rule each.
-                    list.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
+                    ruleGroups.Add(new ItemDisplayRuleSet.KeyAssetRuleGroup
                     {
                         keyAsset = CommonDisplayReferences.AffixEarth,
                         displayRuleGroup = new DisplayRuleGroup
@@ -274,7 +274,7 @@ namespace TalneLin.Content.Monsters
 
             // ToArray takes a copy, so groups added to the list after this line don't reach this
             // rule set.
-            itemDisplayRuleSetSigmaConstruct.keyAssetRuleGroups = list.ToArray();
+            itemDisplayRuleSetSigmaConstruct.keyAssetRuleGroups = ruleGroups.ToArray();
 
             return itemDisplayRuleSetSigmaConstruct;
             #endregion
