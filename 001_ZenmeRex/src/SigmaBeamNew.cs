@@ -171,7 +171,7 @@ namespace ZenmeRex {
 		/// Only the authority deals damage. Spread is zero, so each call is a single straight hit
 		/// line of the configured width and range.
 		/// </summary>
-		public void FireBullet(Transform modelTransform, Ray laserRay, string targetMuzzle) {
+		public void FireBullet(Transform muzzle, Ray laserRay, string targetMuzzle) {
 			if (isAuthority) {
 				BulletAttack bulletAttack = new BulletAttack();
 				bulletAttack.owner = gameObject;

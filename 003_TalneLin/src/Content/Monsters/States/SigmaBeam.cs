@@ -255,7 +255,7 @@ namespace TalneLin.Content.Monsters.States
 
         }
 
-        public void FireBullet(Transform modelTransform, Ray laserRay, string targetMuzzle)
+        public void FireBullet(Transform muzzle, Ray laserRay, string targetMuzzle)
         {
             if (base.isAuthority)
             {
