@@ -25,7 +25,7 @@ namespace ZenmeRex
             SetEliteInTier(honorTier, elite.EliteDef, tier == SpikestripEliteTier.TierOne || tier == SpikestripEliteTier.Honor);
         }
 
-        private static void SetEliteInTier(CombatDirector.EliteTierDef tier, EliteDef ed, bool belongs)
+        private static void SetEliteInTier(CombatDirector.EliteTierDef tier, EliteDef eliteDef, bool belongs)
         {
             if (tier == null)
             {
@@ -33,11 +33,11 @@ namespace ZenmeRex
             }
             if (belongs)
             {
-                AddEliteToTier(tier, ed);
+                AddEliteToTier(tier, eliteDef);
             }
             else
             {
-                RemoveEliteFromTier(tier, ed);
+                RemoveEliteFromTier(tier, eliteDef);
             }
         }
     }

@@ -410,23 +410,23 @@ namespace ZenmeRex
             EnsureAppropriateEliteTier<TalneLin.Content.Elites.CloakedElite>(TalneLin.Content.Elites.CloakedElite.instance, mixEnemyTier, poolEnemyTier, honorEnemyTier);
             EnsureAppropriateEliteTier<TalneLin.Content.Elites.RagingElite>(TalneLin.Content.Elites.RagingElite.instance, mixEnemyTier, poolEnemyTier, honorEnemyTier);
         }
-        public static void AddEliteToTier(CombatDirector.EliteTierDef tier, EliteDef ed)
+        public static void AddEliteToTier(CombatDirector.EliteTierDef tier, EliteDef eliteDef)
         {
             // Only adds the elite if the tier lacks it, so calling this twice adds no duplicate.
-            var edIndex = Array.IndexOf(tier.eliteTypes, ed);
-            if (edIndex < 0)
+            var indexInTier = Array.IndexOf(tier.eliteTypes, eliteDef);
+            if (indexInTier < 0)
             {
-                HG.ArrayUtils.ArrayAppend(ref tier.eliteTypes, ref ed);
+                HG.ArrayUtils.ArrayAppend(ref tier.eliteTypes, ref eliteDef);
             }
         }
 
-        public static void RemoveEliteFromTier(CombatDirector.EliteTierDef tier, EliteDef ed)
+        public static void RemoveEliteFromTier(CombatDirector.EliteTierDef tier, EliteDef eliteDef)
         {
             // Removing an elite that is absent does nothing.
-            var edIndex = Array.IndexOf(tier.eliteTypes, ed);
-            if (edIndex >= 0)
+            var indexInTier = Array.IndexOf(tier.eliteTypes, eliteDef);
+            if (indexInTier >= 0)
             {
-                HG.ArrayUtils.ArrayRemoveAtAndResize(ref tier.eliteTypes, edIndex, 1);
+                HG.ArrayUtils.ArrayRemoveAtAndResize(ref tier.eliteTypes, indexInTier, 1);
             }
         }
 
