@@ -35,9 +35,9 @@ namespace GarviRio
 
         public override void AssignItemModels()
         {
-            GameObject Loicense = NoobAssets.LoadAsset<GameObject>("BlueStar.prefab");
+            GameObject lanternPrefab = NoobAssets.LoadAsset<GameObject>("BlueStar.prefab");
 
-            this.ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(Loicense, true);
+            this.ItemPickupModel = SpikestripContentBase.UpdateGameObjectShader(lanternPrefab, true);
 
         }
         public class LanternBehavior : CharacterBody.ItemBehavior
@@ -77,12 +77,12 @@ namespace GarviRio
             orig(self, damageInfo, victim);
 
             CharacterBody body = damageInfo.attacker ? damageInfo.attacker.GetComponent<CharacterBody>() : null;
-            LanternBehavior BlueStar = damageInfo.attacker ? damageInfo.attacker.GetComponent<LanternBehavior>() : null;
-            // victim2 is taken without a null check, and it is dereferenced once the roll succeeds
+            LanternBehavior attackerLantern = damageInfo.attacker ? damageInfo.attacker.GetComponent<LanternBehavior>() : null;
+            // victimBody is taken without a null check, and it is dereferenced once the roll succeeds
             // or the buff check is reached.
-            CharacterBody victim2 = victim.GetComponent<CharacterBody>();
+            CharacterBody victimBody = victim.GetComponent<CharacterBody>();
 
-            if (!body || !BlueStar)
+            if (!body || !attackerLantern)
             {
                 return;
             }
@@ -91,7 +91,7 @@ namespace GarviRio
             if (Util.CheckRoll(10, body.master))
             {
 
-                victim2.AddBuff(lanternIsWoolie);
+                victimBody.AddBuff(lanternIsWoolie);
 
                 // Looks for non-player-team targets within 20 units of the victim with line of
                 // sight. The struck victim itself may be among them.
@@ -100,7 +100,7 @@ namespace GarviRio
                     teamMaskFilter = TeamMask.AllExcept(TeamIndex.Player),
                     filterByLoS = true,
                     maxDistanceFilter = 20,
-                    searchOrigin = victim2.corePosition,
+                    searchOrigin = victimBody.corePosition,
                 };
 
                 bullseyeSearch.RefreshCandidates();
@@ -110,13 +110,13 @@ namespace GarviRio
                     // Random.Range with ints excludes the upper bound, so the last result is never
                     // picked and a single result always yields index 0.
                     int rand = UnityEngine.Random.Range(0, results.Count - 1);
-                    CharacterBody newBoy = results[rand].healthComponent.body;
+                    CharacterBody chainedBody = results[rand].healthComponent.body;
 
-                    if (newBoy)
+                    if (chainedBody)
                     {
 
-                        newBoy.AddBuff(lanternIsWoolie);
-                        BlueStar.Buddies.Add(newBoy);
+                        chainedBody.AddBuff(lanternIsWoolie);
+                        attackerLantern.Buddies.Add(chainedBody);
 
 
                     }
@@ -126,21 +126,21 @@ namespace GarviRio
             // Any hit on a chained victim forwards damage to every listed buddy other than the victim itself. For example, a
             // 100-damage hit deals 50 to each buddy and also applies the original hit's force to
             // each.
-            if (victim2.HasBuff(lanternIsWoolie))
+            if (victimBody.HasBuff(lanternIsWoolie))
             {
                 float percentDam = damageInfo.damage * 0.5f;
                 // The new DamageInfo carries only the damage amount, with no attacker, position or
                 // proc data.
-                DamageInfo info2 = new DamageInfo();
-                info2.damage = percentDam;
+                DamageInfo forwardedDamage = new DamageInfo();
+                forwardedDamage.damage = percentDam;
 
-                foreach (CharacterBody buddy in BlueStar.Buddies)
+                foreach (CharacterBody buddy in attackerLantern.Buddies)
                 {
-                    if (buddy == victim2)
+                    if (buddy == victimBody)
                     {
                         continue;
                     }
-                    buddy.healthComponent.TakeDamage(info2);
+                    buddy.healthComponent.TakeDamage(forwardedDamage);
                     buddy.healthComponent.TakeDamageForce(damageInfo, false, true);
                 }
             }
