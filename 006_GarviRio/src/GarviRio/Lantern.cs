@@ -56,15 +56,15 @@ namespace GarviRio
         /// Debuff that marks a body as chained. It is added through AddBuff with no timer, so
         /// nothing in this file ever removes it.
         /// </summary>
-        public BuffDef lanternIsWoolie;
+        public BuffDef chainedBuff;
         public override void Init()
         {
             base.Init();
-            lanternIsWoolie = ScriptableObject.CreateInstance<BuffDef>();
-            lanternIsWoolie.buffColor = SpikestripContentBase.ColorRGB(2, 2, 2, 1);
-            lanternIsWoolie.iconSprite = null;
-            lanternIsWoolie.isDebuff = true;
-            SpikestripContentBase.buffDefContent.Add(lanternIsWoolie);
+            chainedBuff = ScriptableObject.CreateInstance<BuffDef>();
+            chainedBuff.buffColor = SpikestripContentBase.ColorRGB(2, 2, 2, 1);
+            chainedBuff.iconSprite = null;
+            chainedBuff.isDebuff = true;
+            SpikestripContentBase.buffDefContent.Add(chainedBuff);
             On.RoR2.GlobalEventManager.OnHitEnemy += GlobalEventManager_OnHitEnemy;
         }
 
@@ -91,7 +91,7 @@ namespace GarviRio
             if (Util.CheckRoll(10, body.master))
             {
 
-                victimBody.AddBuff(lanternIsWoolie);
+                victimBody.AddBuff(chainedBuff);
 
                 // Looks for non-player-team targets within 20 units of the victim with line of
                 // sight. The struck victim itself may be among them.
@@ -115,7 +115,7 @@ namespace GarviRio
                     if (chainedBody)
                     {
 
-                        chainedBody.AddBuff(lanternIsWoolie);
+                        chainedBody.AddBuff(chainedBuff);
                         attackerLantern.Buddies.Add(chainedBody);
 
 
@@ -126,7 +126,7 @@ namespace GarviRio
             // Any hit on a chained victim forwards damage to every listed buddy other than the victim itself. For example, a
             // 100-damage hit deals 50 to each buddy and also applies the original hit's force to
             // each.
-            if (victimBody.HasBuff(lanternIsWoolie))
+            if (victimBody.HasBuff(chainedBuff))
             {
                 float percentDam = damageInfo.damage * 0.5f;
                 // The new DamageInfo carries only the damage amount, with no attacker, position or
