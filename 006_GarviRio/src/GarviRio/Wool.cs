@@ -143,18 +143,18 @@ namespace GarviRio
             // path must exist under the display model, or Find returns null and this throws.
             for (var i = 0; i < BoneRigs.Count; i++)
             {
-                DynamicBone boner = ((Component)ItemDisplayModel.transform.Find(BoneRigs[i])).gameObject.AddComponent<DynamicBone>();
+                DynamicBone dynamicBone = ((Component)ItemDisplayModel.transform.Find(BoneRigs[i])).gameObject.AddComponent<DynamicBone>();
                 // With zero elasticity and stiffness the strands hang loose, pulled down by a
                 // light gravity and slowed only by damping.
-                boner.m_UpdateRate = 60f;
-                boner.enabled = true;
-                boner.m_Damping = 0.05f;
-                boner.m_Elasticity = 0;
-                boner.m_Stiffness = 0;
+                dynamicBone.m_UpdateRate = 60f;
+                dynamicBone.enabled = true;
+                dynamicBone.m_Damping = 0.05f;
+                dynamicBone.m_Elasticity = 0;
+                dynamicBone.m_Stiffness = 0;
                 // Each bone's root is its own joint, so the bones nested along a strand overlap in
                 // what they move.
-                boner.m_Root = ItemDisplayModel.transform.Find(BoneRigs[i]);
-                boner.m_Gravity = new Vector3(0.00f, -0.30f, 0.00f);
+                dynamicBone.m_Root = ItemDisplayModel.transform.Find(BoneRigs[i]);
+                dynamicBone.m_Gravity = new Vector3(0.00f, -0.30f, 0.00f);
             }
         }
 
@@ -457,18 +457,18 @@ namespace GarviRio
             /// </summary>
             public void SetBuffCount(int count)
             {
-                var myBehaviorCount = body.GetBuffCount(MyAgonyInABuff);
-                if (myBehaviorCount == count) { return; }
-                if (myBehaviorCount < count)
+                var buffCount = body.GetBuffCount(MyAgonyInABuff);
+                if (buffCount == count) { return; }
+                if (buffCount < count)
                 {
-                    for (int i = 0; i < count - myBehaviorCount; i++)
+                    for (int i = 0; i < count - buffCount; i++)
                     {
                         body.AddBuff(MyAgonyInABuff);
                     }
                 }
-                else if (myBehaviorCount > count)
+                else if (buffCount > count)
                 {
-                    for (int i = 0; i < myBehaviorCount - count; i++)
+                    for (int i = 0; i < buffCount - count; i++)
                     {
                         body.RemoveBuff(MyAgonyInABuff);
                     }
