@@ -72,8 +72,8 @@ namespace GarviRio
             // it together with the 400 in the distance check, or the bubble will not match the
             // real range.
             indicatorRadius.localScale = Vector3.one * 20f * 2f;
-            var hgIntersectionController = ((Component)indicatorRadius).gameObject.AddComponent<HGIntersectionController>();
-            var meshRenderer = ((Component)indicatorRadius).GetComponent<MeshRenderer>();
+            var hgIntersectionController = indicatorRadius.gameObject.AddComponent<HGIntersectionController>();
+            var meshRenderer = indicatorRadius.GetComponent<MeshRenderer>();
             hgIntersectionController.renderer = meshRenderer;
 
             Material mat = SpikestripContentBase.AddressablesLoad<Material>("d0eb35f70367cdc4882f3bb794b65f2b");
@@ -97,7 +97,7 @@ namespace GarviRio
         }
         private void RecalculateStatsAPI_GetStatCoefficients(CharacterBody sender, RecalculateStatsAPI.StatHookEventArgs args)
         {
-            if ((bool)sender.inventory)
+            if (sender.inventory)
             {
                 // Armor is 5 per item stack per nearby enemy, so 3 stacks with 4 enemies in range
                 // gives 5 * 3 * 4 = 60 armor. If the body has no inventory, nothing is added, and
@@ -143,7 +143,7 @@ namespace GarviRio
             // path must exist under the display model, or Find returns null and this throws.
             for (var i = 0; i < BoneRigs.Count; i++)
             {
-                DynamicBone dynamicBone = ((Component)ItemDisplayModel.transform.Find(BoneRigs[i])).gameObject.AddComponent<DynamicBone>();
+                DynamicBone dynamicBone = ItemDisplayModel.transform.Find(BoneRigs[i]).gameObject.AddComponent<DynamicBone>();
                 // With zero elasticity and stiffness the strands hang loose, pulled down by a
                 // light gravity and slowed only by damping.
                 dynamicBone.m_UpdateRate = 60f;

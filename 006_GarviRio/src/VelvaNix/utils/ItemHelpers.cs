@@ -29,7 +29,7 @@ namespace VelvaNix.utils
                 // Level-scaled base health, plus 40 per Knurl, plus the infusion bonus if Infusion
                 // is held. The sum is multiplied by the factor above, divided by (CutHp count +
                 // 1), and multiplied by 10 if InvadingDoppelganger is held.
-                float HPCalcOne = ((sender.baseMaxHealth + (sender.levelMaxHealth * (sender.level - 1))) + (sender.inventory.GetItemCount(RoR2Content.Items.Knurl) * 40) + ((sender.inventory.GetItemCount(RoR2Content.Items.Infusion) > 0 ? (uint)sender.inventory.infusionBonus : 0u))) * levelBonusHpOne / (sender.inventory.GetItemCount(RoR2Content.Items.CutHp) + 1f) * (sender.inventory.GetItemCount(RoR2Content.Items.InvadingDoppelganger) > 0 ? 10 : 1);
+                float HPCalcOne = ((sender.baseMaxHealth + (sender.levelMaxHealth * (sender.level - 1))) + (sender.inventory.GetItemCount(RoR2Content.Items.Knurl) * 40) + ((sender.inventory.GetItemCount(RoR2Content.Items.Infusion) > 0 ? sender.inventory.infusionBonus : 0u))) * levelBonusHpOne / (sender.inventory.GetItemCount(RoR2Content.Items.CutHp) + 1f) * (sender.inventory.GetItemCount(RoR2Content.Items.InvadingDoppelganger) > 0 ? 10 : 1);
                 args.baseShieldAdd += (HPCalcOne * baseStackHPPercent) + ((HPCalcOne * addStackHPPercent) * (inventoryCount - 1));
             }
             else
