@@ -25,12 +25,12 @@ namespace VelvaNix.utils
             {
                 // Health multiplier: 1 plus 0.1 per BoostHp and 0.1 per Pearl or ShinyPearl.
                 // Example: two BoostHp and one Pearl give 1.3.
-                float levelBonusHpOne = 1 + sender.inventory.GetItemCount(RoR2Content.Items.BoostHp) * 0.1f + (sender.inventory.GetItemCount(RoR2Content.Items.Pearl) + sender.inventory.GetItemCount(RoR2Content.Items.ShinyPearl)) * 0.1f;
+                float healthMultiplier = 1 + sender.inventory.GetItemCount(RoR2Content.Items.BoostHp) * 0.1f + (sender.inventory.GetItemCount(RoR2Content.Items.Pearl) + sender.inventory.GetItemCount(RoR2Content.Items.ShinyPearl)) * 0.1f;
                 // Level-scaled base health, plus 40 per Knurl, plus the infusion bonus if Infusion
                 // is held. The sum is multiplied by the factor above, divided by (CutHp count +
                 // 1), and multiplied by 10 if InvadingDoppelganger is held.
-                float HPCalcOne = ((sender.baseMaxHealth + (sender.levelMaxHealth * (sender.level - 1))) + (sender.inventory.GetItemCount(RoR2Content.Items.Knurl) * 40) + ((sender.inventory.GetItemCount(RoR2Content.Items.Infusion) > 0 ? sender.inventory.infusionBonus : 0u))) * levelBonusHpOne / (sender.inventory.GetItemCount(RoR2Content.Items.CutHp) + 1f) * (sender.inventory.GetItemCount(RoR2Content.Items.InvadingDoppelganger) > 0 ? 10 : 1);
-                args.baseShieldAdd += (HPCalcOne * baseStackHPPercent) + ((HPCalcOne * addStackHPPercent) * (inventoryCount - 1));
+                float rebuiltHealth = ((sender.baseMaxHealth + (sender.levelMaxHealth * (sender.level - 1))) + (sender.inventory.GetItemCount(RoR2Content.Items.Knurl) * 40) + ((sender.inventory.GetItemCount(RoR2Content.Items.Infusion) > 0 ? sender.inventory.infusionBonus : 0u))) * healthMultiplier / (sender.inventory.GetItemCount(RoR2Content.Items.CutHp) + 1f) * (sender.inventory.GetItemCount(RoR2Content.Items.InvadingDoppelganger) > 0 ? 10 : 1);
+                args.baseShieldAdd += (rebuiltHealth * baseStackHPPercent) + ((rebuiltHealth * addStackHPPercent) * (inventoryCount - 1));
             }
             else
             {
