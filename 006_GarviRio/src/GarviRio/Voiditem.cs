@@ -101,8 +101,8 @@ namespace GarviRio
             DestroyOnTimer destroyOnTimer = woolieEffect.GetComponent<DestroyOnTimer>();
             destroyOnTimer.enabled = true;
             destroyOnTimer.duration = 4;
-            ParticleSystemRenderer sprite = woolieEffect.GetComponent<ParticleSystemRenderer>();
-            sprite.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("40c323c18bdbce445a02361e3c26cedf") }, 1);
+            ParticleSystemRenderer effectRenderer = woolieEffect.GetComponent<ParticleSystemRenderer>();
+            effectRenderer.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("40c323c18bdbce445a02361e3c26cedf") }, 1);
             SpikestripContentBase.effectDefContent.Add(new EffectDef(woolieEffect));
 
             // The blessing effect is a renamed clone of an existing prefab, so removing its
@@ -116,11 +116,11 @@ namespace GarviRio
             Light light = Blessed.transform.GetComponentInChildren<Light>();
             light.color = SpikestripContentBase.ColorRGB(216, 0, 255, 1);
 
-            ParticleSystemRenderer sprite2 = Blessed.transform.Find("Big Feathers").GetComponent<ParticleSystemRenderer>();
-            sprite2.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("7eee3c438f4dd364c97a6118a6dafda9") }, 1);
+            ParticleSystemRenderer featherRenderer = Blessed.transform.Find("Big Feathers").GetComponent<ParticleSystemRenderer>();
+            featherRenderer.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("7eee3c438f4dd364c97a6118a6dafda9") }, 1);
 
-            SkinnedMeshRenderer sprite3 = Blessed.transform.Find("WingEffect/HippoEffectWingsMesh").GetComponent<SkinnedMeshRenderer>();
-            sprite3.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("420aca1cbdc52ed45a8e01255b66f01f") }, 1);
+            SkinnedMeshRenderer wingRenderer = Blessed.transform.Find("WingEffect/HippoEffectWingsMesh").GetComponent<SkinnedMeshRenderer>();
+            wingRenderer.SetSharedMaterials(new Material[] { SpikestripContentBase.AddressablesLoad<Material>("420aca1cbdc52ed45a8e01255b66f01f") }, 1);
 
             SpikestripContentBase.effectDefContent.Add(new EffectDef(Blessed));
 
@@ -329,7 +329,7 @@ namespace GarviRio
             /// </summary>
             public void CounterBehavior()
             {
-                Vector3 vector = this.body.corePosition;
+                Vector3 position = this.body.corePosition;
                 // The roll is 10 percent, passed the master so luck modifiers apply. On success
                 // one BLESSING item is granted with its pickup message and effect.
                 if (Util.CheckRoll(10f, body.master))
@@ -344,7 +344,7 @@ namespace GarviRio
                     }
                     EffectManager.SpawnEffect(Blessed, new EffectData
                     {
-                        origin = vector
+                        origin = position
                     }, true);
                 }
                 // The counter rises on every swallowed effect, whether or not the blessing roll
@@ -352,7 +352,7 @@ namespace GarviRio
                 Counter++;
                 EffectManager.SpawnEffect(woolieEffect, new EffectData
                 {
-                    origin = vector
+                    origin = position
                 }, true);
                 Util.PlaySound("Play_UI_podSteamBurst", base.gameObject);
                 // Ten swallowed effects spend one cartridge. One Voiditem is swapped for one
@@ -382,10 +382,10 @@ namespace GarviRio
                 Body = self;
                 if (buffDef.isDebuff)
                 {
-                    CartridgeBehavior component = self.GetComponent<CartridgeBehavior>();
-                    if (component)
+                    CartridgeBehavior cartridgeBehavior = self.GetComponent<CartridgeBehavior>();
+                    if (cartridgeBehavior)
                     {
-                        component.CounterBehavior();
+                        cartridgeBehavior.CounterBehavior();
                         return;
                     }
                 }
@@ -404,10 +404,10 @@ namespace GarviRio
 
             if (characterBody)
             {
-                CartridgeBehavior component = characterBody.GetComponent<CartridgeBehavior>();
-                if (component)
+                CartridgeBehavior cartridgeBehavior = characterBody.GetComponent<CartridgeBehavior>();
+                if (cartridgeBehavior)
                 {
-                    component.CounterBehavior();
+                    cartridgeBehavior.CounterBehavior();
                     return;
                 }
             }
