@@ -97,7 +97,6 @@ namespace GarviRio
             // components. The timer removes each spawned instance after 4 seconds.
             woolieEffect.AddComponent<EffectComponent>();
             woolieEffect.AddComponent<DestroyOnTimer>();
-            EffectComponent effectComponent = woolieEffect.GetComponent<EffectComponent>();
             DestroyOnTimer destroyOnTimer = woolieEffect.GetComponent<DestroyOnTimer>();
             destroyOnTimer.enabled = true;
             destroyOnTimer.duration = 4;
