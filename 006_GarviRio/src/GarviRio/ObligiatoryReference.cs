@@ -194,8 +194,8 @@ Should I follow?
             ItemPickupModel.transform.localScale = new Vector3(0.6f, 0.6f, 0.6f);
 
             ItemDisplayModel = SpikestripContentBase.EmptyPrefab("DisplayDrone");
-            var comp = ItemDisplayModel.AddComponent<ItemDisplay>();
-            comp.rendererInfos = Array.Empty<CharacterModel.RendererInfo>();
+            var itemDisplay = ItemDisplayModel.AddComponent<ItemDisplay>();
+            itemDisplay.rendererInfos = Array.Empty<CharacterModel.RendererInfo>();
             var drone = ItemDisplayModel.AddComponent<ItemFollower>();
             drone.targetObject = ItemDisplayModel;
             drone.followerPrefab = ItemPickupModel;
@@ -489,14 +489,14 @@ Should I follow?
                     // The overlay is cloned from the bar's own element prefab so it matches the
                     // bar's look and sits in the same container.
                     image = UnityEngine.Object.Instantiate<GameObject>(healthbar.barAllocator.elementPrefab, healthbar.barAllocator.containerTransform).GetComponent<Image>();
-                    GameObject gameObject = image.gameObject;
+                    GameObject overlayObject = image.gameObject;
                     // Copies the allocator's unsavable flags so the clone is treated like the
                     // bar's own elements.
                     if (healthbar.barAllocator.markElementsUnsavable)
                     {
-                        gameObject.hideFlags |= (HideFlags.DontSaveInEditor | HideFlags.DontSaveInBuild);
+                        overlayObject.hideFlags |= (HideFlags.DontSaveInEditor | HideFlags.DontSaveInBuild);
                     }
-                    gameObject.SetActive(true);
+                    overlayObject.SetActive(true);
                     healthbar.barAllocator.AllocateElements(0);
                 }
             }
@@ -514,15 +514,15 @@ Should I follow?
                     // matches the shield segment.
                     image.color = (!hbv.hasVoidShields) ? SpikestripContentBase.ColorRGB(88, 113, 140) : SpikestripContentBase.ColorRGB(127, 88, 140);
                     // The overlay starts where health plus shield ends.
-                    float num = hbv.healthFraction + hbv.shieldFraction;
+                    float overlayStart = hbv.healthFraction + hbv.shieldFraction;
                     // Progress toward the next recharge, from 0 to 1 while the counter is below
                     // the threshold.
-                    float num2 = damageCount / damageThreshold;
-                    float num3 = (1f - hbv.curseFraction) / healthBar.source.fullCombinedHealth * healthBar.source.fullCombinedHealth;
+                    float progress = damageCount / damageThreshold;
+                    float uncursedFraction = (1f - hbv.curseFraction) / healthBar.source.fullCombinedHealth * healthBar.source.fullCombinedHealth;
                     // The overlay extends by the share of the bar the next recharge would fill,
                     // scaled by progress, and is capped so it never runs into the curse segment.
-                    float value = Mathf.Min(num + num3 * rechargeFraction * num2, 1f - hbv.curseFraction);
-                    ObligiatoryReference.ReferenceBehavior.SetRectPosition(image.transform as RectTransform, num, value, 1f);
+                    float overlayEnd = Mathf.Min(overlayStart + uncursedFraction * rechargeFraction * progress, 1f - hbv.curseFraction);
+                    ObligiatoryReference.ReferenceBehavior.SetRectPosition(image.transform as RectTransform, overlayStart, overlayEnd, 1f);
                 }
             }
 
