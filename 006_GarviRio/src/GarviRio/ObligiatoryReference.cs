@@ -155,7 +155,7 @@ Should I follow?
             int stacks = sender.inventory ? sender.inventory.GetItemCount(ItemDef) : 0;
             if (stacks <= 0) return;
             //so shield is .4, .36, .324
-            float shield = 0.4f * Mathf.Pow(0.9f, stacks - 1);
+            float shield = Shield * Mathf.Pow(0.9f, stacks - 1);
             // With one stack and 110 base max health, 44 is added as shield and 44 removed from health.
             float baseHealth = sender.baseMaxHealth + sender.levelMaxHealth * (sender.level - 1f);
             args.baseShieldAdd += baseHealth * shield;
