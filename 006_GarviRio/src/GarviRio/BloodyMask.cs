@@ -346,7 +346,7 @@ namespace GarviRio
             {
                 // Stack cap. Per the item description, this is 5 at one item and 3 more per extra
                 // stack.
-                var stackCount = SpikestripContentBase.StackScaling(5, 3, stack);
+                var maxStacks = SpikestripContentBase.StackScaling(5, 3, stack);
 
                 var bloodyCount = body.GetBuffCount(bloody);
 
@@ -361,7 +361,7 @@ namespace GarviRio
                         // At the cap, Timer keeps falling below zero. So when stacks are under the
                         // cap again and the conditions above hold, the next stack comes on the
                         // next tick.
-                        if (Timer <= 0f && bloodyCount < stackCount)
+                        if (Timer <= 0f && bloodyCount < maxStacks)
                         {
                             // Adding 2 instead of setting it to 2 keeps any overshoot, so the 2
                             // second pace does not drift with the tick length.
