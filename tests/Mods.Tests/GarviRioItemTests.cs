@@ -79,7 +79,7 @@ namespace Mods.Tests
             try
             {
                 var wool = Item("ARMORWOOL");
-                var buff = (BuffDef)Static("GarviRio.Wool", "MyAgonyInABuff");
+                var buff = (BuffDef)Static("GarviRio.Wool", "NearbyEnemyBuff");
                 holder.inventory.GiveItem(wool, 2);
                 Engine.Run(0.1f);
                 Assert.Equal(2, holder.GetBuffCount(buff));

@@ -40,7 +40,7 @@ namespace GarviRio
         public override bool ServerOnlyBehaviour => true;
 
 
-        public static BuffDef MyAgonyInABuff;
+        public static BuffDef NearbyEnemyBuff;
         public static GameObject FocusClone;
 
         // This method is where you need to add any logic you need to apply on induction. 
@@ -53,15 +53,15 @@ namespace GarviRio
             // count each time the body's stats are rebuilt.
             RecalculateStatsAPI.GetStatCoefficients += RecalculateStatsAPI_GetStatCoefficients;
 
-            MyAgonyInABuff = ScriptableObject.CreateInstance<BuffDef>();
+            NearbyEnemyBuff = ScriptableObject.CreateInstance<BuffDef>();
             // Stacking must stay on, because the buff count stands for the number of enemies. A
             // non-stacking buff would cap the bonus at one enemy.
-            MyAgonyInABuff.canStack = true;
-            MyAgonyInABuff.iconSprite = NoobAssets.LoadAsset<Sprite>("texWoolBuffIcon.png");
-            MyAgonyInABuff.buffColor = SpikestripContentBase.ColorRGB(136, 154, 184, 1f);
+            NearbyEnemyBuff.canStack = true;
+            NearbyEnemyBuff.iconSprite = NoobAssets.LoadAsset<Sprite>("texWoolBuffIcon.png");
+            NearbyEnemyBuff.buffColor = SpikestripContentBase.ColorRGB(136, 154, 184, 1f);
             // The buff is registered in the content list so the game catalogs it before it is ever
             // applied.
-            buffDefContent.Add(MyAgonyInABuff);
+            buffDefContent.Add(NearbyEnemyBuff);
 
             // The clone gets its own name, so editing its radius and material leaves the game's
             // original indicator untouched.
@@ -102,7 +102,7 @@ namespace GarviRio
                 // Armor is 5 per item stack per nearby enemy, so 3 stacks with 4 enemies in range
                 // gives 5 * 3 * 4 = 60 armor. If the body has no inventory, nothing is added, and
                 // no stacks or no enemies also gives zero.
-                args.armorAdd += (5 * (sender.inventory.GetItemCount(ItemDef) * sender.GetBuffCount(MyAgonyInABuff)));
+                args.armorAdd += (5 * (sender.inventory.GetItemCount(ItemDef) * sender.GetBuffCount(NearbyEnemyBuff)));
             }
         }
 
@@ -457,20 +457,20 @@ namespace GarviRio
             /// </summary>
             public void SetBuffCount(int count)
             {
-                var buffCount = body.GetBuffCount(MyAgonyInABuff);
+                var buffCount = body.GetBuffCount(NearbyEnemyBuff);
                 if (buffCount == count) { return; }
                 if (buffCount < count)
                 {
                     for (int i = 0; i < count - buffCount; i++)
                     {
-                        body.AddBuff(MyAgonyInABuff);
+                        body.AddBuff(NearbyEnemyBuff);
                     }
                 }
                 else if (buffCount > count)
                 {
                     for (int i = 0; i < buffCount - count; i++)
                     {
-                        body.RemoveBuff(MyAgonyInABuff);
+                        body.RemoveBuff(NearbyEnemyBuff);
                     }
                 }
             }
