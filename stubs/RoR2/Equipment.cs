@@ -86,13 +86,13 @@ namespace RoR2
         {
             if (!effectPrefab || effectData == null) return;
             var go = UnityEngine.Object.Instantiate(effectPrefab, effectData.origin, effectData.rotation);
-            var component = go.GetComponent<EffectComponent>();
-            if (component)
+            var effectComponent = go.GetComponent<EffectComponent>();
+            if (effectComponent)
             {
-                component.effectData = effectData.Clone();
-                if (component.applyScale) go.transform.localScale = Vector3.one * effectData.scale;
+                effectComponent.effectData = effectData.Clone();
+                if (effectComponent.applyScale) go.transform.localScale = Vector3.one * effectData.scale;
                 var parent = effectData.rootObject ? effectData.rootObject.transform : null;
-                if (parent && component.parentToReferencedTransform) go.transform.SetParent(parent, true);
+                if (parent && effectComponent.parentToReferencedTransform) go.transform.SetParent(parent, true);
             }
             UnityEngine.Object.Destroy(go, effectLifetime);
         }

@@ -189,9 +189,9 @@ namespace RoR2.UI
                 var icon = go.GetComponent<ItemIcon>() ?? go.AddComponent<ItemIcon>();
                 if (!icon.stackText)
                 {
-                    var text = new GameObject("StackText");
-                    text.transform.SetParent(go.transform, false);
-                    icon.stackText = text.AddComponent<HGTextMeshProUGUI>();
+                    var stackTextObject = new GameObject("StackText");
+                    stackTextObject.transform.SetParent(go.transform, false);
+                    icon.stackText = stackTextObject.AddComponent<HGTextMeshProUGUI>();
                 }
                 if (!icon.image) icon.image = go.GetComponent<RawImage>() ?? go.AddComponent<RawImage>();
                 itemIcons.Add(icon);

@@ -41,11 +41,11 @@ namespace RoR2
         [SystemInitializer(typeof(ItemCatalog), typeof(EquipmentCatalog))]
         public static void Init()
         {
-            var list = new List<PickupDef>();
+            var pickups = new List<PickupDef>();
             foreach (var item in ItemCatalog.itemDefs)
             {
                 var tierDef = ItemTierCatalog.GetItemTierDef(item.tier);
-                list.Add(new PickupDef
+                pickups.Add(new PickupDef
                 {
                     internalName = "ItemIndex." + item.name, nameToken = item.nameToken, itemIndex = item.itemIndex, itemTier = item.tier,
                     isLunar = item.tier == ItemTier.Lunar, isBoss = item.tier == ItemTier.Boss, displayPrefab = item.pickupModelPrefab, iconSprite = item.pickupIconSprite,
@@ -54,15 +54,15 @@ namespace RoR2
                 });
             }
             foreach (var equipment in EquipmentCatalog.equipmentDefs)
-                list.Add(new PickupDef
+                pickups.Add(new PickupDef
                 {
                     internalName = "EquipmentIndex." + equipment.name, nameToken = equipment.nameToken, equipmentIndex = equipment.equipmentIndex,
                     isLunar = equipment.isLunar, isBoss = equipment.isBoss, displayPrefab = equipment.pickupModelPrefab, iconSprite = equipment.pickupIconSprite,
                     baseColor = ColorCatalog.GetColor(equipment.colorIndex),
                 });
-            list.Add(new PickupDef { internalName = "LunarCoin.Coin0", nameToken = "PICKUP_LUNAR_COIN", coinValue = 1, isLunar = true, baseColor = ColorCatalog.GetColor(ColorCatalogIndex.LunarItem) });
-            modifyPickups?.Invoke(list);
-            SetEntries(list);
+            pickups.Add(new PickupDef { internalName = "LunarCoin.Coin0", nameToken = "PICKUP_LUNAR_COIN", coinValue = 1, isLunar = true, baseColor = ColorCatalog.GetColor(ColorCatalogIndex.LunarItem) });
+            modifyPickups?.Invoke(pickups);
+            SetEntries(pickups);
         }
 
         public static void SetEntries(IEnumerable<PickupDef> defs)
