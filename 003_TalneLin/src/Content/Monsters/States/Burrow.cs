@@ -103,11 +103,8 @@ namespace TalneLin.Content.Monsters.States
                 SetPosition(blinkDestination);
 
                 PlayAnimation("Body", "Unburrow");
-                if (isAuthority)
-                {
-                    outer.SetNextStateToMain();
-                    return;
-                }
+                outer.SetNextStateToMain();
+                return;
             }
         }
 
