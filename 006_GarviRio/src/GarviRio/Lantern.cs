@@ -43,8 +43,8 @@ namespace GarviRio
         public class LanternBehavior : CharacterBody.ItemBehavior
         {
             /// <summary>
-            /// Bodies chained by this holder. They are only ever added, never removed, and can
-            /// repeat, so one body may be listed several times.
+            /// Bodies chained by this holder. They are only ever added, never removed, and each
+            /// body is listed once.
             /// </summary>
             public List<CharacterBody> Buddies = new List<CharacterBody>();
         }
@@ -116,7 +116,10 @@ namespace GarviRio
                     {
 
                         chainedBody.AddBuff(chainedBuff);
-                        attackerLantern.Buddies.Add(chainedBody);
+                        if (!attackerLantern.Buddies.Contains(chainedBody))
+                        {
+                            attackerLantern.Buddies.Add(chainedBody);
+                        }
 
 
                     }
